@@ -1,0 +1,6 @@
+namespace Bralebex.UI.Wpf.Models;
+
+/// <summary>
+/// Left is first and so is the default value (0) of this enum.
+/// </summary>
+public enum ColumnTextAlignment { Left, Center, Right, Justify }

@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Bralebex.Migrations.SqlServer.Data.Migrations;
+
+public partial class InsertRPDocumentType : Migration
+{
+
+}

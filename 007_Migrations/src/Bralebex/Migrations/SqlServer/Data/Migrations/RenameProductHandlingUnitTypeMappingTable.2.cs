@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+#nullable disable
+
+namespace Bralebex.Migrations.SqlServer.Data.Migrations;
+
+public partial class RenameProductHandlingUnitTypeMappingTable : Migration
+{
+}

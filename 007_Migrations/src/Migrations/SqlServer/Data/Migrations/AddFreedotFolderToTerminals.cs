@@ -1,0 +1,13 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+using Bralebex.Persistence.EFCore.DbContexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+[DbContext(typeof(AppDbContext))]
+[Migration("20260511131955_AddFreedotFolderToTerminals")]
+public partial class AddFreedotFolderToTerminals : Migration {
+}

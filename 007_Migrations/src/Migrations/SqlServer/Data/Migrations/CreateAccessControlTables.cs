@@ -1,0 +1,9 @@
+using Bralebex.Persistence.EFCore.DbContexts;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+public partial class CreateAccessControlTables : Migration {}

@@ -1,0 +1,13 @@
+using Bralebex.Persistence.EFCore.DbContexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable enable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    public partial class CreatePackagingMaterialType : Migration
+    {
+    }
+}

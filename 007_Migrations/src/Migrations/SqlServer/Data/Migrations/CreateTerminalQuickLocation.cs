@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class CreateTerminalQuickLocation : Migration
+    {
+    }
+}

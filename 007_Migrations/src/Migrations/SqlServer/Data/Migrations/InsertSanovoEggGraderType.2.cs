@@ -1,0 +1,17 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Bralebex.Persistence.EFCore.DbContexts;
+
+#nullable disable
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260406114746_InsertSanovoEggGraderType")]
+    public partial class InsertSanovoEggGraderType : Migration
+    {
+    }
+}

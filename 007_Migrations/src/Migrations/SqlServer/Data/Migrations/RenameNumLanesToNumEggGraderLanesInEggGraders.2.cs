@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    public partial class RenameNumLanesToNumEggGraderLanesInEggGraders : Migration
+    {
+    }
+}

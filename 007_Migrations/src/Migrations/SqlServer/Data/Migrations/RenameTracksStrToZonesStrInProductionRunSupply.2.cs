@@ -1,0 +1,17 @@
+using Bralebex.Persistence.EFCore.Converters;
+using Bralebex.Persistence.EFCore.DbContexts;
+using Bralebex.Enums;
+using Bralebex.ValueObjects.MainSchema;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    public partial class RenameTracksStrToZonesStrInProductionRunSupply : Migration
+    {
+    }
+}

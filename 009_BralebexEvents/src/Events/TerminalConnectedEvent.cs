@@ -1,0 +1,16 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Events.Events;
+
+public class TerminalConnectedEvent
+{
+    /// <summary>
+    /// The private setter means the terminal is fixed once the event is built.
+    /// </summary>
+    public Terminal Terminal { get; private set; }
+
+    public TerminalConnectedEvent(Terminal terminal)
+    {
+        Terminal = terminal;
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Threading;
+using CommunityToolkit.Mvvm.ComponentModel;
+using Bralebex.Core.Entities;
+using Bralebex.Core.Interfaces;
+using Bralebex.Core.Util;
+using Bralebex.Core.ValueObjects;
+using Bralebex.DependencyInjection.Infrastructure;
+using Bralebex.Events.Events;
+using Bralebex.Events.Interfaces;
+using Bralebex.UI.Interfaces;
+using Microsoft.Extensions.Logging;
+using ThrottleDebounce;
+
+namespace Bralebex.Backoffice.UI.ViewModels;
+
+public partial class ProductionRunPreviewVM : ObservableObject
+{
+    public Window? Window;
+    
+    private readonly IEntityEventStore _entityEventStore;
+    private readonly IEggGraderService _eggGraderService;
+    private readonly IMessageDialogService _messageDialogService;
+    private readonly IUIThreadHelper _uiThreadHelper;
+    
+    [ObservableProperty]
+    private Guid? _selectedEggGraderId;
+
+    public ObservableCollection<EggGrader> EggGraders { get; } = [];
+
+    public ProductionRunPreviewVM(IEntityEventStore entityEventStore, IEggGraderService eggGraderService, IMessageDialogService messageDialogService, IUIThreadHelper uiThreadHelper)
+    {
+        _entityEventStore = entityEventStore;
+        _eggGraderService = eggGraderService;
+        _messageDialogService = messageDialogService;
+        _uiThreadHelper = uiThreadHelper;
+
+        // Any change to a grader entity rebuilds the list. The selection is held as an id, so it
+        // survives the rebuild.
+        _entityEventStore.RegisterHandler<EntityChangedEvent<EggGrader, Guid>>(evt =>
+        {
+            RefreshEggGradersAsync();
+        });
+
+        InititalizeAsync();
+    }
+
+    private async Task InititalizeAsync()
+    {
+        await RefreshDataAsync();
+        // Defaults to the first grader only after the initial load. With no graders it stays null.
+        SelectedEggGraderId = EggGraders.FirstOrDefault()?.Id;
+    }
+
+    private async Task RefreshDataAsync()
+    {
+        var refreshEggGradersTask = RefreshEggGradersAsync();
+        
+        await Task.WhenAll(refreshEggGradersTask);
+    }
+
+    private async Task RefreshEggGradersAsync()
+    {
+        var eggGraders = await _eggGraderService.GetAllAsync();
+        
+        // EggGraders is bound to the view, so it is changed on the UI thread.
+        await _uiThreadHelper.RunOnUIThreadAsync(() =>
+        {
+            EggGraders.Clear();
+            foreach (var eg in eggGraders)
+            {
+                EggGraders.Add(eg);
+            }
+        });
+    }
+}

@@ -1,0 +1,20 @@
+ using Bralebex.Backoffice.UI.ViewModels;
+using Bralebex.DependencyInjection.Infrastructure;
+using Bralebex.UI.Wpf.Components;
+
+namespace Bralebex.Backoffice.UI.Views
+{
+    public partial class DocumentRFIndexWindow : BackofficeWindow
+    {
+        public DocumentRFIndexWindow()
+        {
+            InitializeComponent();
+
+            // GetRequiredService throws if this view model is not registered, so the window cannot
+            // open without it.
+            var viewModel = ServiceLocator.GetRequiredService<DocumentRFIndexVM>();
+            viewModel.Window = this;
+            DataContext = viewModel;
+        }
+    }
+}

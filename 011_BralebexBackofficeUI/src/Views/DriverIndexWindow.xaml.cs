@@ -1,0 +1,23 @@
+using Bralebex.Backoffice.UI.ViewModels;
+using Bralebex.DependencyInjection.Infrastructure;
+using Bralebex.UI.Wpf.Components;
+
+namespace Bralebex.Backoffice.UI.Views;
+
+/// <summary>
+/// Lógica de interacción para DriverIndexWindow.xaml
+/// </summary>
+public partial class DriverIndexWindow : BackofficeWindow
+{
+	public DriverIndexWindow()
+	{
+		InitializeComponent();
+
+		// The view model is resolved from the service container instead of being constructed here.
+		var viewModel = ServiceLocator.GetRequiredService<DriverIndexVM>();
+
+		viewModel.Window = this;
+
+		DataContext = viewModel;
+	}
+}

@@ -1,0 +1,26 @@
+using Bralebex.Backoffice.UI.ViewModels;
+using Bralebex.DependencyInjection.Infrastructure;
+using Bralebex.UI.Wpf.Components;
+using System.Windows;
+using System.Windows.Threading;
+
+namespace Bralebex.Backoffice.UI.Views;
+
+/// <summary>
+/// Lógica de interacción para StockLevelIndexWindow.xaml
+/// </summary>
+public partial class StockLevelIndexWindow : BackofficeWindow
+{
+	public StockLevelIndexWindow()
+	{
+		InitializeComponent();
+
+		// The view model is resolved from the service container, so its lifetime and dependencies
+		// follow that registration.
+		var viewModel = ServiceLocator.GetRequiredService<StockLevelIndexVM>();
+
+		viewModel.Window = this;
+
+		DataContext = viewModel;
+	}
+}

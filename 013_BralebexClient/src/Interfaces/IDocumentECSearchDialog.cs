@@ -1,0 +1,10 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Client.Interfaces;
+
+public interface IDocumentECSearchDialog
+{
+    Document? Result { get; }
+
+    bool? ShowDialog();
+}

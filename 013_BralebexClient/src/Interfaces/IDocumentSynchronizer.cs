@@ -1,0 +1,6 @@
+namespace Bralebex.Client.Interfaces;
+
+public interface IDocumentSynchronizer
+{
+    Task<bool> TrySyncDocument(Guid documentId);
+}

@@ -1,0 +1,10 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Client.Interfaces;
+
+public interface ISearchOpenShippingsDialog
+{
+    Document? Result { get; set; }
+
+    bool? ShowDialog();
+}

@@ -1,0 +1,10 @@
+namespace Bralebex.Core.Enums;
+
+/// <summary>
+/// None is 0, so an unset requirement reads as None.
+/// </summary>
+public enum PropertyRequirement {
+	None,
+	Optional,
+	Required
+}

@@ -1,0 +1,18 @@
+using Bralebex.Core;
+using Bralebex.Core.Attributes;
+using Bralebex.Core.Identifiers;
+using UUIDNext;
+using Bralebex.Core.Entities;
+using Bralebex.Core.Filters;
+using System.ComponentModel.DataAnnotations;
+
+namespace Bralebex.Core.Filters
+{
+    /// <summary>
+    /// Search criteria for carriers. IsActive is tri-state and starts as null.
+    /// </summary>
+    public class CarrierFilter : BaseEntityFilter
+    {
+        public bool? IsActive { get; set; }
+    }
+}

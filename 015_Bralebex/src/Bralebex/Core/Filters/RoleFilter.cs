@@ -1,0 +1,8 @@
+using PolyType;
+
+namespace Bralebex.Core.Filters;
+
+[GenerateShape]
+public partial record RoleFilter
+{
+}

@@ -1,0 +1,20 @@
+using Bralebex.Core;
+using Bralebex.Core.Attributes;
+using Bralebex.Core.Identifiers;
+using UUIDNext;
+using Bralebex.Core.Entities;
+using Bralebex.Core.Filters;
+using System.ComponentModel.DataAnnotations;
+
+namespace Bralebex.Core.Filters
+{
+    /// <summary>
+    /// Search criteria for series. Both flags are tri-state and start as null.
+    /// </summary>
+    public class SeriesFilter : BaseEntityFilter
+    {
+        public bool? IsActive { get; set; }
+
+        public bool? IsOffline { get; set; }
+    }
+}

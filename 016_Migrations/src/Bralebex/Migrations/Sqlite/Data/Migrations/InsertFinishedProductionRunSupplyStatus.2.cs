@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Bralebex.Migrations.Sqlite.Data.Migrations
+{
+    public partial class InsertFinishedProductionRunSupplyStatus : Migration
+    {
+    }
+}

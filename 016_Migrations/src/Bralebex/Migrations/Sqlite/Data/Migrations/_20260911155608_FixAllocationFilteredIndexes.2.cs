@@ -1,0 +1,14 @@
+using Bralebex.Persistence.EFCore.DbContexts;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Bralebex.Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260911155608_FixAllocationFilteredIndexes")]
+    public partial class _20260911155608_FixAllocationFilteredIndexes : Migration
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Bralebex.Persistence.EFCore.DbContexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    public partial class AddJalmeRelCodeToBOM : Migration
+    {
+    }
+}

@@ -1,0 +1,39 @@
+#nullable disable
+
+using Bralebex.Persistence.EFCore.DbContexts;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260511112717_AddJalmeRelCodeToBOM")]
+    public partial class AddJalmeRelCodeToBOM : Migration
+    {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Existing BOMs rows get an empty string here; without a default, adding a NOT NULL
+            // column to a populated SQLite table fails.
+            migrationBuilder.AddColumn<string>(
+                name: "JalmeRelCode",
+                table: "BOMs",
+                type: "TEXT",
+                nullable: false,
+                defaultValue: "");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // SQLite cannot always drop a column in place, so EF Core may rebuild the table; any
+            // values stored in the column are lost.
+            migrationBuilder.DropColumn(
+                name: "JalmeRelCode",
+                table: "BOMs");
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Bralebex.Persistence.EFCore.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260508153245_AddPackingCentreAltCodeToLocations")]
+    public partial class AddPackingCentreAltCodeToLocations : Migration
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Bralebex.Core;
+using Bralebex.Core.Entities;
+using Bralebex.Persistence.EFCore.DbContexts;
+using Bralebex.Persistence.Interfaces;
+
+namespace Bralebex.Persistence.Repositories;
+
+/// <summary>
+/// Keeps whatever search fields and order the base repository sets.
+/// </summary>
+public class DBOfflineShipmentLineRepository : DBBaseEntityRepository<OfflineShipmentLine>, IOfflineShipmentLineRepository
+{
+    public DBOfflineShipmentLineRepository(AppDbContext dbContext) : base(dbContext)
+    {
+
+    }
+}
