@@ -1,0 +1,6 @@
+namespace Evtevel.Reply.Parsers.Gs1Ai.Relationships;
+
+internal enum MandatoryNodeType {
+    Or,
+    Xor
+}
