@@ -538,11 +538,11 @@ public sealed class DateAvailabilityBehavior : Behavior<DatePicker>
 
     private void ApplyAvailability(DateRange requestedRange, DateAvailability availability)
     {
-        // AllowListed ranges are the permitted days, so their complement within the span is what
+        // Whitelist ranges are the permitted days, so their complement within the span is what
         // gets blocked. Any other mode treats the ranges as blocked days directly.
         IReadOnlyList<DateRange> blockedRanges = availability.Mode switch
         {
-            DateAvailabilityMode.AllowListed
+            DateAvailabilityMode.Whitelist
                 => DateRangeMath.Complement(availability.Ranges, requestedRange),
             _ => DateRangeMath.Normalize(availability.Ranges, requestedRange)
         };

@@ -5,7 +5,8 @@ using Bralebex.Core.Entities;
 namespace Bralebex.UI.Wpf.GroupDescriptions;
 
 /// <summary>
-/// Holds a selector for the related entity of each item; grouping methods are not overridden.
+/// Groups items by a related entity: the group name is the entity, and two entities name the same
+/// group when their Ids are equal.
 /// </summary>
 public sealed class EntityByIdGroupDescription<TItem, TGroup> : GroupDescription
 	where TItem : BaseDbEntity
@@ -16,5 +17,18 @@ public sealed class EntityByIdGroupDescription<TItem, TGroup> : GroupDescription
 	public EntityByIdGroupDescription(Func<TItem, TGroup?> groupSelector)
 	{
 		_groupSelector = groupSelector ?? throw new ArgumentNullException(nameof(groupSelector));
+	}
+
+	public override object? GroupNameFromItem(object item, int level, System.Globalization.CultureInfo culture)
+	{
+		return _groupSelector((TItem)item);
+	}
+
+	public override bool NamesMatch(object? groupName, object? itemName)
+	{
+		if (groupName is not TGroup groupEntity || itemName is not TGroup itemEntity)
+			return object.Equals(groupName, itemName);
+
+		return groupEntity.Id is not null && groupEntity.Id == itemEntity.Id;
 	}
 }

@@ -19,8 +19,8 @@ public class BoolSymbolDataGridColumnModel : DataGridColumnModel {
     /// These defaults are icon glyph strings and show as icons only because the column's font
     /// family is set to FA6Light below.
     /// </summary>
-    public string TrueSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.check);
-    public string FalseSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.xmark);
+    public string TrueSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.Check);
+    public string FalseSymbol { get; set; } = IconAttribute.GetIconUnicode(FontAwesomeIcon.Xmark);
     public ColumnHorizontalAlignment? HorizontalAlignment { get; init; }
     public ColumnTextAlignment? TextAlignment { get; init; }
 

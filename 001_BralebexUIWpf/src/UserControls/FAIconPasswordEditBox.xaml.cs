@@ -38,13 +38,13 @@ public partial class FAIconPasswordEditBox : UserControl
         nameof(ShowPasswordIcon),
         typeof(FontAwesomeIcon?),
         typeof(FAIconPasswordEditBox),
-        new PropertyMetadata(FontAwesomeIcon.eye, OnEyeIconChanged));
+        new PropertyMetadata(FontAwesomeIcon.Eye, OnEyeIconChanged));
 
     public static readonly DependencyProperty HidePasswordIconProperty = DependencyProperty.Register(
         nameof(HidePasswordIcon),
         typeof(FontAwesomeIcon?),
         typeof(FAIconPasswordEditBox),
-        new PropertyMetadata(FontAwesomeIcon.eyeSlash, OnEyeIconChanged));
+        new PropertyMetadata(FontAwesomeIcon.EyeSlash, OnEyeIconChanged));
 
     public static readonly DependencyProperty CurrentEyeIconProperty = DependencyProperty.Register(
         nameof(CurrentEyeIcon),
@@ -56,7 +56,7 @@ public partial class FAIconPasswordEditBox : UserControl
         nameof(IconPack),
         typeof(FontAwesomePack),
         typeof(FAIconPasswordEditBox),
-        new PropertyMetadata(FontAwesomePack.solid));
+        new PropertyMetadata(FontAwesomePack.Classic));
 
     public static readonly DependencyProperty PrefixIconProperty = DependencyProperty.Register(
         nameof(PrefixIcon),
@@ -68,7 +68,7 @@ public partial class FAIconPasswordEditBox : UserControl
         nameof(PrefixIconPack),
         typeof(FontAwesomePack),
         typeof(FAIconPasswordEditBox),
-        new PropertyMetadata(FontAwesomePack.solid));
+        new PropertyMetadata(FontAwesomePack.Classic));
 
     public static readonly DependencyProperty IconSizeProperty = DependencyProperty.Register(
         nameof(IconSize),

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Globalization;
+using System.IO;
 using FastReport;
 using FastReport.Design;
 using FastReport.Design.StandardDesigner;

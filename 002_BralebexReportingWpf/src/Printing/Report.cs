@@ -1,6 +1,5 @@
 using System.Collections;
 using FastReport;
-using FastReport.Data;
 using FastReport.Export.Pdf;
 using Bralebex.Core.Entities;
 using Bralebex.Reporting.Interfaces;

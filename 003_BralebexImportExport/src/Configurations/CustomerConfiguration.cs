@@ -73,7 +73,7 @@ public class CustomerConfiguration : MappingConfiguration<Customer>
     /// </summary>
     public override async Task<List<Customer>> GetAll() =>
         await _customerService.GetAllAsync(
-            include: ["Country", "CustomerAddresses.Country"]);
+            includes: ["Country", "CustomerAddresses.Country"]);
 
     public override async Task<Customer?> Find(IDictionary<string, string> rowData)
     {

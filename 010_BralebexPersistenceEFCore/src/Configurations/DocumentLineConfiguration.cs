@@ -58,8 +58,8 @@ internal class DocumentLineConfiguration : BaseEntityConfiguration<DocumentLine>
         builder.HasIndex(dl => new { dl.ProductionRunSupplyId, dl.DocumentId }, name: "IX_DocumentLines_Active_ProductionRunSupply_Document")
             .HasFilter($"{Active} AND ProductionRunSupplyId IS NOT NULL");
 
-        // Stored as text; the converter is given DocumentLineType.Product as its argument.
-        builder.Property(c => c.DocumentLineType).HasConversion(new EnumStringConverter<DocumentLineType>(DocumentLineType.Product)).IsRequired();
+        // Stored as text; the converter is given DocumentLineType.Item as its argument.
+        builder.Property(c => c.DocumentLineType).HasConversion(new EnumStringConverter<DocumentLineType>(DocumentLineType.Item)).IsRequired();
 
         // NoAction on every reference means deleting a referenced row fails while lines still
         // point to it; nothing cascades into document lines.

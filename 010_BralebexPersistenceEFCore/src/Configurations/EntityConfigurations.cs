@@ -169,10 +169,10 @@ namespace Bralebex.Persistence.EFCore.Configurations
         {
             base.Configure(builder);
 
-            // UomType is stored as text; unknown strings fall back to Unknown instead of throwing
+            // UomType is stored as text; unknown strings fall back to Global instead of throwing
             // when read.
             builder.Property(c => c.UomType)
-                .HasConversion(new EnumStringConverter<UomType>(UomType.Unknown))
+                .HasConversion(new EnumStringConverter<UomType>(UomType.Global))
                 .IsRequired();
             builder.Property(d => d.Factor).HasColumnType("NUMERIC").HasPrecision(18, 6);
 
@@ -212,10 +212,10 @@ namespace Bralebex.Persistence.EFCore.Configurations
         {
             base.Configure(builder);
 
-            // The enum is stored as text; values the converter cannot map fall back to UNK, so a
-            // renamed member silently reads back as UNK rather than failing.
+            // The enum is stored as text; values the converter cannot map fall back to Lot, so a
+            // renamed member silently reads back as Lot rather than failing.
             builder.Property(c => c.SequenceScopeTypeCode)
-                  .HasConversion(new EnumStringConverter<SequenceScopeTypeCode>(SequenceScopeTypeCode.UNK))
+                  .HasConversion(new EnumStringConverter<SequenceScopeTypeCode>(SequenceScopeTypeCode.Lot))
                   .IsRequired();
             builder.Property(l => l.ScopeKey).IsRequired();
             // ScopeKeyHash, not ScopeKey, carries the uniqueness; both are required so a counter
@@ -286,7 +286,7 @@ namespace Bralebex.Persistence.EFCore.Configurations
             // The nullable converter keeps a missing policy as NULL instead of mapping it to a
             // default enum value.
             builder.Property(c => c.BatchConfirmationPolicy)
-                .HasConversion(new NullableEnumStringConverter<BatchConfirmationPolicy>());
+                .HasConversion(new NullableEnumStringConverter<BatchConfirmationPolicy>(BatchConfirmationPolicy.None));
 
             builder.HasOne(c => c.Location)
                .WithMany(c => c.Terminals)

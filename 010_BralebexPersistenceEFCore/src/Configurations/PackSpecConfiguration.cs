@@ -89,10 +89,10 @@ internal class PackSpecMaterialConfiguration : BaseEntityConfiguration<PackSpecM
     {
         base.Configure(builder);
 
-        // Stored as the enum name text; rows without a value default to MainMaterial.
+        // Stored as the enum name text; rows without a value default to Main.
         builder.Property(psm => psm.PackSpecMaterialType)
             .IsRequired()
-            .HasDefaultValue(Core.Enums.PackSpecMaterialType.MainMaterial)
+            .HasDefaultValue(Core.Enums.PackSpecMaterialType.Main)
             .HasConversion<string>();
 
         builder.Property(d => d.Quantity)

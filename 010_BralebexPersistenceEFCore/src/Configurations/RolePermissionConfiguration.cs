@@ -1,4 +1,5 @@
 using Bralebex.Core.Entities;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace Bralebex.Persistence.EFCore.Configurations;

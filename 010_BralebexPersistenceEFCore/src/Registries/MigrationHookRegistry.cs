@@ -15,7 +15,8 @@ public static class MigrationHookRegistry
        new Dictionary<string, IMigrationHook>(StringComparer.Ordinal)
        {
             { "ConvertEggSizeIdToMappingsHook", new ConvertEggSizeIdToMappingsHook() },
-            { "RestoreEggSizeIdFromMappingsHook", new RestoreEggSizeIdFromMappingsHook() }
+            { "RestoreEggSizeIdFromMappingsHook", new RestoreEggSizeIdFromMappingsHook() },
+            { "BackfillEggProducerSitesHook", new BackfillEggProducerSitesHook() }
        };
 
     /// <summary>

@@ -1,6 +1,7 @@
 using Bralebex.Persistence.EFCore.DbContexts;
 using Bralebex.Persistence.EFCore.Interfaces;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.Extensions.Logging;
 

@@ -2,7 +2,6 @@ using PolyType;
 
 namespace Bralebex.Core;
 
-[GenerateShapeFor<Bralebex.Core.Interfaces.IApiHub>]
 [GenerateShapeFor<Bralebex.Core.Entities.ProductionBatch>]
 [GenerateShapeFor<List<Bralebex.Core.Entities.ProductionBatch>>]
 [GenerateShapeFor<Bralebex.Core.Filters.ProductionBatchFilter>]

@@ -10,7 +10,7 @@ using PolyType;
 namespace Bralebex.QR;
 
 // 1. The MessagePack Witness Requirements
-[GenerateShape<List<Document>>]
+[GenerateShapeFor<List<Document>>]
 internal partial class Witness;
 
 // 2. Main Facade
@@ -29,7 +29,7 @@ public class DocumentQRService
 
     public QRCodeSeries SerializeDocuments(List<Document> documents)
     {
-        byte[] msgPackData = Serializer.Serialize(documents, Witness.GeneratedTypeShapeProvider);
+        byte[] msgPackData = Serializer.Serialize<List<Document>, Witness>(documents);
         
         byte[] compressedData = CompressData(msgPackData);
         

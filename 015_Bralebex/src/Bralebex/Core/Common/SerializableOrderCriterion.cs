@@ -1,5 +1,7 @@
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.ValueObjects;
 using PolyType;
+using System.Linq.Expressions;
 
 namespace Bralebex.Core.Common;
 
@@ -20,4 +22,50 @@ public partial class SerializableOrderCriterion
     /// Indicates whether to use descending sort order (true) or ascending (false).
     /// </summary>
     public bool Descending { get; set; }
+
+    /// <summary>
+    /// Takes the property path (e.g. "Customer.Name") that the criterion's expression selects.
+    /// </summary>
+    public static SerializableOrderCriterion FromOrderCriterion<T>(OrderCriterion<T> orderCriterion)
+    {
+        Expression body = orderCriterion.Expression.Body;
+        if (body is UnaryExpression { NodeType: ExpressionType.Convert or ExpressionType.ConvertChecked } convert)
+        {
+            body = convert.Operand;
+        }
+
+        var names = new List<string>();
+        while (body is MemberExpression member)
+        {
+            names.Insert(0, member.Member.Name);
+            body = member.Expression!;
+        }
+
+        if (body is not ParameterExpression || names.Count == 0)
+        {
+            throw new ArgumentException($"The order expression {orderCriterion.Expression} does not select a property.", nameof(orderCriterion));
+        }
+
+        return new SerializableOrderCriterion
+        {
+            PropertyName = string.Join('.', names),
+            Descending = orderCriterion.Direction == SortDirection.Descending,
+        };
+    }
+
+    /// <summary>
+    /// Builds the criterion back from the property path.
+    /// </summary>
+    public static OrderCriterion<T> ToOrderCriterion<T>(SerializableOrderCriterion serializableOrderCriterion)
+    {
+        var parameter = Expression.Parameter(typeof(T), "entity");
+        Expression body = parameter;
+        foreach (var name in serializableOrderCriterion.PropertyName.Split('.'))
+        {
+            body = Expression.PropertyOrField(body, name);
+        }
+
+        var lambda = Expression.Lambda<Func<T, object?>>(Expression.Convert(body, typeof(object)), parameter);
+        return new OrderCriterion<T>(lambda, serializableOrderCriterion.Descending ? SortDirection.Descending : SortDirection.Ascending);
+    }
 }

@@ -1,6 +1,6 @@
 namespace Bralebex.Core.Entities;
 
-public abstract class BaseDbEntity {
+public abstract class BaseDbEntity : BaseEntity {
     public Guid? Id { get; set; }
     public Guid? CreatedByUserId { get; set; }
     public Guid? UpdatedByUserId { get; set; }

@@ -1,11 +1,17 @@
-using Bralebex.Core.Classes;
 using PolyType;
 
 namespace Bralebex.Core.Entities;
 
 [GenerateShape]
-public partial class Customer : BaseEntity
+public partial class Customer : BaseDbEntity
 {
+    public string? Code { get; set; }
+    public string? VatNumber { get; set; }
+    public string? Name { get; set; }
+    public Guid? CountryId { get; set; }
+    public string? Phone { get; set; }
+    public string? Mobile { get; set; }
+    public string? Email { get; set; }
     public string? CAE { get; set; }
     public string? Gln { get; set; }
     /// <summary>

@@ -1,11 +1,10 @@
-using Bralebex.Core.Classes;
 using Bralebex.Core.Enums;
 using PolyType;
 
 namespace Bralebex.Core.Entities;
 
 [GenerateShape]
-public partial class CustomerAddress : BaseEntity
+public partial class CustomerAddress : BaseDbEntity
 {
     public Guid? CustomerId { get; set; }
     /// <summary>

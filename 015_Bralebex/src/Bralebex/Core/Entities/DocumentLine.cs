@@ -9,6 +9,7 @@ namespace Bralebex.Core.Entities;
 public class DocumentLine : BaseDbEntity
 {
     public Guid? DocumentId { get; set; }
+    public Guid? ProductionRunSupplyId { get; set; }
     public DocumentLineType DocumentLineType { get; set; }
     public int LineNumber { get; set; }
     public Guid? OriginDocumentId { get; set; }

@@ -5,7 +5,7 @@ using PolyType;
 namespace Bralebex.Core.Entities;
 
 [TypeShape]
-public partial class DocumentLineAllocation : Entity
+public partial class DocumentLineAllocation : BaseDbEntity
 {
     /// <summary>
     /// Each Guid? key pairs with the navigation property of the same stem below; both stay null

@@ -5,7 +5,7 @@ namespace Bralebex.Core.Entities;
 /// <summary>
 /// Employee and vehicle links are optional.
 /// </summary>
-public class Driver : BaseEntity
+public class Driver : BaseDbEntity
 {
     public string? Code { get; set; }
     public string Name { get; set; } = string.Empty;

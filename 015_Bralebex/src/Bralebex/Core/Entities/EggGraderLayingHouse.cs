@@ -5,18 +5,20 @@ namespace Bralebex.Core.Entities
     [GenerateTypeShape]
     public class EggGraderLayingHouse : BaseDbEntity
     {
+        public Guid? EggGraderId { get; set; }
 
         /// <summary>
-        /// Not nullable, unlike the consumable links, so every laying house must name a packing
-        /// site.
+        /// The laying house location that feeds this egg grader.
         /// </summary>
-        public Guid EggGraderPackingCenterLocationId { get; set; }
+        public Guid? LocationId { get; set; }
         public int NumberOfBirds { get; set; }
 
         #region Virtual Properties
         public string? LayingHouseName { get; set; }
 
-        public EggGraderPackingCenterLocation? EggGraderPackingCenterLocation { get; set; } 
+        public EggGrader? EggGrader { get; set; }
+
+        public Location? Location { get; set; }
         #endregion
     }
 }

@@ -8,8 +8,30 @@ namespace Bralebex.Core.Entities;
 /// Represents a handling unit in the system.
 /// </summary>
 [GenerateShape]
-public partial class HandlingUnit : IAuditable
+public partial class HandlingUnit : BaseDbEntity, IAuditable
 {
+    /// <summary>
+    /// Gets or sets the unique identifier of the handling unit type.
+    /// </summary>
+    public Guid? HandlingUnitTypeId { get; set; }
+
+    /// <summary>
+    /// Gets or sets the unique identifier of the series, with its code copied beside it.
+    /// </summary>
+    public Guid? SeriesId { get; set; }
+    public string SeriesCode { get; set; } = string.Empty;
+
+    /// <summary>
+    /// Gets or sets the code of the location the unit was created at.
+    /// </summary>
+    public string LocationCode { get; set; } = string.Empty;
+
+    /// <summary>
+    /// Gets or sets the creation date and the counter the unit was numbered with.
+    /// </summary>
+    public DateTime Date { get; set; }
+    public int Counter { get; set; }
+
     /// <summary>
     /// Gets or sets the unique identifier of the pack spec.
     /// </summary>

@@ -7,7 +7,7 @@ namespace Bralebex.Core.Entities;
 /// Represents a product held in a handling unit.
 /// </summary>
 [GenerateShape]
-public partial class HandlingUnitProduct : IAuditable
+public partial class HandlingUnitProduct : BaseDbEntity, IAuditable
 {
     /// <summary>
     /// Gets or sets the unique identifier of the handling unit.

@@ -10,8 +10,13 @@ namespace Bralebex.Core.Entities;
 /// The <see cref="HandlingUnitType"/> class encapsulates the details of an handling unit type, such as its code, name, handling unit quantity, and active status.
 /// </remarks>
 [GenerateShape]
-public partial class HandlingUnitType : IAuditable
+public partial class HandlingUnitType : BaseDbEntity, IAuditable
 {
+    /// <summary>
+    /// Code of the pallet handling unit type.
+    /// </summary>
+    public const string PalletCode = "pallet";
+
     /// <summary>
     /// Gets or sets the handling unit type code.
     /// </summary>

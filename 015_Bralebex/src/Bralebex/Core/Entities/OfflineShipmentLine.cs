@@ -3,16 +3,18 @@ using System;
 namespace Bralebex.Core.Entities
 {
     /// <summary>
-    /// A shipment line prepared offline; it holds local ids only, so rows referencing it must use
-    /// Id rather than any database key.
+    /// A line of an offline shipment: the product, the ordered and shipped quantities, and the
+    /// document line it fulfils.
     /// </summary>
-    public class OfflineShipmentLine
+    public class OfflineShipmentLine : BaseDbEntity
     {
-        /// <summary>
-        /// Id of the Shipment Line in the Local state, not to be confused with the DB Id
-        /// </summary>
-        public Guid? Id { get; set; }
+        public Guid? OfflineShipmentId { get; set; }
+        public int LineNumber { get; set; }
+        public Guid? OriginDocumentId { get; set; }
+        public Guid? OriginDocumentLineId { get; set; }
         public Guid? ProductId { get; set; }
+        public string Description { get; set; } = string.Empty;
+        public decimal OrderedQuantity { get; set; }
         public Guid? ProductPackagingId { get; set; }
         public decimal UnitsPerPackage { get; set; }
         public decimal Quantity { get; set; }
@@ -39,5 +41,9 @@ namespace Bralebex.Core.Entities
         public ProductPackaging? ProductPackaging { get; set; }
         public UOM? UOM { get; set; }
         public UOM? MainUOM { get; set; }
+        public OfflineShipment? OfflineShipment { get; set; }
+        public Document? OriginDocument { get; set; }
+        public DocumentLine? OriginDocumentLine { get; set; }
+        public List<OfflineShipmentLineAllocation>? OfflineShipmentLineAllocations { get; set; }
     }
 }

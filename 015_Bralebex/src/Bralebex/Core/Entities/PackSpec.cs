@@ -9,7 +9,7 @@ namespace Bralebex.Core.Entities;
 /// for a specific warehouse and handling unit type combination.
 /// </summary>
 [GenerateShape]
-public class PackSpec : BaseDbEntity
+public partial class PackSpec : BaseDbEntity
 {
     /// <summary>
     /// Unique code identifier for the pack spec within the warehouse scope.

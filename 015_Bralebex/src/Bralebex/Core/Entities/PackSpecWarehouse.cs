@@ -4,21 +4,21 @@ using PolyType;
 namespace Bralebex.Core.Entities;
 
 /// <summary>
-/// Represents the many-to-many relationship between PackSpec and Warehouse,
-/// mapping to the Glossary_PackSpec_Warehouse junction table.
+/// Represents the many-to-many relationship between PackSpec and the warehouse locations
+/// it applies to.
 /// </summary>
 [GenerateShape]
-public class PackSpecWarehouse
+public partial class PackSpecWarehouse : BaseDbEntity
 {
     /// <summary>
     /// Foreign key to the parent pack spec.
     /// </summary>
-    public Guid PackSpecId { get; set; }
+    public Guid? PackSpecId { get; set; }
 
     /// <summary>
-    /// Foreign key to the warehouse.
+    /// Foreign key to the warehouse location.
     /// </summary>
-    public Guid WarehouseId { get; set; }
+    public Guid? LocationId { get; set; }
 
     // --- Navigation properties ---
 
@@ -28,7 +28,7 @@ public class PackSpecWarehouse
     public PackSpec? PackSpec { get; set; }
 
     /// <summary>
-    /// Navigation property to the warehouse.
+    /// Navigation property to the warehouse location.
     /// </summary>
-    public Warehouse? Warehouse { get; set; }
+    public Location? Location { get; set; }
 }

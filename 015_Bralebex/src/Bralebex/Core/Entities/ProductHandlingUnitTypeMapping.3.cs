@@ -29,11 +29,6 @@ public sealed partial class ProductHandlingUnitTypeMapping : BaseDbEntity, ISoft
     public Guid? UOMId { get; set; }
 
     /// <summary>
-    /// Gets or sets a value indicating whether this compatibility mapping has been logically deleted.
-    /// </summary>
-    public bool IsDeleted { get; set; }
-
-    /// <summary>
     /// Gets or sets the loaded product navigation property.
     /// </summary>
     public Product? Product { get; set; }

@@ -26,11 +26,6 @@ public sealed partial class ProductLocationStockSetting : BaseDbEntity, ISoftDel
     public decimal MinimumStock { get; set; }
 
     /// <summary>
-    /// Gets or sets a value indicating whether this product–location stock setting mapping has been logically deleted.
-    /// </summary>
-    public bool IsDeleted { get; set; }
-
-    /// <summary>
     /// Gets or sets the loaded product navigation property.
     /// </summary>
     public Product? Product { get; set; }

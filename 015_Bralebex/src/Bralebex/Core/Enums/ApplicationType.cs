@@ -1,12 +1,13 @@
 namespace Bralebex.Core.Enums;
 
 /// <summary>
-/// Values 0 to 4 follow position; inserting or reordering members renumbers them.
+/// Values 0 to 5 follow position; inserting or reordering members renumbers them.
 /// </summary>
 public enum ApplicationType {
 	Backoffice,
 	BarnEntry,
 	PrintServer,
 	Server,
-	Terminal
+	Terminal,
+	Client
 }

@@ -1,10 +1,10 @@
 namespace Bralebex.Core.Enums;
 
 /// <summary>
-/// Accumulator is 0, so an unset infeed type reads as Accumulator.
+/// ACCUMULATOR is 0, so an unset infeed type reads as ACCUMULATOR.
 /// </summary>
 public enum InfeedTypeCode {
-	Accumulator,
-	Loader,
-	Manual
+	ACCUMULATOR,
+	LOADER,
+	MANUAL
 }

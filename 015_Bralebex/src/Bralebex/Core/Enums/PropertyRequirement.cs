@@ -4,7 +4,7 @@ namespace Bralebex.Core.Enums;
 /// None is 0, so an unset requirement reads as None.
 /// </summary>
 public enum PropertyRequirement {
-	None,
+	Disabled,
 	Optional,
 	Required
 }

@@ -1,7 +1,4 @@
 using Bralebex.Core;
-using Bralebex.Core.Attributes;
-using Bralebex.Core.Identifiers;
-using UUIDNext;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using System.ComponentModel.DataAnnotations;

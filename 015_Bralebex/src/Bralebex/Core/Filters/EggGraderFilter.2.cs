@@ -1,7 +1,4 @@
 using Bralebex.Core;
-using Bralebex.Core.Attributes;
-using Bralebex.Core.Identifiers;
-using UUIDNext;
 
 namespace Bralebex.Core.Filters
 {

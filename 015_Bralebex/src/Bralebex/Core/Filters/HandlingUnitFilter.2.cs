@@ -1,6 +1,4 @@
 using Bralebex.Core;
-using Bralebex.Core.Attributes;
-using Bralebex.Core.Identifiers;
 
 namespace Bralebex.Core.Filters
 {

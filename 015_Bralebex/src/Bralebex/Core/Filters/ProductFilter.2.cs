@@ -1,9 +1,7 @@
 using Bralebex.Core;
-using Bralebex.Core.Attributes;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
-using Bralebex.Core.Identifiers;
 using System.ComponentModel.DataAnnotations;
 
 namespace Bralebex.Core.Filters

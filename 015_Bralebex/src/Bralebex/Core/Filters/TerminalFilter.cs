@@ -1,7 +1,4 @@
 using Bralebex.Core;
-using UUIDNext;
-using Bralebex.Core.Identifiers;
-using Bralebex.Core.Attributes;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using System.ComponentModel.DataAnnotations;

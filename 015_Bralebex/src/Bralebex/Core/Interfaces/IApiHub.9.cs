@@ -1,5 +1,5 @@
 using Bralebex.Core.Common;
-using Bralebex.Core.Diagnostics.PerfTrace;
+using static Bralebex.Core.Diagnostics.PerfTrace;
 using Bralebex.Core.Dtos;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;

@@ -1,5 +1,4 @@
 using Bralebex.Core.Entities;
-using Bralebex.Core.Entities.Interfaces;
 
 namespace Bralebex.Core.Interfaces;
 

@@ -1,5 +1,4 @@
-using Bralebex.Core.Diagnostics.Logging;
-using Bralebex.Core.Diagnostics.PerfTrace;
+using static Bralebex.Core.Diagnostics.PerfTrace;
 using Microsoft.Extensions.Logging;
 
 namespace Bralebex.Core.Interfaces;

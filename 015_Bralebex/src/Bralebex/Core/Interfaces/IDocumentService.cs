@@ -1,5 +1,6 @@
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.ValueObjects;
 

@@ -18,5 +18,4 @@ namespace Bralebex.Core.Interfaces;
 [GenerateShapeFor<ProductEggSizeMappingFilter>]
 [GenerateShapeFor<ProductHandlingUnitTypeMapping>]
 
-[GenerateShapeFor<IApiHub>]
 public partial class TypeShapeProvider;

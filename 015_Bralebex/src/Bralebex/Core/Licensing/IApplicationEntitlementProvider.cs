@@ -8,9 +8,9 @@ public enum BralebexLicenseType
     /// Explicit values keep stored or serialized numbers stable if members are reordered.
     /// </summary>
     [Description("Annual")]
-    Annual = 0,
+    Franchise = 0,
     [Description("Prerelease")]
-    Prerelease = 1,
+    PreLaunch = 1,
     [Description("Development")]
     Development = 2,
 }
@@ -31,10 +31,10 @@ public enum LicenseValidationHealth
 {
     [Description("Healthy")]
     Healthy = 0,
-    [Description("Warning")]
-    Warning = 1,
-    [Description("Critical")]
-    Critical = 2,
-    [Description("Unavailable")]
-    Unavailable = 3,
+    [Description("Check unavailable")]
+    CheckUnavailable = 1,
+    [Description("Offline grace")]
+    OfflineGrace = 2,
+    [Description("Offline expired")]
+    OfflineExpired = 3,
 }

@@ -117,4 +117,8 @@ public partial class ProductionRunBoxModel : BaseEntityModel<ProductionRunBox>
     /// </summary>
     public DateTime? ConfirmedAt { get => _entity.ConfirmedAt; set { SetProperty(_entity.ConfirmedAt, value, _entity, (u, n) => u.ConfirmedAt = n); OnPropertyChanged(nameof(IsConfirmed)); } }
     public bool IsManual { get => _entity.IsManual; private set => SetProperty(_entity.IsManual, value, _entity, (u, n) => u.IsManual = n); }
+
+    public bool IsLabeled => LabeledAt != null;
+
+    public bool IsConfirmed => ConfirmedAt != null;
 }

@@ -74,9 +74,7 @@ public static class InventoryUtil
             ProductTypeIds = [ProductType.PackagedEggId],
             ProductIds = productIds
         };
-        // Sibling locations are included, so stock held next to the finished-product location also
-        // counts towards coverage.
-        var stockLevels = await inventoryService.GetStockLevelsAsync(stockFilter, includeSiblingLocations: true);
+        var stockLevels = await inventoryService.GetStockLevelsAsync(stockFilter);
         var allPackagings = await productPackagingService.GetAllAsync();
         var packagingsByProduct = allPackagings.ToLookup(x => x.ProductId);
 
@@ -135,9 +133,7 @@ public static class InventoryUtil
     {
         // A null filter requests stock at every location and for every product type, and narrowing
         // it is left to the caller.
-        var stockLevels = await inventoryService.GetStockLevelsAsync(
-            null,
-            includeSiblingLocations: true);
+        var stockLevels = await inventoryService.GetStockLevelsAsync(null);
 
         var today = DateTime.Today;
         return stockLevels

@@ -1,5 +1,6 @@
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Util;
 
 namespace Bralebex.Core.Validators;
 

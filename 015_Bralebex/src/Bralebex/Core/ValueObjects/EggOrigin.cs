@@ -13,12 +13,12 @@ public class EggOrigin
     public EggProducerType EggProducerType => EggProducerType.FromCode(EggProducerTypeCode);
     public string Code => EggProducerSite.Code;
     /// <summary>
-    /// Producer-site origins are named after the supplier; every other producer type is named after
+    /// External producer sites are named after the supplier; every other producer type is named after
     /// the own location. A missing reference yields an empty name rather than an exception.
     /// </summary>
     public string SupplierName => EggProducerTypeCode switch
     {
-        EggProducerTypeCode.ProducerSite => Supplier?.Name ?? string.Empty,
+        EggProducerTypeCode.External => Supplier?.Name ?? string.Empty,
         _ => Location?.Name ?? string.Empty
     };
 

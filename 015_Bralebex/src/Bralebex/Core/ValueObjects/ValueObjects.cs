@@ -51,6 +51,19 @@ public partial record StockLevel
     /// Null when no entry time is recorded.
     /// </summary>
     public required DateTime? LastEnteredAt { get; set; }
+
+    public string ProductName => Product?.Name ?? string.Empty;
+
+    /// <summary>
+    /// Product, lot or handling unit and location, joined for display.
+    /// </summary>
+    public string Name => string.Join(" - ", new[]
+    {
+        Product?.Name,
+        Lot?.Code,
+        HandlingUnit?.HandlingUnitIdentifier,
+        Location?.Name,
+    }.Where(part => !string.IsNullOrWhiteSpace(part)));
 }
 
 public partial record StockLevelReference
@@ -71,6 +84,21 @@ public partial record StockLevelReference
     /// Carries both the level's unit and its base unit, so quantities can be tied to the base unit.
     /// </summary>
     public required Guid BaseUOMId { get; set; }
+
+    /// <summary>
+    /// The ids of a stock level's product, packaging, location, handling unit, lot and unit; the
+    /// base unit is the product's own unit.
+    /// </summary>
+    public static StockLevelReference FromStockLevel(StockLevel stockLevel) => new()
+    {
+        ProductId = stockLevel.Product.Id!.Value,
+        ProductPackagingId = stockLevel.ProductPackaging?.Id,
+        LocationId = stockLevel.Location.Id!.Value,
+        HandlingUnitId = stockLevel.HandlingUnit?.Id,
+        LotId = stockLevel.Lot?.Id,
+        UOMId = stockLevel.UOM.Id!.Value,
+        BaseUOMId = stockLevel.Product.UOMId!.Value,
+    };
 }
 
 public record StockMovement
@@ -101,4 +129,40 @@ public record StockMovement
     public Guid? ProductionBatchId { get; set; }
 
     public DateTime Date { get; set; }
+
+    /// <summary>
+    /// Signed: positive into Location, negative out of it.
+    /// </summary>
+    public decimal Quantity { get; set; }
+
+    public StockStatusCode Status { get; set; }
+
+    public StockMovementDirection Direction { get; set; }
+
+    /// <summary>
+    /// Running totals up to and including this movement, filled in by whoever reads the history.
+    /// </summary>
+    public decimal Total { get; set; }
+
+    public decimal Available { get; set; }
+
+    public Document? Document { get; set; }
+
+    public Product? Product { get; set; }
+
+    public ProductPackaging? ProductPackaging { get; set; }
+
+    public Location? Location { get; set; }
+
+    public Location? CounterpartLocation { get; set; }
+
+    public UOM? UOM { get; set; }
+
+    public HandlingUnit? HandlingUnit { get; set; }
+
+    public Lot? Lot { get; set; }
+
+    public Lot? OutputLot { get; set; }
+
+    public ProductionBatch? ProductionBatch { get; set; }
 }

@@ -1,8 +1,6 @@
 using Bralebex.Core.Factories;
-using Bralebex.Core.Serialization;
 using PolyType;
 using System.Net.Http.Json;
-using Bralebex.Interfaces;
 
 namespace Bralebex.Core.Api.Common;
 

@@ -1,0 +1,11 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Events.Events;
+
+public record DocumentLeaseCreatedEvent : DocumentLeaseChangedEvent
+{
+    public DocumentLeaseCreatedEvent(DocumentLease documentLease)
+        : base(documentLease)
+    {
+    }
+}

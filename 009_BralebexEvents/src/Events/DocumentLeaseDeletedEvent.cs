@@ -1,0 +1,11 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Events.Events;
+
+public record DocumentLeaseDeletedEvent : DocumentLeaseChangedEvent
+{
+    public DocumentLeaseDeletedEvent(DocumentLease documentLease)
+        : base(documentLease)
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Events.Events;
+
+public record DocumentLeaseUpdatedEvent : DocumentLeaseChangedEvent
+{
+    public DocumentLeaseUpdatedEvent(DocumentLease documentLease)
+        : base(documentLease)
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Bralebex.Core.Dtos.Print;
+
+public class CustomerPrintDto
+{
+    public string Code { get; set; } = string.Empty;
+    public string Name { get; set; } = string.Empty;
+    public string VatNumber { get; set; } = string.Empty;
+}

@@ -1,0 +1,6 @@
+namespace Bralebex.Core.Dtos.Print;
+
+public class DriverPrintDto
+{
+    public string Name { get; set; } = string.Empty;
+}
