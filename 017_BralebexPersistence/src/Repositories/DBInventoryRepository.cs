@@ -209,9 +209,10 @@ public class DBInventoryRepository(AppDbContext dbContext, IEggProductionSystemR
         {
             total += movement.Quantity;
 
-            // Reserved movements count towards Total but not towards Available. For example, +10
-            // normal followed by -3 reserved gives Total 7 and Available 10.
-            if (movement.Status != StockStatusCode.Reserved)
+            // Movements of any status other than Available count towards Total but not towards
+            // Available. For example, +10 available followed by -3 blocked gives Total 7 and
+            // Available 10.
+            if (movement.Status == StockStatusCode.Available)
             { availableTotal += movement.Quantity; }
 
             movement.Total = total;
@@ -323,7 +324,7 @@ public class DBInventoryRepository(AppDbContext dbContext, IEggProductionSystemR
             .ToListAsync()
             .ConfigureAwait(false);
 
-        return result.Select(x => new ProductQuantity { ProductId = x.ProductId, ProductPackagingId = x.ProductPackagingId, Quantity = x.TotalStock }).ToList();
+        return result.Select(x => new ProductQuantity(x.ProductId, x.ProductPackagingId, x.TotalStock)).ToList();
     }
 
     /// <summary>

@@ -77,13 +77,12 @@ public class DBOfflineShipmentRepository : DBBaseEntityRepository<OfflineShipmen
     }
 
     /// <summary>
-    /// Returns 0 when there are no shipments or every Number is null, so a caller adding 1 starts
-    /// at 1.
+    /// Returns 0 when there are no shipments, so a caller adding 1 starts at 1.
     /// </summary>
     public async Task<int> GetMaxNumberAsync()
     {
         // Runs over the table's global query filters, so rows they hide are not considered.
-        var maxNumber = await _dbSet.Select(d => d.Number).MaxAsync();
+        var maxNumber = await _dbSet.Select(d => (int?)d.Number).MaxAsync();
         return maxNumber ?? 0;
     }
 }

@@ -1,5 +1,4 @@
 using Bralebex.Core.Entities;
-using Bralebex.Core.Extensions;
 using Bralebex.Core.Filters;
 using Bralebex.Core.ValueObjects;
 using Bralebex.Persistence.EFCore.DbContexts;

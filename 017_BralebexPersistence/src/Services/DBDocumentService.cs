@@ -1,12 +1,9 @@
 using System.Linq.Expressions;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
-using Bralebex.Core.Enums.Extensions;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Models;
-using Bralebex.Core.Parameters.Document;
-using Bralebex.Core.Parameters.DocumentLine;
 using Bralebex.Core.Util;
 using Bralebex.Events;
 using Bralebex.Events.Models;
@@ -19,7 +16,6 @@ using LinqKit;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Storage;
 using Microsoft.Extensions.Logging;
-using TrackableEntities.Common.Core;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using System.Security.Cryptography;
 

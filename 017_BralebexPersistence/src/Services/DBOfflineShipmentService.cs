@@ -1,4 +1,3 @@
-using Bralebex.Core.CodeGenerators;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
@@ -203,12 +202,12 @@ namespace Bralebex.Persistence.Services
                 var originDocument = await _documentService.FindByIdAsync(originDocumentId);
                 if (originDocument == null || originDocument.DocumentTypeId != DocumentType.ECId) continue;
 
-                // An origin order missing from the returned states is treated as None, so it is
+                // An origin order missing from the returned states is treated as NotShipped, so it is
                 // never finished.
-                FulfillmentStateCode fulfillmentState = fulfillmentStates.TryGetValue(originDocumentId, out var fs) ? fs : FulfillmentStateCode.None;
+                FulfillmentStateCode fulfillmentState = fulfillmentStates.TryGetValue(originDocumentId, out var fs) ? fs : FulfillmentStateCode.NotShipped;
                 // Only confirmed orders of type EC move to finished; any other status stays as it
                 // is, even when fully delivered.
-                if (fulfillmentState == FulfillmentStateCode.Fulfilled && originDocument.DocumentStatusId == DocumentStatus.ConfirmedId)
+                if (fulfillmentState == FulfillmentStateCode.Complete && originDocument.DocumentStatusId == DocumentStatus.ConfirmedId)
                     await _documentService.SetDocumentStatusAsync(originDocumentId, "finished");
             }
         }

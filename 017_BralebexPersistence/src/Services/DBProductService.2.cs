@@ -1,13 +1,100 @@
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.Persistence.EFCore.Interfaces.Services;
+using Bralebex.Events.Events;
+using Bralebex.Events.Interfaces;
+using Bralebex.Persistence.EFCore.DbContexts;
+using Bralebex.Persistence.Interfaces;
 using Microsoft.EntityFrameworkCore.Storage;
 
 namespace Bralebex.Persistence.Services;
 
-public partial class DBProductService(IEFCoreUnitOfWork unitOfWork) : DBBaseEntityService<Product, ProductFilter>(unitOfWork), IProductService
+public partial class DBProductService : DBBaseEntityService<Product, ProductFilter>, IProductService
 {
+    private readonly IProductRepository _productRepository;
+    private readonly IBOMRepository _bomRepository;
+    private readonly IBOMLineRepository _bomLineRepository;
+    private readonly IPackSpecProductRepository _packSpecProductRepository;
+    private readonly IProductEggSizeMappingRepository _productEggSizeMappingRepository;
+    private readonly IProductHandlingUnitTypeMappingRepository _productHandlingUnitTypeMappingRepository;
+    private readonly IProductPackagingRepository _productPackagingRepository;
+    private readonly IProductPackagingLineRepository _productPackagingLineRepository;
+    private readonly IProductSupplierRepository _productSupplierRepository;
+    private readonly IProductUomRepository _productUomRepository;
+    private readonly IProductLocationStockSettingRepository _productLocationStockSettingRepository;
+
+    public DBProductService(
+        AppDbContext dbContext,
+        IProductRepository productRepository,
+        IBOMRepository bomRepository,
+        IBOMLineRepository bomLineRepository,
+        IPackSpecProductRepository packSpecProductRepository,
+        IProductEggSizeMappingRepository productEggSizeMappingRepository,
+        IProductHandlingUnitTypeMappingRepository productHandlingUnitTypeMappingRepository,
+        IProductPackagingRepository productPackagingRepository,
+        IProductPackagingLineRepository productPackagingLineRepository,
+        IProductSupplierRepository productSupplierRepository,
+        IProductUomRepository productUomRepository,
+        IProductLocationStockSettingRepository productLocationStockSettingRepository,
+        IEntityEventStore entityEventStore)
+        : base(dbContext, productRepository, entityEventStore)
+    {
+        _productRepository = productRepository;
+        _bomRepository = bomRepository;
+        _bomLineRepository = bomLineRepository;
+        _packSpecProductRepository = packSpecProductRepository;
+        _productEggSizeMappingRepository = productEggSizeMappingRepository;
+        _productHandlingUnitTypeMappingRepository = productHandlingUnitTypeMappingRepository;
+        _productPackagingRepository = productPackagingRepository;
+        _productPackagingLineRepository = productPackagingLineRepository;
+        _productSupplierRepository = productSupplierRepository;
+        _productUomRepository = productUomRepository;
+        _productLocationStockSettingRepository = productLocationStockSettingRepository;
+    }
+
+    public async Task<Product?> FindByReferenceAsync(string reference, string[]? includes = null)
+    {
+        return await _productRepository.FindByAsync(x => x.Reference, reference, includes);
+    }
+
+    public async Task<Product?> FindByBarcodeAsync(string barcode, string[]? includes = null)
+    {
+        return await _productRepository.FindByAsync(x => x.Barcode, barcode, includes);
+    }
+
+    public async Task<Product?> FindBySupplierReferenceAsync(Guid supplierId, string reference, string[]? includes = null)
+    {
+        return await _productRepository.FindBySupplierReferenceAsync(supplierId, reference, includes);
+    }
+
+    public async Task<Product?> FindBySupplierGTINAsync(Guid supplierId, string gtin, string[]? includes = null)
+    {
+        return await _productRepository.FindBySupplierGTINAsync(supplierId, gtin, includes);
+    }
+
+    public async Task<Product?> FindByPackagingGTINAsync(string gtin, string[]? includes = null)
+    {
+        return await _productRepository.FindByPackagingGTINAsync(gtin, includes);
+    }
+
+    /// <summary>
+    /// Add and update both save the product with all its child collections through
+    /// SaveProductAsync, then announce the change.
+    /// </summary>
+    public override async Task<Guid> AddAsync(Product product)
+    {
+        Guid result = await SaveProductAsync(product);
+        await _entityEventStore.RaiseBestEffort(new EntityCreatedEvent<Product, Guid>(result));
+        return result;
+    }
+
+    public override async Task<Guid> UpdateAsync(Product product)
+    {
+        Guid result = await SaveProductAsync(product);
+        await _entityEventStore.RaiseBestEffort(new EntityUpdatedEvent<Product, Guid>(result));
+        return result;
+    }
+
     public async Task<Guid> SaveProductAsync(Product product)
     {
         // Each navigation object is replaced by its Id and cleared, so the save writes only the
@@ -132,14 +219,14 @@ public partial class DBProductService(IEFCoreUnitOfWork unitOfWork) : DBBaseEnti
 
            // All syncs run inside the same transaction, so a failure in any of them rolls back the
            // product row as well as every earlier sync.
-           await SyncProductSuppliers(product, lProductSuppliers);
-            await SyncProductUoms(product, lProductUom);
-            await SyncBoms(product, lBOMs);
-            await SyncProductHandlingUnitTypeMappings(product, lProductHandlingUnitTypeMappings);
-            await SyncProductEggSizeMappings(product, lProductEggSizeMappings);
-            await SyncProductPackagings(product, lProductPackagings);
-            await SyncPackSpecProducts(product, lPackSpecProducts);
-            await SyncProductLocationStockSettings(product, lProductLocationStockSettings);
+           await SyncProductSuppliersAsync(product, lProductSuppliers);
+            await SyncProductUomsAsync(product, lProductUom);
+            await SaveBOMsAsync(product, lBOMs);
+            await UpdateProductHandlingUnitTypeMappingAsync(product, lProductHandlingUnitTypeMappings);
+            await UpdateProductEggSizeMappingAsync(product, lProductEggSizeMappings);
+            await SyncProductPackagingsAsync(product, lProductPackagings);
+            await SavePackSpecProductsAsync(product, lPackSpecProducts);
+            await SynchronizeProductLocationStockSettingsAsync(product, lProductLocationStockSettings);
 
             await transaction.CommitAsync();
 
@@ -158,7 +245,7 @@ public partial class DBProductService(IEFCoreUnitOfWork unitOfWork) : DBBaseEnti
     /// Unlike SaveProductAsync, this opens no transaction of its own, so the header can stay saved
     /// if syncing the lines fails.
     /// </summary>
-    public async Task<BOM> SaveBomAsync(BOM bom)
+    public async Task<BOM> SaveBOMAsync(BOM bom)
     {
         // Lines are detached before saving the header and synced afterwards against the saved BOM.
         List<BOMLine> lBomLines = bom.Lines ?? [];
@@ -173,12 +260,12 @@ public partial class DBProductService(IEFCoreUnitOfWork unitOfWork) : DBBaseEnti
             bom = await _bomRepository.UpdateAsync(bom);
         }
 
-        await SyncBomLines(bom, lBomLines);
+        await SaveBOMWithLinesAsync(bom, lBomLines);
 
         return bom;
     }
 
-    public async Task<BOMLine> SaveBomLineAsync(BOMLine bomLine)
+    public async Task<BOMLine> SaveBOMLineAsync(BOMLine bomLine)
     {
         // The UOM and Product navigations are reduced to their Ids before the required-field
         // checks, so either form satisfies them.

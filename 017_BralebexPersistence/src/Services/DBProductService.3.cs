@@ -18,7 +18,7 @@ public partial class DBProductService : DBBaseEntityService<Product, ProductFilt
     /// The filter parameter is not read here, and the same holds for the other methods in this
     /// class.
     /// </summary>
-    public async Task<ProductEggSizeMapping> AddProductEggSizeMapping(ProductEggSizeMapping productEggSizeMapping, ProductFilter filter = null)
+    public async Task<ProductEggSizeMapping> SaveProductEggSizeMappingAsync(ProductEggSizeMapping productEggSizeMapping, ProductFilter filter = null)
     {
         // Clear reference to avoid FK conflicts
         productEggSizeMapping.EggSize = null;
@@ -38,7 +38,7 @@ public partial class DBProductService : DBBaseEntityService<Product, ProductFilt
         return productEggSizeMapping;
     }
 
-    public async Task<ProductHandlingUnitTypeMapping> AddProductHandlingUnitTypeMapping(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping, ProductFilter filter = null)
+    public async Task<ProductHandlingUnitTypeMapping> SaveProductHandlingUnitTypeMappingAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping, ProductFilter filter = null)
     {
         if (productHandlingUnitTypeMapping.HandlingUnitType != null)
         {
@@ -73,7 +73,7 @@ public partial class DBProductService : DBBaseEntityService<Product, ProductFilt
         return productHandlingUnitTypeMapping;
     }
 
-    public async Task<ProductPackaging> AddProductPackaging(ProductPackaging productPackaging, ProductFilter filter = null)
+    public async Task<ProductPackaging> SaveProductPackagingAsync(ProductPackaging productPackaging, ProductFilter filter = null)
     {
         if (productPackaging.UOM != null)
         {
@@ -106,12 +106,12 @@ public partial class DBProductService : DBBaseEntityService<Product, ProductFilt
         // Lines are synced only after the packaging is saved, so new packaging has its key
         // assigned before its lines are linked to it. The list captured above is what gets synced,
         // not the navigation that was cleared.
-        await SyncProductPackagingLines(productPackaging, productPackagingLines);
+        await SynchronizeProductPackagingLinesAsync(productPackaging, productPackagingLines);
 
         return productPackaging;
     }
 
-    public async Task<ProductPackagingLine> AddProductPackagingLine(ProductPackagingLine productPackagingLine, ProductFilter filter = null)
+    public async Task<ProductPackagingLine> SaveProductPackagingLineAsync(ProductPackagingLine productPackagingLine, ProductFilter filter = null)
     {
         // Clear references to avoid FK conflicts
         productPackagingLine.ProductPackaging = null;
@@ -148,7 +148,7 @@ public partial class DBProductService : DBBaseEntityService<Product, ProductFilt
         return productPackagingLine;
     }
 
-    public async Task<ProductSupplier> AddProductSupplier(ProductSupplier productSupplier, ProductFilter filter = null)
+    public async Task<ProductSupplier> SaveProductSupplierAsync(ProductSupplier productSupplier, ProductFilter filter = null)
     {
         // Clear references to avoid FK conflicts
         productSupplier.Product = null;
@@ -168,7 +168,7 @@ public partial class DBProductService : DBBaseEntityService<Product, ProductFilt
         return productSupplier;
     }
 
-    public async Task<ProductUom> AddProductUom(ProductUom productUom, ProductFilter filter = null)
+    public async Task<ProductUom> SaveProductUomAsync(ProductUom productUom, ProductFilter filter = null)
     {
         if (productUom.UOM != null)
         {

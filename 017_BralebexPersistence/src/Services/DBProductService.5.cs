@@ -3,17 +3,12 @@ using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.ValueObjects;
-using Bralebex.Core.ValueObjects.Enums;
 using Bralebex.Persistence.Interfaces;
 using Microsoft.EntityFrameworkCore;
-using Microsoft.Extensions.Logging;
 
 namespace Bralebex.Persistence.Services;
 
-public partial class DBProductService(
-    IProductRepository? productRepository,
-    IProductHandlingUnitTypeMappingRepository productHandlingUnitTypeMappingRepository,
-    ILogger<DBProductService> logger) : DBBaseEntityService<Product, ProductFilter>(productRepository, logger), IProductService
+public partial class DBProductService : DBBaseEntityService<Product, ProductFilter>, IProductService
 {
     public async Task UpdateProductEggSizeMappingAsync(Product product, List<ProductEggSizeMapping> productEggSizeMappings)
     {
@@ -55,12 +50,12 @@ public partial class DBProductService(
         // handling-unit type and quantity, so the stored set is left untouched on failure.
         // Example: two entries of type 3 with quantity 10 throw; type 3 with quantities 10 and 12
         // pass.
-        if (recordsToSync.GroupBy(p => new { p.HandlingUnitTypeId, p.QuantityConsumption }).Any(g => g.Count() > 1))
+        if (recordsToSync.GroupBy(p => new { p.HandlingUnitTypeId, p.Quantity }).Any(g => g.Count() > 1))
         {
             throw new InvalidOperationException("Quantidade repetida.");
         }
 
-        var oldRecords = await productHandlingUnitTypeMappingRepository.GetAllAsync(filter: new ProductHandlingUnitTypeMappingFilter()
+        var oldRecords = await _productHandlingUnitTypeMappingRepository.GetAllAsync(filter: new ProductHandlingUnitTypeMappingFilter()
         {
             ProductId = product.Id!.Value
         });
@@ -74,7 +69,7 @@ public partial class DBProductService(
             r => r.Id).ToList();
 
         foreach (var record in deletedRecords)
-            await productHandlingUnitTypeMappingRepository.DeleteAsync(record);
+            await _productHandlingUnitTypeMappingRepository.DeleteAsync(record);
 
         foreach (var record in addRecords)
         {

@@ -1,6 +1,4 @@
 using Bralebex.Core.Entities;
-using Bralebex.Core.Entities.Items;
-using Bralebex.Core.Extensions;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Persistence.EFCore;

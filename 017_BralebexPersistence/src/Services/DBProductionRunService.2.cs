@@ -13,7 +13,7 @@ namespace Bralebex.Persistence.Services
 {
     public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>, IProductionRunService
     {
-        public async Task ActivateProductionRunSupply(Guid productionRunId, Guid productionRunSupplyId)
+        public async Task ActivateSupplyAsync(Guid productionRunId, Guid productionRunSupplyId)
         {
             // The gate serialises activations in this service, so two callers never plan batches
             // from the same stale state.

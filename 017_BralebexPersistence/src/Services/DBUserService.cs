@@ -74,6 +74,13 @@ namespace Bralebex.Persistence.Services
 
             try
             {
+                // The password is stored as a BCrypt hash, which is what the logins check; a value
+                // that is already a hash (a user saved again unchanged) is kept as it is.
+                if (!string.IsNullOrEmpty(user.Password) && !IsPasswordHash(user.Password))
+                {
+                    user.Password = BCrypt.Net.BCrypt.HashPassword(user.Password);
+                }
+
                 // Role links are taken before the navigation is cleared, so the user row is saved
                 // on its own and the links are reconciled afterwards.
                 List<UserRole> userRoles = user.UserRoles ?? [];
@@ -108,6 +115,12 @@ namespace Bralebex.Persistence.Services
 
                 throw;
             }
+        }
+
+        private static bool IsPasswordHash(string password)
+        {
+            return password.Length == 60 &&
+                   (password.StartsWith("$2a$") || password.StartsWith("$2b$") || password.StartsWith("$2y$"));
         }
 
         /// <summary>

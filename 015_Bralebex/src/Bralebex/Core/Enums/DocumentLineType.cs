@@ -19,5 +19,9 @@ public enum DocumentLineType
     ByProduct = 7,
     Breakage = 8,
     TransformationInput = 9,
-    TransformationOutput = 10
+    TransformationOutput = 10,
+    IndependentProduction = 11,
+    PrimaryCrackedReportLine = 12,
+    EggProductionBalanceOutput = 13,
+    EggProductionFixedProduct = 14
 }

@@ -1,0 +1,7 @@
+using Bralebex.Core.Entities;
+
+namespace Bralebex.Persistence.Interfaces;
+
+public interface ITerminalStateRepository : IBaseEntityRepository<TerminalState>
+{
+}

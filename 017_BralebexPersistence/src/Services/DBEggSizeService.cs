@@ -1,0 +1,18 @@
+using Bralebex.Core.Entities;
+using Bralebex.Core.Interfaces;
+using Bralebex.Events.Interfaces;
+using Bralebex.Persistence.EFCore.DbContexts;
+using Bralebex.Persistence.Interfaces;
+
+namespace Bralebex.Persistence.Services;
+
+/// <summary>
+/// Adds no behaviour of its own; everything comes from DBBaseEntityService over the EggSize repository.
+/// </summary>
+public class DBEggSizeService : DBBaseEntityService<EggSize>, IEggSizeService
+{
+    public DBEggSizeService(AppDbContext dbContext, IEggSizeRepository repository, IEntityEventStore entityEventStore)
+        : base(dbContext, repository, entityEventStore)
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Bralebex.Core.Entities;
+using Bralebex.Core.Interfaces;
+using Bralebex.Events.Interfaces;
+using Bralebex.Persistence.EFCore.DbContexts;
+using Bralebex.Persistence.Interfaces;
+
+namespace Bralebex.Persistence.Services;
+
+/// <summary>
+/// Adds no behaviour of its own; everything comes from DBBaseEntityService over the StockTrackingType repository.
+/// </summary>
+public class DBStockTrackingTypeService : DBBaseEntityService<StockTrackingType>, IStockTrackingTypeService
+{
+    public DBStockTrackingTypeService(AppDbContext dbContext, IStockTrackingTypeRepository repository, IEntityEventStore entityEventStore)
+        : base(dbContext, repository, entityEventStore)
+    {
+    }
+}
