@@ -14,7 +14,7 @@ public class ApiController(IAppHelperService appHelperService) : Controller
     private IAppHelperService _appHelperService = appHelperService;
 
     [HttpGet("{applicationType}/{version?}")]
-    public async Task<IActionResult> DownloadUpdate(string applicationType, string version)
+    public async Task<IActionResult> DownloadUpdate(string applicationType, string? version)
     {
         string updatesDirectory = _appHelperService.UpdatesDirectory;
         string baseDirectory = Path.GetFullPath(string.IsNullOrEmpty(updatesDirectory) ? "." : updatesDirectory);

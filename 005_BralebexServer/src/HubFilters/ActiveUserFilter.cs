@@ -9,7 +9,7 @@ namespace Bralebex.Server.HubFilters
 {
     public class ActiveUserFilter : IHubFilter
     {
-        private readonly string[] _ignoreMethods = [nameof(IAuthenticationHub.Auth_Login)];
+        private readonly string[] _ignoreMethods = [nameof(IApiHub.Auth_Login)];
 
         public async ValueTask<object?> InvokeMethodAsync(HubInvocationContext invocationContext, Func<HubInvocationContext, ValueTask<object?>> next)
         {

@@ -18,28 +18,28 @@ namespace Bralebex.Server.Hubs
 
         public async Task<UOM?> UOM_GetFirstAsync(Core.Filters.UomFilter? filter = null, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
             var item = await _uomService.GetFirstAsync(filter, orderCriterion, includes);
             return item;
         }
 
         public async Task<UOM?> UOM_GetLastAsync(Core.Filters.UomFilter? filter = null, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
             var item = await _uomService.GetLastAsync(filter, orderCriterion, includes);
             return item;
         }
 
         public async Task<UOM?> UOM_GetNextAsync(Guid currentId, Core.Filters.UomFilter? filter = null, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
             var item = await _uomService.GetNextAsync(currentId, filter, orderCriterion, includes);
             return item;
         }
 
         public async Task<UOM?> UOM_GetPreviousAsync(Guid currentId, Core.Filters.UomFilter? filter = null, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<UOM>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<UOM>(soc))?.ToList();
             var item = await _uomService.GetPreviousAsync(currentId, filter, orderCriterion, includes);
             return item;
         }
@@ -121,28 +121,28 @@ namespace Bralebex.Server.Hubs
 
         public async Task<User?> User_GetFirstAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
             var item = await _userService.GetFirstAsync(orderCriterion, includes);
             return item;
         }
 
         public async Task<User?> User_GetLastAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
             var item = await _userService.GetLastAsync(orderCriterion, includes);
             return item;
         }
 
         public async Task<User?> User_GetNextAsync(Guid currentId, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
             var item = await _userService.GetNextAsync(currentId, orderCriterion, includes);
             return item;
         }
 
         public async Task<User?> User_GetPreviousAsync(Guid currentId, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<User>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<User>(soc))?.ToList();
             var item = await _userService.GetPreviousAsync(currentId, orderCriterion, includes);
             return item;
         }
@@ -200,28 +200,28 @@ namespace Bralebex.Server.Hubs
 
         public async Task<Vehicle?> Vehicle_GetFirstAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
             var item = await _vehicleService.GetFirstAsync(orderCriterion, includes);
             return item;
         }
 
         public async Task<Vehicle?> Vehicle_GetLastAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
             var item = await _vehicleService.GetLastAsync(orderCriterion, includes);
             return item;
         }
 
         public async Task<Vehicle?> Vehicle_GetNextAsync(Guid currentId, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
             var item = await _vehicleService.GetNextAsync(currentId, orderCriterion, includes);
             return item;
         }
 
         public async Task<Vehicle?> Vehicle_GetPreviousAsync(Guid currentId, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
         {
-            List<Core.ValueObjects.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
+            List<Core.Common.OrderCriterion<Vehicle>>? orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Vehicle>(soc))?.ToList();
             var item = await _vehicleService.GetPreviousAsync(currentId, orderCriterion, includes);
             return item;
         }

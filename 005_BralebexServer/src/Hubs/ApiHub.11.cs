@@ -9,13 +9,6 @@ using Bralebex.Core.Dtos;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Exceptions;
 using Bralebex.Core.Interfaces;
-using Bralebex.Core.ProductOrderProcessing;
-using Bralebex.Core.Stock.FI;
-using Bralebex.Core.Stock.FI.Distribution;
-using Bralebex.Core.Stock.FI.Pick;
-using Bralebex.Core.Stock.FI.Receipt;
-using Bralebex.Core.Stock.FI.Reservation;
-using Bralebex.Core.Stock.FI.Storage;
 using Bralebex.Core.ValueObjects;
 using Bralebex.Reporting.Interfaces;
 using Microsoft.AspNetCore.SignalR;
@@ -86,7 +79,7 @@ namespace Bralebex.Server.Hubs
 
         private static readonly ConcurrentDictionary<Guid, string> _terminalConnections = new ConcurrentDictionary<Guid, string>();
 
-        public async Task ReportTerminalLog(LogLevel logLevel, ExceptionDto? exception, string? message)
+        public async Task Diagnostics_LogAsync(LogLevel logLevel, ExceptionDto? exception, string? message)
         {
             string? connectionId = Context.ConnectionId;
             if (connectionId is not null)

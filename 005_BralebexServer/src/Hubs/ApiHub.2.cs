@@ -5,7 +5,7 @@ using Bralebex.Core.Filters;
 using System.Runtime;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.Logging;
-using Bralebex.Core.Diagnostics.PerfTrace;
+using static Bralebex.Core.Diagnostics.PerfTrace;
 using Bralebex.Core.Dtos;
 using Bralebex.Core.ValueObjects;
 using System.ComponentModel.DataAnnotations;

@@ -3,11 +3,7 @@ using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.Core.Interfaces.Spreadsheets;
-using Bralebex.Core.Reporting;
-using Bralebex.Core.Utils;
 using Bralebex.Core.ValueObjects;
-using Bralebex.Server.Services.Interfaces;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.DependencyInjection;
 // Auto-generated API calls

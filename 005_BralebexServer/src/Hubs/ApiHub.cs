@@ -1,27 +1,19 @@
-using Bralebex.Core.Application;
 using Bralebex.Core.Common;
 using Bralebex.Core.Dtos;
-using Bralebex.Core.Dtos.Filters;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Licensing;
 using Bralebex.Core.Services;
-using Bralebex.Core.Utilities;
 using Bralebex.Core.ValueObjects;
-using Bralebex.Core.ValueObjects.ReferenceResolvers;
 using Bralebex.Reporting.Interfaces;
-using Bralebex.Server.Application;
-using Bralebex.Server.Entities;
 using Bralebex.Server.Interfaces;
 using Bralebex.Server.Licensing;
-using Bralebex.Server.Utilities;
-using Bralebex.Server.Utilities.Behaviours;
+using Bralebex.Server.Services;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.Hosting;
 using Velopack;
-using EfCacheEvictMode = EFCoreSecondLevelCacheInterceptor.EvictMode;
 
 namespace Bralebex.Server.Hubs;
 
@@ -59,6 +51,77 @@ public partial class ApiHub(
     IUOMCategoryService uomCategoryService, IUserService userService, IVehicleService vehicleService,
     VelopackService velopackService, IReportFileService reportFileService) : Hub<IApiHubClient>, IApiHub
 {
+    private readonly IBOMService _bomService = bomService;
+    private readonly ICarrierService _carrierService = carrierService;
+    private readonly IJalmeRelService _jalmeRelService = jalmeRelService;
+    private readonly ICompanyService _companyService = companyService;
+    private readonly IBackofficeConfigurationService _backofficeConfigurationService = backofficeConfigurationService;
+    private readonly IBackofficeWorkstationService _backofficeWorkstationService = backofficeWorkstationService;
+    private readonly ICountryService _countryService = countryService;
+    private readonly ICustomerService _customerService = customerService;
+    private readonly IDiagnosticsService _diagnosticsService = diagnosticsService;
+    private readonly IDocumentService _documentService = documentService;
+    private readonly IDocumentLeaseStore _documentLeaseStore = documentLeaseStore;
+    private readonly IDocumentLineService _documentLineService = documentLineService;
+    private readonly IDocumentLineAllocationService _documentLineAllocationService = documentLineAllocationService;
+    private readonly IDocumentStatusService _documentStatusService = documentStatusService;
+    private readonly IDocumentTypeService _documentTypeService = documentTypeService;
+    private readonly IDocumentTypeDocumentStatusMappingService _documentTypeDocumentStatusMappingService = documentTypeDocumentStatusMappingService;
+    private readonly IDriverService _driverService = driverService;
+    private readonly IEggDefectService _eggDefectService = eggDefectService;
+    private readonly IEggGraderProductionSystemMappingService _eggGraderProductionSystemMappingService = eggGraderProductionSystemMappingService;
+    private readonly IEggGraderService _eggGraderService = eggGraderService;
+    private readonly IEggGraderProductService _eggGraderProductService = eggGraderProductService;
+    private readonly IEggGraderTypeService _eggGraderTypeService = eggGraderTypeService;
+    private readonly IEggGradeService _eggGradeService = eggGradeService;
+    private readonly IEggProducerSiteService _eggProducerSiteService = eggProducerSiteService;
+    private readonly IEggProductionSystemService _eggProductionSystemService = eggProductionSystemService;
+    private readonly IEggSizeService _eggSizeService = eggSizeService;
+    private readonly IEmployeeService _employeeService = employeeService;
+    private readonly IHandlingUnitTypeService _handlingUnitTypeService = handlingUnitTypeService;
+    private readonly IHandlingUnitService _handlingUnitService = handlingUnitService;
+    private readonly IInventoryService _inventoryService = inventoryService;
+    private readonly ILocationService _locationService = locationService;
+    private readonly ILocationTypeService _locationTypeService = locationTypeService;
+    private readonly ILotService _lotService = lotService;
+    private readonly ILotTypeService _lotTypeService = lotTypeService;
+    private readonly IOfflineShipmentService _offlineShipmentService = offlineShipmentService;
+    private readonly IPackagingMaterialService _packagingMaterialService = packagingMaterialService;
+    private readonly IPackagingMaterialTypeService _packagingMaterialTypeService = packagingMaterialTypeService;
+    private readonly IPackSpecLevelService _packSpecLevelService = packSpecLevelService;
+    private readonly IPackSpecMaterialService _packSpecMaterialService = packSpecMaterialService;
+    private readonly IPackSpecProductService _packSpecProductService = packSpecProductService;
+    private readonly IPackSpecService _packSpecService = packSpecService;
+    private readonly IProductHandlingUnitTypeMappingService _productHandlingUnitTypeMappingService = productHandlingUnitTypeMappingService;
+    private readonly IProductPackagingService _productPackagingService = productPackagingService;
+    private readonly IProductTypeService _productTypeService = productTypeService;
+    private readonly IProductionBatchService _productionBatchService = productionBatchService;
+    private readonly IProductionRunService _productionRunService = productionRunService;
+    private readonly IProductionRunStatusService _productionRunStatusService = productionRunStatusService;
+    private readonly IProductionRunSupplyStatusService _productionRunSupplyStatusService = productionRunSupplyStatusService;
+    private readonly IProductionStateService _productionStateService = productionStateService;
+    private readonly IProductEggSizeMappingService _ProductEggSizeMappingService = ProductEggSizeMappingService;
+    private readonly IProductService _productService = productService;
+    private readonly IRoleService _roleService = roleService;
+    private readonly ISequenceCounterService _sequenceCounterService = sequenceCounterService;
+    private readonly ISeriesService _seriesService = seriesService;
+    private readonly IStockTrackingTypeService _stockTrackingTypeService = stockTrackingTypeService;
+    private readonly ISupplierService _supplierService = supplierService;
+    private readonly ITerminalLogWriter _terminalLogWriter = terminalLogWriter;
+    private readonly ITerminalService _terminalService = terminalService;
+    private readonly ITerminalTypeService _terminalTypeService = terminalTypeService;
+    private readonly ITerminalScreenService _terminalScreenService = terminalScreenService;
+    private readonly ITerminalStateService _terminalStateService = terminalStateService;
+    private readonly ITerminalTemplateService _terminalTemplateService = terminalTemplateService;
+    private readonly ITerminalTemplateScreenService _terminalTemplateScreenService = terminalTemplateScreenService;
+    private readonly ITerminalPrinterService _terminalPrinterService = terminalPrinterService;
+    private readonly ITradeLotService _tradeLotService = tradeLotService;
+    private readonly IUOMService _uomService = uomService;
+    private readonly IUOMCategoryService _uomCategoryService = uomCategoryService;
+    private readonly IUserService _userService = userService;
+    private readonly IVehicleService _vehicleService = vehicleService;
+    private readonly IReportFileService _reportFileService = reportFileService;
+
     public override async Task OnConnectedAsync()
     {
         await base.OnConnectedAsync();
@@ -199,7 +262,7 @@ public partial class ApiHub(
         {
             await Task.Delay(500).ConfigureAwait(false);
 
-            updateManager.WaitExitThenApplyUpdates(asset, silent: true, isSilentStart: true, additionalSilentStartArgs: null);
+            updateManager.WaitExitThenApplyUpdates(asset, silent: true, restart: true, restartArgs: null);
             hostApplicationLifetime.StopApplication();
         }
         catch (Exception ex) 
@@ -260,7 +323,7 @@ public partial class ApiHub(
     public async Task<PaginatedResult<Carrier>> Carrier_GetPaginatedAsync(int pageNumber, int pageSize, string? search = null,
         CarrierFilter? filter = null, List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        var orderCriterion = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Carrier>()).ToList();
+        var orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Carrier>(soc)).ToList();
         var result = await carrierService.GetPaginatedAsync(pageNumber, pageSize, search,
             filter, orderCriterion, includes);
         return result;
@@ -268,14 +331,14 @@ public partial class ApiHub(
 
     public async Task<Carrier?> Carrier_GetFirstAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        var orderCriterion = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Carrier>()).ToList();
+        var orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Carrier>(soc)).ToList();
         var result = await carrierService.GetFirstAsync(orderCriterion, includes);
         return result;
     }
 
     public async Task<Carrier?> Carrier_GetLastAsync(List<SerializableOrderCriterion>? serializableOrderCriterion = null, string[]? includes = null)
     {
-        var orderCriterion = serializableOrderCriterion?.Select(soc => soc.ToOrderCriterion<Carrier>()).ToList();
+        var orderCriterion = serializableOrderCriterion?.Select(soc => SerializableOrderCriterion.ToOrderCriterion<Carrier>(soc)).ToList();
         var result = await carrierService.GetLastAsync(orderCriterion, includes);
         return result;
     }

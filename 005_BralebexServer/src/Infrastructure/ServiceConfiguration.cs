@@ -4,7 +4,6 @@ using Bralebex.Core.Interfaces;
 using Bralebex.Core.Services;
 using Bralebex.Events.Interfaces;
 using Bralebex.Events.Services;
-using Bralebex.Persistence.DTOs;
 using Bralebex.Persistence.EFCore.DbContexts;
 using Bralebex.Persistence.EFCore.Interfaces;
 using Bralebex.Persistence.EFCore.Services;
@@ -43,7 +42,7 @@ public static class ServiceConfiguration {
             // The second argument is true only when Velopack reports an installed version, so a
             // run from a development build or an unpacked folder is treated as not installed and
             // carries a null version.
-            return new AppHelperService(ApplicationType.Backoffice, locator.CurrentlyInstalledVersion != null, locator.CurrentlyInstalledVersion);
+            return new AppHelperService(ApplicationType.Server, locator.CurrentlyInstalledVersion != null, locator.CurrentlyInstalledVersion);
         });
 
         // ├── Configuration

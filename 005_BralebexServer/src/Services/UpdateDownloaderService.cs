@@ -1,5 +1,6 @@
 using Bralebex.Core.Enums;
 using Bralebex.Core.Interfaces;
+using Bralebex.Server.Configuration;
 using Microsoft.Extensions.Logging;
 using System.Security.Cryptography;
 using Velopack;
@@ -10,13 +11,14 @@ namespace Bralebex.Server.Services;
 
 public class UpdateDownloaderService
 {
-    private const string BaseUrl = "https://releases.vendor.example";
+    private readonly string _releaseSource;
     private readonly IAppHelperService _appHelperService;
     private readonly ILogger<UpdateDownloaderService> _logger;
     private readonly Dictionary<ApplicationType, IUpdateSource> _remoteSources = [];
 
-    public UpdateDownloaderService(IAppHelperService appHelperService, ILogger<UpdateDownloaderService> logger)
+    public UpdateDownloaderService(IAppHelperService appHelperService, AppSettings appSettings, ILogger<UpdateDownloaderService> logger)
     {
+        _releaseSource = appSettings.Updates.ReleaseSource;
         _appHelperService = appHelperService;
         _logger = logger;
     }
@@ -37,8 +39,10 @@ public class UpdateDownloaderService
         if (_remoteSources.TryGetValue(app, out var source))
             return source;
 
-        var appUrl = $"{BaseUrl}/{app}";
-        _remoteSources[app] = new SimpleWebSource(appUrl);
+        // The release source is a web address or a folder (UpdateSettings.ReleaseSource).
+        _remoteSources[app] = Uri.TryCreate(_releaseSource, UriKind.Absolute, out var uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
+            ? new SimpleWebSource($"{_releaseSource.TrimEnd('/')}/{app}")
+            : new SimpleFileSource(new DirectoryInfo(Path.Join(_releaseSource, app.ToString())));
 
         return _remoteSources[app];
     }

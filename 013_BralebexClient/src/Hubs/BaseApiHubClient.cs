@@ -3,9 +3,6 @@ using Bralebex.Core.Interfaces;
 using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Evtevel.Reply.Parsers.Gs1Ai;
-using Evtevel.Reply.Parsers.Gs1Ai.Implementation;
-using Evtevel.Reply.Parsers.Gs1Ai.Implementation.Raw;
-using Evtevel.Reply.Parsers.Gs1Ai.Parsing;
 
 namespace Bralebex.Client.Hubs;
 
@@ -472,6 +469,30 @@ public class BaseApiHubClient : IApiHubClient,
     public virtual async Task TerminalTemplate_Updated(Guid terminalTemplateId)
     {
         await _entityEventStore.Raise(new EntityUpdatedEvent<TerminalTemplate, Guid>(terminalTemplateId));
+    }
+
+    /// <summary>
+    /// Print requests from the hub. This client has no printer, so it answers that it did not
+    /// print; a client that acts as a print server overrides these.
+    /// </summary>
+    public virtual Task<bool> Terminal_PrintPalletLabelsAsync(Guid documentId, string printer, string reportId, int numCopies, List<string> handlingUnitIdentifiers = null)
+    {
+        return Task.FromResult(false);
+    }
+
+    public virtual Task<bool> Terminal_PrintDocumentAsync(Guid documentId, string printer, string reportId, int numCopies)
+    {
+        return Task.FromResult(false);
+    }
+
+    public virtual Task<bool> Terminal_PrintOfflinePalletLabelsAsync(Guid offlineShippingId, string printer, string reportId, int numCopies, List<string> ssccCodes = null)
+    {
+        return Task.FromResult(false);
+    }
+
+    public virtual Task<bool> Terminal_PrintOfflineShipmentAsync(Guid offlineShippingId, string printer, string reportId, int numCopies)
+    {
+        return Task.FromResult(false);
     }
 
     /// <summary>

@@ -166,21 +166,23 @@ public sealed class BarcodeProcessor
         if (draralixBoxDataFields.Length != 11)
             return null;
 
-        var result = new DraralixBoxQrData();
-        result.Gtin = draralixBoxDataFields[0].Trim();
-        result.LotCode = draralixBoxDataFields[1].Trim();
-        // An unreadable date becomes DateTime.MinValue and an unreadable quantity becomes 0, so a
-        // malformed field does not reject the whole code.
-        result.BestBeforeDate = TryParseDateTimeDraralixQr(draralixBoxDataFields[2])
-            ?? DateTime.MinValue;
-        result.Quantity = TryParseInt(draralixBoxDataFields[3]) ?? 0;
-        result.GradingOperatorCode = draralixBoxDataFields[4].Trim();
-        result.PackingOperatorCode = draralixBoxDataFields[5].Trim();
-        result.ProductionBatchDocumentCode = draralixBoxDataFields[6].Trim();
-        result.OperatorCode = draralixBoxDataFields[7].Trim();
-        result.LaneNumber = draralixBoxDataFields[8].Trim();
-        result.BoxCode = draralixBoxDataFields[9].Trim();
-        result.ProductName = draralixBoxDataFields[10].Trim();
+        var result = new DraralixBoxQrData
+        {
+            Gtin = draralixBoxDataFields[0].Trim(),
+            LotCode = draralixBoxDataFields[1].Trim(),
+            // An unreadable date becomes DateTime.MinValue and an unreadable quantity becomes 0, so a
+            // malformed field does not reject the whole code.
+            BestBeforeDate = TryParseDateTimeDraralixQr(draralixBoxDataFields[2])
+                ?? DateTime.MinValue,
+            Quantity = TryParseInt(draralixBoxDataFields[3]) ?? 0,
+            GradingOperatorCode = draralixBoxDataFields[4].Trim(),
+            PackingOperatorCode = draralixBoxDataFields[5].Trim(),
+            ProductionBatchDocumentCode = draralixBoxDataFields[6].Trim(),
+            OperatorCode = draralixBoxDataFields[7].Trim(),
+            LaneNumber = draralixBoxDataFields[8].Trim(),
+            BoxCode = draralixBoxDataFields[9].Trim(),
+            ProductName = draralixBoxDataFields[10].Trim()
+        };
         
         return result;
     }

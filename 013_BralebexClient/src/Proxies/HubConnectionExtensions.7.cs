@@ -1,4 +1,3 @@
-using Bralebex.Core.Extensions;
 using Bralebex.Core.Interfaces;
 using Microsoft.AspNetCore.SignalR.Client;
 using System.Runtime.CompilerServices;

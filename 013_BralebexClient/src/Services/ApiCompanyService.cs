@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Bralebex.Client.Assets.SignalRConfiguration;
 using Bralebex.Client.Interfaces;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Bralebex.Client.Assets.SignalRConfiguration;
 using Bralebex.Client.Interfaces;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;

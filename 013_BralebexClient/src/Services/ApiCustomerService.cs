@@ -154,9 +154,9 @@ public class ApiCustomerService : ICustomerService
     // Raise a single bulk event covering all inserted + updated IDs.
     _entityEventStore.Raise<EntitiesChangedEvent<Customer, Guid>>(
         new EntitiesChangedEvent<Customer, Guid>(
-            created: result.CreatedIds,
-            updated: result.UpdatedIds,
-            deleted: []));
+            createdIds: result.CreatedIds,
+            updatedIds: result.UpdatedIds,
+            deletedIds: []));
 
     return result;
   }

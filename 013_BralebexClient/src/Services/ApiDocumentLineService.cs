@@ -18,6 +18,20 @@ public class ApiDocumentLineService : IDocumentLineService
     }
 
     /// <summary>
+    /// The hub lists lines only through their documents, so this loads every document with its
+    /// lines; includes name what to load with each line.
+    /// </summary>
+    public async Task<List<DocumentLine>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
+    {
+        var documentIncludes = (includes ?? []).Select(include => "DocumentLines." + include).Prepend("DocumentLines").ToArray();
+        var documents = await _apiClient.Hub.Document_GetAllAsync(null, null, documentIncludes, includeDeleted);
+        return documents
+            .SelectMany(document => document.DocumentLines ?? [])
+            .Where(documentLine => includeDeleted || !documentLine.IsDeleted)
+            .ToList();
+    }
+
+    /// <summary>
     /// Includes name the related data the server should load with each line; null means the server
     /// default.
     /// </summary>

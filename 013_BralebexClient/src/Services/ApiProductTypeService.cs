@@ -38,6 +38,7 @@ public class ApiProductTypeService : IProductTypeService
 
         var cached = await _cache.GetOrCreateAsync(
             key,
+            ttl: null,
             factory: async _ =>
             {
                 // A null reply from the hub is stored as an empty list, so later reads get an

@@ -34,7 +34,8 @@ namespace Bralebex.Client.Services
             var cacheKey = _cache.BuildCacheKey<ProductionRunStatus>("GetAll", includes, includeDeleted);
             return await _cache.GetOrCreateAsync(
                 cacheKey,
-                action: async _ => await _apiClient.Hub.ProductionRunStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<ProductionRunStatus>(),
+                ttl: null,
+                factory: async _ => await _apiClient.Hub.ProductionRunStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<ProductionRunStatus>(),
                 ct: CancellationToken.None).ConfigureAwait(false);
         }
     }

@@ -33,7 +33,8 @@ namespace Bralebex.Client.Services
             var cacheKey = _cache.BuildCacheKey<ProductionRunSupplyStatus>("GetAll", includes, includeDeleted);
             return await _cache.GetOrCreateAsync(
                 cacheKey,
-                action: async _ => await _apiClient.Hub.ProductionRunSupplyStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<ProductionRunSupplyStatus>(),
+                ttl: null,
+                factory: async _ => await _apiClient.Hub.ProductionRunSupplyStatus_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<ProductionRunSupplyStatus>(),
                 ct: CancellationToken.None).ConfigureAwait(false);
         }
     }

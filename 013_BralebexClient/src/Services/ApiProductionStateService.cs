@@ -33,7 +33,8 @@ namespace Bralebex.Client.Services
             var cacheKey = _cache.BuildCacheKey<ProductionState>("GetAll", includes, includeDeleted);
             return await _cache.GetOrCreateAsync(
                 cacheKey,
-                action: async _ => await _apiClient.Hub.ProductionState_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<ProductionState>(),
+                ttl: null,
+                factory: async _ => await _apiClient.Hub.ProductionState_GetAllAsync(includes, includeDeleted).ConfigureAwait(false) ?? new List<ProductionState>(),
                 ct: CancellationToken.None).ConfigureAwait(false);
         }
     }

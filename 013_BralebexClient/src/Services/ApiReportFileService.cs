@@ -44,6 +44,18 @@ namespace Bralebex.Client.Services
             => await _apiClient.Hub.ReportFile_GetByTypeIdAsync(typeId, includeContent);
 
         /// <summary>
+        /// The latest LastModified of the server's report files, or null when it has none.
+        /// </summary>
+        public async Task<DateTime?> GetLastUpdatedAt()
+        {
+            var reports = await GetAllAsync(false);
+            if (reports.Count == 0)
+                return null;
+
+            return reports.Max(report => report.LastModified);
+        }
+
+        /// <summary>
         /// The server returns the stored file, and the event takes the id from that result instead
         /// of from the argument.
         /// </summary>
@@ -91,6 +103,47 @@ namespace Bralebex.Client.Services
             var response = await _apiClient.Hub.ReportFile_DeleteAsync(reportFile);
             _entityEventStore.Raise(new EntityDeletedEvent<ReportFile, string>(reportFile.Id));
             return response;
+        }
+
+        /// <summary>
+        /// Adds each file the server does not hold and updates the others; returns the input list.
+        /// </summary>
+        public async Task<List<ReportFile>> SyncManyAsync(List<ReportFile> entities)
+        {
+            foreach (var entity in entities)
+            {
+                if (await FindByIdAsync(entity.Id) == null)
+                    await AddAsync(entity);
+                else
+                    await UpdateAsync(entity);
+            }
+            return entities;
+        }
+
+        /// <summary>
+        /// Makes the server's report files match recordsToSync: deletes those not in it, then adds
+        /// and updates. Returns the server's files as they were before.
+        /// </summary>
+        public async Task<List<ReportFile>> SyncAllAsync(List<ReportFile> recordsToSync)
+        {
+            var currentRecords = await GetAllAsync();
+            var currentRecordIds = currentRecords.Select(r => r.Id).ToHashSet();
+            var recordsToSyncIds = recordsToSync.Select(r => r.Id).ToHashSet();
+
+            foreach (var recordToDelete in currentRecords.Where(current => !recordsToSyncIds.Contains(current.Id)))
+            {
+                await DeleteAsync(recordToDelete);
+            }
+
+            foreach (var record in recordsToSync)
+            {
+                if (currentRecordIds.Contains(record.Id))
+                    await UpdateAsync(record);
+                else
+                    await AddAsync(record);
+            }
+
+            return currentRecords;
         }
     }
 }

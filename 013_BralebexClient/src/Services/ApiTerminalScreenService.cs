@@ -1,7 +1,5 @@
 using Bralebex.Client.Hubs;
 using Bralebex.Client.Interfaces;
-using Bralebex.Client.Services.Hubs;
-using Bralebex.Client.ExceptionTypes;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;

@@ -57,7 +57,7 @@ public partial class DocumentECFulfillmentViewModel : ObservableObject
     {
         // Throws if the EC type has no Id.
         var docs = await _documentService.GetAllAsync(
-            includeEntities: ["DocumentLines", "DocumentLines.Product"],
+            includes: ["DocumentLines", "DocumentLines.Product"],
             filter: new DocumentFilter { DocumentTypeId = _ecDocumentType.Id!.Value });
 
         // Cleared first so a repeated refresh replaces the list instead of appending duplicates.

@@ -24,7 +24,7 @@ namespace Bralebex.Client.ViewModels
         private string iconColor = "FFFFA500";
 
         [ObservableProperty]
-        private FontAwesomeIcon iconImage = FontAwesomeIcon.Warning;
+        private FontAwesomeIcon iconImage = FontAwesomeIcon.TriangleExclamation;
 
         [ObservableProperty]
         private bool isYesButtonVisible;
@@ -87,31 +87,31 @@ namespace Bralebex.Client.ViewModels
                     break;
 
                 case MessageDialogIcon.Information:
-                    this.IconImage = FontAwesomeIcon.Information;
+                    this.IconImage = FontAwesomeIcon.CircleInfo;
                     this.IconColor = "FF5F9EA0";
                     this.IsIconVisible = true;
                     break;
 
                 case MessageDialogIcon.Question:
-                    this.IconImage = FontAwesomeIcon.Question;
+                    this.IconImage = FontAwesomeIcon.CircleQuestion;
                     this.IconColor = "FFFFFFFF";
                     this.IsIconVisible = true;
                     break;
 
                 case MessageDialogIcon.Warning:
-                    this.IconImage = FontAwesomeIcon.Warning;
+                    this.IconImage = FontAwesomeIcon.TriangleExclamation;
                     this.IconColor = "FFFFA500";
                     this.IsIconVisible = true;
                     break;
 
                 case MessageDialogIcon.Error:
-                    this.IconImage = FontAwesomeIcon.Error;
+                    this.IconImage = FontAwesomeIcon.CircleXmark;
                     this.IconColor = "FFFF0000";
                     this.IsIconVisible = true;
                     break;
 
                 case MessageDialogIcon.Success:
-                    this.IconImage = FontAwesomeIcon.Success;
+                    this.IconImage = FontAwesomeIcon.CircleCheck;
                     this.IconColor = "FF008000";
                     this.IsIconVisible = true;
                     break;
@@ -137,7 +137,7 @@ namespace Bralebex.Client.ViewModels
         [RelayCommand]
         private void Ok()
         {
-            this.RequestClose?.Invoke(MessageDialogResult.Ok);
+            this.RequestClose?.Invoke(MessageDialogResult.OK);
         }
 
         [RelayCommand]

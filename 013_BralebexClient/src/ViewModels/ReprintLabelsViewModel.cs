@@ -113,6 +113,11 @@ public partial class ReprintLabelsViewModel : ObservableObject
         await _documentPrintingService.PrintPalletLabels(document.Id.Value, _printer, _reportFile, 1);
     }
 
+    bool CanPrint()
+    {
+        return SelectedHandlingUnit.HasValue;
+    }
+
     /// <summary>
     /// Changing the warehouse or the date rebuilds the whole list.
     /// </summary>

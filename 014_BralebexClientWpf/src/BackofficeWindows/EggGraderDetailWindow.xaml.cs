@@ -3,8 +3,6 @@ using System.Windows;
 using CloneExtensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bralebex.Client.Wpf.Enums;
-using Bralebex.Client.Wpf.Models;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Exceptions;
@@ -14,7 +12,6 @@ using Bralebex.Core.Models;
 using Bralebex.Core.Util;
 using Bralebex.Core.Validators;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.UI.Components.Base;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
 using Bralebex.UI.Wpf.Components;
@@ -126,7 +123,7 @@ public partial class EggGraderDetailWindow : BackofficeWindow
             _messageDialogService.Show(
                 $"Erro ao carregar classificadora: {e.Message}",
                 "Erro",
-                MessageDialogButton.Ok,
+                MessageDialogButton.OK,
                 MessageDialogIcon.Error);
 
             // Closes the window with a negative result when loading fails, including when the id
@@ -242,7 +239,7 @@ public partial class EggGraderDetailWindow : BackofficeWindow
             // centre would fall into one null group.
             List<Location> packingCentres = await _locationService.GetAllAsync(
                                             filter: filter,
-                                            includes: nameof(Location.Parent));
+                                            includes: [nameof(Location.Parent)]);
             PackingCenters.Clear();
             foreach (var packingCentre in packingCentres)
             {
@@ -260,8 +257,8 @@ public partial class EggGraderDetailWindow : BackofficeWindow
             .Where(m => m.Lanes.Any(l => l.IsSelected))
             .ToDictionary(
                 m => m.TrackGroup.TrackGroupNum,
-                m => [.. m.Lanes.Where(lane => lane.IsSelected)
-                .Select(lane => lane.Item)]);
+                m => m.Lanes.Where(lane => lane.IsSelected)
+                .Select(lane => lane.Item).ToList());
     }
 
     /// <summary>
@@ -538,7 +535,7 @@ public partial class EggGraderDetailWindow : BackofficeWindow
         var found = await _eggGraderService.FindByCodeAsync(eggGrader.Code);
         if (found != null && found.Id != eggGrader.Id)
         {
-            _messageDialogService.Show("Código já existe", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+            _messageDialogService.Show("Código já existe", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
             return false;
         }
 
@@ -583,7 +580,7 @@ public partial class EggGraderDetailWindow : BackofficeWindow
             // refreshes the mappings and lanes from stored data.
             await LoadEggGraderAsync(id);
 
-            _messageDialogService.Show(successMessage, "Successo", MessageDialogButton.Ok, MessageDialogIcon.Success);
+            _messageDialogService.Show(successMessage, "Successo", MessageDialogButton.OK, MessageDialogIcon.Success);
         }
         catch (Exception e)
         {

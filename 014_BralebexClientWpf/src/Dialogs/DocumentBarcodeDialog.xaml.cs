@@ -29,7 +29,6 @@ public partial class DocumentBarcodeDialog : TerminalDialog
 
     private readonly string buffer = string.Empty;
 
-    [ExcludeFromCodeCoverage]
     [ObservableProperty]
     public partial string Text { get; set; } = "Leia o codigo barras";
 
@@ -57,7 +56,7 @@ public partial class DocumentBarcodeDialog : TerminalDialog
                 _messageDialogService.Show(
                     "Documento não encontrado",
                     "",
-                    MessageDialogButton.Ok,
+                    MessageDialogButton.OK,
                     MessageDialogIcon.None
                     );
                 // Returning without Close keeps the dialog open, so the operator can scan another
@@ -70,7 +69,7 @@ public partial class DocumentBarcodeDialog : TerminalDialog
                 _messageDialogService.Show(
                     "Transporte já concluído",
                     "",
-                    MessageDialogButton.Ok,
+                    MessageDialogButton.OK,
                     MessageDialogIcon.None
                     );
                 return;
@@ -87,7 +86,7 @@ public partial class DocumentBarcodeDialog : TerminalDialog
             _messageDialogService.Show(
                 "Documento lido, transporte concluido",
                 "",
-                MessageDialogButton.Ok,
+                MessageDialogButton.OK,
                 MessageDialogIcon.None
                 );
 
@@ -105,7 +104,7 @@ public partial class DocumentBarcodeDialog : TerminalDialog
             _messageDialogService.Show(
                 "Erro: " + ex.Message,
                 "",
-                MessageDialogButton.Ok,
+                MessageDialogButton.OK,
                 MessageDialogIcon.None
                 );
 

@@ -4,7 +4,6 @@ using Bralebex.UI.Wpf.Components;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.UI.Extensions;
 using Bralebex.UI.Interfaces;
 
 namespace Bralebex.Client.Wpf.Dialogs;

@@ -50,7 +50,7 @@ public class WpfMessageDialogManager : IMessageDialogService
 
     private static MessageBoxImage ConvertToMessageBoxImage(MessageDialogIcon icon)
     {
-        // Asterisk maps to Information, which is the same icon in WPF, so both choices look alike.
+        // WPF has no success icon, so Success shows the Information icon.
         // Any value outside the enum throws instead of showing no icon.
         return icon switch
         {
@@ -59,7 +59,7 @@ public class WpfMessageDialogManager : IMessageDialogService
             MessageDialogIcon.Question => MessageBoxImage.Question,
             MessageDialogIcon.Warning => MessageBoxImage.Warning,
             MessageDialogIcon.Error => MessageBoxImage.Error,
-            MessageDialogIcon.Asterisk => MessageBoxImage.Information,
+            MessageDialogIcon.Success => MessageBoxImage.Information,
             _ => throw new ArgumentOutOfRangeException(nameof(icon), icon, null)
         };
     }

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Client.Wpf.BackofficeWindows;
-using Bralebex.Client.Wpf.Models;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
@@ -9,7 +8,6 @@ using Bralebex.Core.Models;
 using Bralebex.Core.Util;
 using Bralebex.Core.Validators;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.UI.Components;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
 using Bralebex.UI.Wpf.Components;
@@ -357,7 +355,7 @@ public partial class EggGraderSettingsDialog : TerminalDialog
         // For a new grader (null Id), any existing match is rejected.
         if (existing is not null && existing.Id != eggGrader.Id)
         {
-            _messageDialogService.Show("Código já existe", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+            _messageDialogService.Show("Código já existe", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
             return false;
         }
 
@@ -396,7 +394,7 @@ public partial class EggGraderSettingsDialog : TerminalDialog
             // Reloading makes the dialog hold the saved grader's Id. A second save then updates it
             // instead of creating another.
             await LoadEggGraderAsync(savedEggGraderId);
-            _messageDialogService.Show(message, "Successo", MessageDialogButton.Ok, MessageDialogIcon.Information);
+            _messageDialogService.Show(message, "Successo", MessageDialogButton.OK, MessageDialogIcon.Information);
         }
         catch (Exception e)
         {

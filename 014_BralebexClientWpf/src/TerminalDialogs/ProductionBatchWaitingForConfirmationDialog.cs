@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Bralebex.Core.Models;
 using Bralebex.Events.Interfaces;
-using Bralebex.UI.Components;
 using Bralebex.Client.Wpf.TerminalDialogs;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
@@ -12,7 +11,6 @@ using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
 using Bralebex.UI.Wpf.Components;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.Events.Commands;
 using System;
 using System.ComponentModel;
 using System.Reactive.Disposables;
@@ -97,7 +95,7 @@ public partial class ProductionBatchWaitingForConfirmationDialog : TerminalDialo
             _messageDialogService.Show(
                 $"Error ao inicializar: {ex.Message}",
                 "Erro",
-                MessageDialogButton.Ok,
+                MessageDialogButton.OK,
                 MessageDialogIcon.Error);
 
             DialogResult = false;

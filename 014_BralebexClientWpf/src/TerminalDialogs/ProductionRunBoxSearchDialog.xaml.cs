@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
-using Bralebex.Core.Formatters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Models;
 using Bralebex.DependencyInjection.Infrastructure;

@@ -209,7 +209,7 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
             }
 
             // Accumulator and Manual may pick any producer of the production system. Loader is
-            // limited to production-run producers from the eligible list.
+            // limited to internal producers from the eligible list.
             if (ProductionRunSupplyModel.InfeedType?.Code == InfeedTypeCode.ACCUMULATOR || ProductionRunSupplyModel.InfeedType?.Code == InfeedTypeCode.MANUAL)
             {
                 var searchDialog = new EggProducerSearchDialog(_eggProductionSystem?.Id);
@@ -237,12 +237,12 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
                     // A packing centre with no parent is searched under its own id.
                     var locationParentId = _eggGrader.PackingCenterLocation.ParentId ?? _eggGrader.PackingCenterLocation.Id;
                     var packingCenterLocationId = _eggGrader.PackingCenterLocation.Id;
-                    var singleLoaderRuns = await _locationService.GetAllAsync(filter: new Core.Filters.LocationFilter(parentIds: [locationParentId], nameOrCode: "LOADER"));
-                    loaderRunIds.AddRange(singleLoaderRuns.Select(x => x.Id));
-                    loaderRunIds.Add(packingCenterLocationId);
+                    var singleLoaderRuns = await _locationService.GetAllAsync(search: "LOADER", filter: new Core.Filters.LocationFilter { ParentId = locationParentId });
+                    loaderRunIds.AddRange(singleLoaderRuns.Select(x => x.Id!.Value));
+                    loaderRunIds.Add(packingCenterLocationId!.Value);
                 }
 
-                var loaderEggProducerSearchDialog = new EggProducerSearchDialog(_eggProductionSystem?.Id, eggProducerType: EggProducerTypeCode.PRODUCTION_RUN, eligibleEggProducerIds: loaderRunIds);
+                var loaderEggProducerSearchDialog = new EggProducerSearchDialog(_eggProductionSystem?.Id, eggProducerType: EggProducerTypeCode.Internal, eligibleEggProducerIds: loaderRunIds);
                 var loaderEggProducerSearchDialogResult = loaderEggProducerSearchDialog.ShowDialog();
                 if (loaderEggProducerSearchDialogResult == true)
                 {
@@ -310,35 +310,35 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
             // Validate Infeed Type
             if (ProductionRunSupplyModel.InfeedType == null)
             {
-                _messageDialogService.Show("Método de Introdução inválido ou vazio", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show("Método de Introdução inválido ou vazio", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             // Validate Origin
             if (ProductionRunSupplyModel.EggOrigin == null)
             {
-                _messageDialogService.Show("Proveniencia inválida ou vazia", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show("Proveniencia inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             // Validate LayDate
             if (ProductionRunSupplyModel.LayDate == null || ProductionRunSupplyModel.LayDate == DateTime.MinValue)
             {
-                _messageDialogService.Show("Data de Postura inválida ou vazia", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show("Data de Postura inválida ou vazia", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             // Validate LayDate
             if (ProductionRunSupplyModel.LayDate.Value.AddDays(28) < DateTime.Today)
             {
-                _messageDialogService.Show("Data de Postura inválida - Produto Expirado", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show("Data de Postura inválida - Produto Expirado", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
             // Validate Zones
             if (!Zones.Any(zg => zg.IsSelected == true))
             {
-                _messageDialogService.Show("Necessário selecionar pelo menos uma zona", "Erro Validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show("Necessário selecionar pelo menos uma zona", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 

@@ -12,10 +12,7 @@ using Bralebex.Client.Wpf.TerminalDialogs;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.Events.Entities;
-using Bralebex.Events.EventArguments;
 using Bralebex.Events.Interfaces;
-using Bralebex.Events.Messages;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
 

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bralebex.Client.ViewModels.BusinessEvents.EntityEventHandlers;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
@@ -17,7 +16,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using CloneExtensions;
 using System.Reactive.Linq;
-using Bralebex.Client.Wpf.Messages;
 using Microsoft.Extensions.Logging;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.Core.Enums;
@@ -118,7 +116,7 @@ namespace Bralebex.Client.Wpf.ViewModels
             catch (Exception ex)
             {
                 _logger.LogError(ex, nameof(InitializeAsync));
-                _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.OK, MessageDialogIcon.Error);
                 RequestClose?.Invoke(false, null);
             }
         }

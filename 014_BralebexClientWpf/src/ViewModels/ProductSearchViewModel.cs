@@ -28,23 +28,18 @@ namespace Bralebex.Client.Wpf.ViewModels
         public Action<bool, Product> RequestClose;
 
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private int currentPage = 1;
 
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private int totalPages = 1;
 
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private int pageSize = 250;
 
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private string searchQuery = string.Empty;
 
         [ObservableProperty]
-        [property: ExcludeFromCodeCoverage]
         private Product selectedItem;
 
         public ObservableCollection<Product> Items { get; } = new ObservableCollection<Product>();

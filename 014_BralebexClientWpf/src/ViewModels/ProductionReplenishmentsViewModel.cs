@@ -138,7 +138,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 			catch (Exception ex)
 			{
 				_logger.LogError(ex, "Erro ao inicializar ProductionRunViewModel");
-				_messageDialogService.Show("Erro ao inicializar: " + ex.Message, "Erro Interno", MessageDialogButton.Ok, MessageDialogIcon.Error);
+				_messageDialogService.Show("Erro ao inicializar: " + ex.Message, "Erro Interno", MessageDialogButton.OK, MessageDialogIcon.Error);
 			}
 		}
 
@@ -464,7 +464,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 				if (productionReplenishmentLine.StockLevel == null)
 				{
 					_messageDialogService.Show("Erro interno - stock level não encontrado", "Erro Interno",
-						MessageDialogButton.Ok, MessageDialogIcon.Error);
+						MessageDialogButton.OK, MessageDialogIcon.Error);
 					return;
 				}
 
@@ -487,7 +487,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 								_messageDialogService.Show(
 									"Não é possível devolver este abastecimento: O fornecimento " +
 									productionRunSupply.EggOrigin?.SupplierName + " está produção",
-									"Erro", MessageDialogButton.Ok,
+									"Erro", MessageDialogButton.OK,
 									MessageDialogIcon.Error);
 								return;
 							}
@@ -507,7 +507,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 								_messageDialogService.Show(
 									"Não é possível devolver este abastecimento: O produto " +
 									productionRunProduct.Product?.Name + " está produção",
-									"Erro", MessageDialogButton.Ok,
+									"Erro", MessageDialogButton.OK,
 									MessageDialogIcon.Error);
 								return;
 							}
@@ -527,7 +527,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 				if (stocks.Count <= 1)
 				{
 					_messageDialogService.Show("Erro interno - não é possível determinar o local de origem",
-						"Erro Interno", MessageDialogButton.Ok,
+						"Erro Interno", MessageDialogButton.OK,
 						MessageDialogIcon.Error);
 					return;
 				}
@@ -538,7 +538,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 				if (init.LocationId != stockLevel.Location.Id)
 				{
 					_messageDialogService.Show("Erro interno - descrepancia de local de stock", "Erro Interno",
-						MessageDialogButton.Ok,
+						MessageDialogButton.OK,
 						MessageDialogIcon.Error);
 					return;
 				}
@@ -548,11 +548,11 @@ namespace Bralebex.Client.Wpf.ViewModels
 				// in "Output at A, Input at L", so init is the L input, prev is the A output, and
 				// the return goes back to A.
 				var prev = stocks.LastOrDefault(m => m.LocationId != stockLevel.Location.Id &&
-				                                     m.Direction == StockMovementDirection.Output);
+				                                     m.Direction == StockMovementDirection.Out);
 				if (prev == null)
 				{
 					_messageDialogService.Show("Erro interno - não é possível determinar o local de origem",
-						"Erro Interno", MessageDialogButton.Ok,
+						"Erro Interno", MessageDialogButton.OK,
 						MessageDialogIcon.Error);
 					return;
 				}

@@ -6,7 +6,6 @@ using Microsoft.Extensions.Logging;
 using ThrottleDebounce;
 using System.Threading;
 using Bralebex.Client.Managers;
-using Bralebex.Client.Enums;
 using Bralebex.Client.Interfaces;
 using Bralebex.Client.Processors;
 using Bralebex.Client.ViewModels;
@@ -15,7 +14,6 @@ using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Models;
-using Bralebex.Core.Resources.Strings;
 using Bralebex.Core.Util;
 using Bralebex.Core.ValueObjects;
 using Bralebex.Reporting;
@@ -121,7 +119,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
             {
                 BarcodeParseResult parseResult = await _barcodeProcessor.ProcessOutgoing(barcodeText);
 
-                if (parseResult.BarcodeType != Bralebex.Client.Processors.BarcodeType.Sscc
+                if (parseResult.BarcodeType != Bralebex.Client.Processors.BarcodeType.HandlingUnit
                     || parseResult.HandlingUnitId == null)
                 {
                     _toastManager.ShowError("Código de barras inválido", "", "WindowArea");
@@ -142,9 +140,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
                 }
 
                 List<StockLevel> stockLevels = await _inventoryService.GetStockLevelsAsync(
-                    new InventoryFilter { HandlingUnitIds = [parseResult.HandlingUnitId.Value] },
-                    withLocation: true,
-                    withTrackingValues: true);
+                    new InventoryFilter { HandlingUnitIds = [parseResult.HandlingUnitId.Value] });
 
                 // Only stock with a positive available quantity produces lines. A pallet with
                 // nothing available adds no lines and shows no message.
@@ -164,7 +160,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
             _messageDialogService.Show(
                 $"Erro: {ex.Message}",
                 "Erro Interno",
-                MessageDialogButton.OkCancel,
+                MessageDialogButton.OKCancel,
                 MessageDialogIcon.Error);
         }
     }
@@ -186,7 +182,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
         catch (Exception e)
         {
             _messageDialogService.Show(e.Message, "Erro - TransportViewModel.InitializeAsync",
-                MessageDialogButton.OkCancel, MessageDialogIcon.Exclamation);
+                MessageDialogButton.OKCancel, MessageDialogIcon.Warning);
         }
     }
 
@@ -252,7 +248,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
         if (SelectedDestinationLocation == null)
         {
             _messageDialogService.Show("Armazem destino vazio ou inválido", "Erro validação",
-                MessageDialogButton.OkCancel, MessageDialogIcon.Exclamation);
+                MessageDialogButton.OKCancel, MessageDialogIcon.Warning);
             return false;
         }
 
@@ -263,7 +259,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
     public async Task Cancel()
     {
         if (_messageDialogService.Show("Tem a certeza que quer limpar todas as linhas?", "Cancelar",
-                MessageDialogButton.YesNo, MessageDialogIcon.Exclamation) == MessageDialogResult.Yes)
+                MessageDialogButton.YesNo, MessageDialogIcon.Warning) == MessageDialogResult.Yes)
         {
             await PrepareNewDocumentAsync();
         }
@@ -314,7 +310,7 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
             _messageDialogService.Show(
                 $"Erro: {ex.Message}",
                 "Erro Interno",
-                MessageDialogButton.OkCancel,
+                MessageDialogButton.OKCancel,
                 MessageDialogIcon.Error);
         }
     }

@@ -8,7 +8,6 @@ using Bralebex.Core.Interfaces;
 using Bralebex.Core.ValueObjects;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.UI.Interfaces;
-using Bralebex.UI.Managers;
 using Notification.Wpf;
 
 namespace Bralebex.Client.Wpf.ViewModels;

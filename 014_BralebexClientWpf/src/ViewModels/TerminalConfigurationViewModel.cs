@@ -102,7 +102,7 @@ namespace Bralebex.Client.Wpf.ViewModels
             }
             catch (Exception ex)
             {
-                _messageDialogService.Show(ex.Message, $"Erro interno ao iniciar: {ex.Message}", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show(ex.Message, $"Erro interno ao iniciar: {ex.Message}", MessageDialogButton.OK, MessageDialogIcon.Error);
             }
             finally
             {
@@ -302,7 +302,7 @@ namespace Bralebex.Client.Wpf.ViewModels
         {
             if (this.TerminalModel.PalletLabelPrinter == null)
             {
-                _messageDialogService.Show("Impressora vazia ou inválida", "Erro validação", MessageDialogButton.Ok, MessageDialogIcon.Error);
+                _messageDialogService.Show("Impressora vazia ou inválida", "Erro validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
             }
 
@@ -332,7 +332,7 @@ namespace Bralebex.Client.Wpf.ViewModels
                 // Id, with the rules rebuilt.
                 await this.LoadTerminalAsync(id);
 
-                _messageDialogService.Show(message, "Successo", MessageDialogButton.Ok, MessageDialogIcon.Information);
+                _messageDialogService.Show(message, "Successo", MessageDialogButton.OK, MessageDialogIcon.Information);
 
                 // The server is told only when connected. Failures here are swallowed, because the
                 // save has already succeeded and been reported.

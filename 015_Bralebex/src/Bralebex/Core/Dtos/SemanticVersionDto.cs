@@ -9,4 +9,12 @@ public partial record SemanticVersionDto(
     int Minor,
 
     int Patch
-);
+)
+{
+    public SemanticVersionDto() : this(0, 0, 0) { }
+
+    /// <summary>
+    /// The whole version text, as SemanticVersion.ToFullString gives it.
+    /// </summary>
+    public string Version { get; init; } = string.Empty;
+}

@@ -12,14 +12,12 @@ namespace Migrations.SqlServer.Data.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Existing BOMs rows need a value for a NOT NULL column, so the empty-string default
-            // fills them; without it SQL Server rejects adding the column to a non-empty table.
+            // Nullable, so existing BOMs rows keep no template code.
             migrationBuilder.AddColumn<string>(
-                name: "JalmeRelCode",
+                name: "JalmeRelPackagingTemplateCode",
                 table: "BOMs",
                 type: "nvarchar(max)",
-                nullable: false,
-                defaultValue: "");
+                nullable: true);
         }
 
         /// <inheritdoc />
@@ -28,7 +26,7 @@ namespace Migrations.SqlServer.Data.Migrations
             // Rollback drops the column and its stored codes; they are not recoverable by
             // re-applying Up.
             migrationBuilder.DropColumn(
-                name: "JalmeRelCode",
+                name: "JalmeRelPackagingTemplateCode",
                 table: "BOMs");
         }
     }

@@ -15,8 +15,7 @@ public partial class AddJalmeRelUseAltPackingCenterCodeToBOM : Migration
         // Existing rows get false because the column is NOT NULL; without a default the ALTER
         // would fail on a non-empty table.
         migrationBuilder.AddColumn<bool>(
-            name: "UseAltPackingCenterCode",
-            schema: "EE",
+            name: "JalmeRelUseAltPackingCenterCode",
             table: "BOMs",
             type: "bit",
             nullable: false,
@@ -29,8 +28,7 @@ public partial class AddJalmeRelUseAltPackingCenterCodeToBOM : Migration
     protected override void Down(MigrationBuilder migrationBuilder)
     {
         migrationBuilder.DropColumn(
-            name: "UseAltPackingCenterCode",
-            schema: "EE",
+            name: "JalmeRelUseAltPackingCenterCode",
             table: "BOMs");
     }
 }

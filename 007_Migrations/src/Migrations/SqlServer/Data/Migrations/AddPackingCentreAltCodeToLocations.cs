@@ -13,4 +13,21 @@ namespace Migrations.SqlServer.Data.Migrations;
 [Migration("20260508153308_AddPackingCentreAltCodeToLocations")]
 public partial class AddPackingCentreAltCodeToLocations : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<string>(
+            name: "PackingCentreAltCode",
+            table: "Locations",
+            type: "nvarchar(max)",
+            nullable: true);
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "PackingCentreAltCode",
+            table: "Locations");
+    }
 }

@@ -11,5 +11,23 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20260422091654_RemoveEggProducerTypeCodeFromProductionRunSupplies")]
     public partial class RemoveEggProducerTypeCodeFromProductionRunSupplies : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // BackfillEggProducerSites read this column before; its values are lost here.
+            migrationBuilder.DropColumn(
+                name: "EggProducerTypeCode",
+                table: "ProductionRunSupplies");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "EggProducerTypeCode",
+                table: "ProductionRunSupplies",
+                type: "nvarchar(max)",
+                nullable: true);
+        }
     }
 }

@@ -16,14 +16,12 @@ namespace Migrations.Sqlite.Data.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Existing BOMs rows get an empty string here; without a default, adding a NOT NULL
-            // column to a populated SQLite table fails.
+            // Nullable, so existing BOMs rows keep no template code.
             migrationBuilder.AddColumn<string>(
-                name: "JalmeRelCode",
+                name: "JalmeRelPackagingTemplateCode",
                 table: "BOMs",
                 type: "TEXT",
-                nullable: false,
-                defaultValue: "");
+                nullable: true);
         }
 
         /// <inheritdoc />
@@ -32,7 +30,7 @@ namespace Migrations.Sqlite.Data.Migrations
             // SQLite cannot always drop a column in place, so EF Core may rebuild the table; any
             // values stored in the column are lost.
             migrationBuilder.DropColumn(
-                name: "JalmeRelCode",
+                name: "JalmeRelPackagingTemplateCode",
                 table: "BOMs");
         }
     }

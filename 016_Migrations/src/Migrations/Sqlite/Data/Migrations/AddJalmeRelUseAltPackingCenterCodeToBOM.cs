@@ -14,4 +14,23 @@ namespace Migrations.Sqlite.Data.Migrations;
 [Migration("20260512102039_AddJalmeRelUseAltPackingCenterCodeToBOM")]
 public partial class AddJalmeRelUseAltPackingCenterCodeToBOM : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        // Existing rows get false because the column is NOT NULL.
+        migrationBuilder.AddColumn<bool>(
+            name: "JalmeRelUseAltPackingCenterCode",
+            table: "BOMs",
+            type: "INTEGER",
+            nullable: false,
+            defaultValue: false);
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "JalmeRelUseAltPackingCenterCode",
+            table: "BOMs");
+    }
 }

@@ -11,5 +11,24 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20260421161510_AddTradeLotCodeAlgorithmKeyToTerminal")]
     public partial class AddTradeLotCodeAlgorithmKeyToTerminal : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Existing terminals get the key that a new Terminal starts with.
+            migrationBuilder.AddColumn<string>(
+                name: "TradeLotCodeAlgorithmKey",
+                table: "Terminals",
+                type: "TEXT",
+                nullable: false,
+                defaultValue: "CK1");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "TradeLotCodeAlgorithmKey",
+                table: "Terminals");
+        }
     }
 }

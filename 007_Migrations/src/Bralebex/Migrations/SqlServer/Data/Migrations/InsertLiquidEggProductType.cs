@@ -11,5 +11,23 @@ namespace Bralebex.Migrations.SqlServer.Data.Migrations
     [Migration("20260831143231_InsertLiquidEggProductType")]
     public partial class InsertLiquidEggProductType : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // ProductType.LiquidEggId and LiquidEggCode; liquid egg lots are industry egg lots.
+            migrationBuilder.InsertData(
+                table: "ProductTypes",
+                columns: new[] { "Id", "Code", "Name", "LotTypeId", "IsComponent", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                values: new object[] { new System.Guid("EB7F808E-A718-49F4-850E-C0E15661D5CF"), "liquidegg", "Ovo líquido", new System.Guid("C31E405D-0260-4AD7-9024-09DABF856B8A"), false, new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), false });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DeleteData(
+                table: "ProductTypes",
+                keyColumn: "Id",
+                keyValue: new System.Guid("EB7F808E-A718-49F4-850E-C0E15661D5CF"));
+        }
     }
 }

@@ -17,8 +17,8 @@ namespace Bralebex.Migrations.SqlServer.Data.Migrations
             // user columns are null.
             migrationBuilder.InsertData(
                 table: "ProductionRunStatuses",
-                columns: new[] { "Id", "Code", "CreatedAt", "CreatedByUserId", "IsActive", "IsDeleted", "Name", "UpdatedAt", "UpdatedByUserId" },
-                values: new object[] { new System.Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"), "confirmed", new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), null, true, false, "Confirmado", new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), null }
+                columns: new[] { "Id", "Code", "Color", "CreatedAt", "CreatedByUserId", "IsActive", "IsDeleted", "Name", "UpdatedAt", "UpdatedByUserId" },
+                values: new object[] { new System.Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"), "confirmed", "#1976D2", new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), null, true, false, "Confirmado", new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), null }
             );
         }
 

@@ -20,7 +20,27 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 namespace Bralebex.Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260921122459_InsertConfirmedProductionRunStatus")]
     public partial class _20260921122459_InsertConfirmedProductionRunStatus : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The fixed Id is ProductionRunStatus.ConfirmedId, which Down deletes again.
+            migrationBuilder.InsertData(
+                table: "ProductionRunStatuses",
+                columns: new[] { "Id", "Code", "Name", "IsActive", "Color", "CreatedAt", "CreatedByUserId", "UpdatedAt", "UpdatedByUserId", "IsDeleted" },
+                values: new object[] { new Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"), "confirmed", "Confirmado", true, "#1976D2", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DeleteData(
+                table: "ProductionRunStatuses",
+                keyColumn: "Id",
+                keyValue: new Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"));
+        }
     }
 }

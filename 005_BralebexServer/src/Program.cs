@@ -1,0 +1,3 @@
+using Bralebex.Server.Network;
+
+await APIServer.RunAsync(args);

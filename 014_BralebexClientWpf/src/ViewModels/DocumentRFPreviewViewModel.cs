@@ -1,0 +1,8 @@
+namespace Bralebex.Client.Wpf.ViewModels;
+
+/// <summary>
+/// Preview of a physical receipt (RF) before its goods are received.
+/// </summary>
+public partial class DocumentRFPreviewViewModel(Guid documentId) : DocumentPreviewViewModelBase(documentId)
+{
+}

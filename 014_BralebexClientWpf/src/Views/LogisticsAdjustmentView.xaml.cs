@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace Bralebex.Client.Wpf.Views;
+
+public partial class LogisticsAdjustmentView : UserControl
+{
+    public LogisticsAdjustmentView()
+    {
+        InitializeComponent();
+    }
+}
