@@ -265,10 +265,10 @@ namespace Bralebex.BarnEntry.Managers
         public async Task SyncInternalEggProducerSites()
         {
             var lastUpdatedAt = await _eggProducerSiteRepository.GetLastUpdatedAtAsync(true);
-            var filter = new EggProducerSiteFilter { EggProducerTypeCode = Core.Enums.EggProducerTypeCode.EggProducer };
+            var filter = new EggProducerSiteFilter { EggProducerTypeCode = Core.Enums.EggProducerTypeCode.Internal, IsActive = true };
             var validEggProducerSites = lastUpdatedAt == null
-                ? await _apiHub.EggProducerSite_GetAllAsync(filter: filter, isActive: true)
-                : await _apiHub.EggProducerSite_GetUpdatedSinceAsync(lastUpdatedAt.Value, filter: filter, isActive: true);
+                ? await _apiHub.EggProducerSite_GetAllAsync(filter: filter)
+                : await _apiHub.EggProducerSite_GetUpdatedSinceAsync(lastUpdatedAt.Value, filter: filter);
 
             await _eggProducerSiteRepository.SyncManyAsync(validEggProducerSites);
         }
@@ -276,14 +276,14 @@ namespace Bralebex.BarnEntry.Managers
         /// <summary>
         /// This is the usual incremental pattern. With no local rows, the last-updated value is
         /// null and everything is fetched. Otherwise only rows changed since the newest local
-        /// timestamp are fetched. isActive: true limits the fetch to active rows.
+        /// timestamp are fetched.
         /// </summary>
         public async Task SyncEggSizes()
         {
             var lastUpdatedAt = await _eggSizeRepository.GetLastUpdatedAtAsync(true);
             var eggSizes = lastUpdatedAt == null
-                ? await _apiHub.EggSize_GetAllAsync(isActive: true)
-                : await _apiHub.EggSize_GetUpdatedSinceAsync(lastUpdatedAt.Value, isActive: true);
+                ? await _apiHub.EggSize_GetAllAsync()
+                : await _apiHub.EggSize_GetUpdatedSinceAsync(lastUpdatedAt.Value);
 
             await _eggSizeRepository.SyncManyAsync(eggSizes);
         }
@@ -292,8 +292,8 @@ namespace Bralebex.BarnEntry.Managers
         {
             var lastUpdatedAt = await _employeeRepository.GetLastUpdatedAtAsync(true);
             var employees = lastUpdatedAt == null
-                ? await _apiHub.Employee_GetAllAsync(isActive: true)
-                : await _apiHub.Employee_GetUpdatedSinceAsync(lastUpdatedAt.Value, isActive: true);
+                ? await _apiHub.Employee_GetAllAsync()
+                : await _apiHub.Employee_GetUpdatedSinceAsync(lastUpdatedAt.Value);
 
             await _employeeRepository.SyncManyAsync(employees);
         }
@@ -361,8 +361,8 @@ namespace Bralebex.BarnEntry.Managers
         {
             var lastUpdatedAt = await _uomRepository.GetLastUpdatedAtAsync();
             var uoms = lastUpdatedAt == null
-                ? await _apiHub.UOM_GetAllAsync(isActive: true)
-                : await _apiHub.UOM_GetUpdatedSinceAsync(lastUpdatedAt.Value, isActive: true);
+                ? await _apiHub.UOM_GetAllAsync(filter: new UomFilter { IsActive = true })
+                : await _apiHub.UOM_GetUpdatedSinceAsync(lastUpdatedAt.Value, filter: new UomFilter { IsActive = true });
 
             await _uomRepository.SyncManyAsync(uoms);
         }
