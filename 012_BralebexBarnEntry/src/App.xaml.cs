@@ -127,6 +127,21 @@ public partial class App : Application
         services.AddTransient<IEggGraderProductionSystemMappingService, ApiEggGraderProductionSystemMappingService>();
         services.AddTransient<IEggGraderProductService, ApiEggGraderProductService>();
         services.AddTransient<IProductionStateService, DBProductionStateService>();
+        // The egg origins are built from the producer sites that the sync brings to the local
+        // database.
+        services.AddTransient<IEggProducerSiteService, DBEggProducerSiteService>();
+        services.AddTransient<IEggOriginService, EggOriginService>();
+
+        // The dialog is built with new by the factory, so its constructor receives only the view
+        // model the caller supplies.
+        services.AddTransient<Func<ReprintDocumentViewModel, IReprintDocumentDialog>>(provider =>
+        {
+            return (documentDialogViewModel) =>
+            {
+                var documentDialog = new ReprintDocumentDialog(documentDialogViewModel);
+                return documentDialog;
+            };
+        });
 
         services.AddTransient<TouchLoginViewModel>();
         services.AddTransient<ConfigurationViewModel>();

@@ -36,6 +36,8 @@ internal static class Program
     private static async Task Main(string[] args)
     {
         WebAssemblyHostBuilder builder = WebAssemblyHostBuilder.CreateDefault(args);
+        builder.RootComponents.Add<Routes>("#app");
+        builder.RootComponents.Add<HeadOutlet>("head::after");
 
         // Add User Interface Services
         builder.Services.AddMudServices(config =>
@@ -60,6 +62,7 @@ internal static class Program
         builder.Services.AddTransient<BarcodeProcessor>();
 
         // Industry Services
+        builder.Services.AddTransient<IBOMService, ApiBOMService>();
         builder.Services.AddTransient<ICarrierService, ApiCarrierService>();
         builder.Services.AddTransient<ICompanyService, ApiCompanyService>();
         builder.Services.AddTransient<ICustomerService, ApiCustomerService>();

@@ -53,6 +53,7 @@ public class MigrationTests : IDisposable
             Assert.NotNull(db.UOM.Find(UOM.BaseUnitId));
             Assert.Equal("Portugal", db.Countries.Single(c => c.Iso2 == "PT").Name);
             Assert.Single(db.Companies);
+            Assert.Single(db.StockTrackingTypes, t => t.Code == "lot");
 
             User sa = db.Users.Single(u => u.Username == "sa");
             Assert.True(sa.IsActive);

@@ -30,6 +30,9 @@ public class APIServer
     public static WebApplication Build(string[] args, Action<IServiceCollection>? configureServices = null)
     {
         var builder = WebApplication.CreateBuilder(args);
+        // Serves the scan terminal's files from its build output when run from a build, as well as
+        // from a published wwwroot.
+        builder.WebHost.UseStaticWebAssets();
 
         configureServices?.Invoke(builder.Services);
         ServiceConfiguration.ConfigureServices(builder.Services);

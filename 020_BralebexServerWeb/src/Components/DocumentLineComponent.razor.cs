@@ -255,7 +255,7 @@ public class DocumentLineComponent : ComponentBase
             // blank code shows a grey icon so that column widths stay aligned.
             if (documentLineAllocation.Product.StockTrackingType.Code == "lot")
             {
-                if (OperationType.Code == OperationTypeCode.Shipping)
+                if (OperationType.Code == OperationTypeCode.Outgoing)
                 {
                     builder.OpenElement(65, "div");
                     if (documentLineAllocation.Lot == null || string.IsNullOrWhiteSpace(documentLineAllocation.Lot.Code))
@@ -346,7 +346,7 @@ public class DocumentLineComponent : ComponentBase
 
             if (!IsViewMode)
             {
-                if (OperationType.Code == OperationTypeCode.Reception)
+                if (OperationType.Code == OperationTypeCode.Incoming)
                 {
                     builder.OpenComponent<MudButton>(92);
                     builder.AddComponentParameter(93, "Variant", Variant.Filled);

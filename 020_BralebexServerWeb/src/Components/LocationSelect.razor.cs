@@ -1,10 +1,8 @@
 using Bralebex.Core.Entities;
-using Bralebex.Server.Web.Components.Layout;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using MudExtensions;
 using MudExtensions.Enums;
-using MudExtensions.Utilities;
 
 namespace Bralebex.Server.Web.Components;
 

@@ -1,5 +1,4 @@
 using Bralebex.Core.Models;
-using Bralebex.Server.Web.Components.Pages;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Microsoft.Extensions.DependencyInjection;

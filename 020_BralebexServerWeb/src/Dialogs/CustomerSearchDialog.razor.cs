@@ -66,7 +66,7 @@ public partial class CustomerSearchDialog : ComponentBase
         var result = await CustomerService.GetPaginatedAsync(
             pageNumber: state.Page + 1,
             pageSize: state.PageSize,
-            globalSearch: _searchTerm,
+            search: _searchTerm,
             filter: filter,
             orderCriteria: null,
             includes: Includes

@@ -31,7 +31,7 @@ namespace Bralebex.Server.Web.Dialogs
             try
             {
                 // The status is loaded with the document because its Code is read below.
-                var document = await documentService.FindByBarcodeAsync(text, nameof(Bralebex.Core.Entities.Document.DocumentStatus));
+                var document = await documentService.FindByBarcodeAsync(text, [nameof(Bralebex.Core.Entities.Document.DocumentStatus)]);
 
                 if (document == null)
                 {

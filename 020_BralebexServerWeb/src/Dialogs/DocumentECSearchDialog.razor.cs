@@ -203,7 +203,7 @@ public class DocumentECSearchDialog : ComponentBase
             },
             CustomerId = Customer?.Id,
         };
-        var query = await DocumentService.GetAllAsync(filter: filter, includeProperties: include);
+        var query = await DocumentService.GetAllAsync(filter: filter, includes: include);
         // The sort runs before counting and skipping, so page 0 always holds the newest documents
         // by CreatedAt.
         query = [.. query.OrderByDescending(x => x.CreatedAt)];

@@ -7,7 +7,6 @@ using Bralebex.Core.ValueObjects;
 using Bralebex.Core.Validators;
 using Bralebex.Events;
 using Bralebex.Reporting.Services;
-using Bralebex.GS1.Parser;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -314,7 +313,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
 
                 // Only GS1 barcodes carrying parsed data are used; other barcode types are
                 // rejected.
-                if(result.BarcodeType != BarcodeType.Gs1 || result.Gs1Data is null)
+                if(result.BarcodeType != BarcodeType.GS1 || result.Gs1Data is null)
                     return false;
 
                 // A valid GS1 scan still counts as handled when there is no lot to write into, so
@@ -339,7 +338,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                 if (result.ProductId != null)
                     return false;
 
-                if(result.BarcodeType != BarcodeType.Gs1 || result.Gs1Data is null)
+                if(result.BarcodeType != BarcodeType.GS1 || result.Gs1Data is null)
                     return false;
 
 
@@ -500,7 +499,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
         // Get EggProducerCodes
         if (DocumentLineAllocationModel.Product.StockTrackingType.Code == "lot"
             && Document.DocumentType.OperationType != OperationType.Outgoing
-            && DocumentLineAllocationModel.Lot!.EggProducerCodeRequirement != PropertyRequirement.Hidden
+            && DocumentLineAllocationModel.Lot!.EggProducerCodeRequirement != PropertyRequirement.Disabled
             && DocumentLineAllocationModel.Product.EggProductionSystem is not null)
         {
             var eggProductionSystem = DocumentLineAllocationModel.Product.EggProductionSystem;
@@ -565,7 +564,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                 {
                     SupplierId = Document.Supplier!.Id,
                     EggProductionSystem = DocumentLineAllocationModel.Product.EggProductionSystem,
-                    EggProducerTypeCode = EggProducerTypeCode.Producer,
+                    EggProducerTypeCode = EggProducerTypeCode.External,
                     Supplier = Document.Supplier,
                     IsActive = true,
                     Code = eggProducerCode
@@ -579,7 +578,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                 throw new Exception("Erro interno (eggProducerSite is null)");
 
             // A code that already exists is accepted only as an active producer site.
-            if (eggProducerSite.EggProducerTypeCode != EggProducerTypeCode.Producer)
+            if (eggProducerSite.EggProducerTypeCode != EggProducerTypeCode.External)
                 throw new Exception("Código já existe, interno");
             if (!eggProducerSite.IsActive)
                 throw new Exception("Código já existe, inativo");
@@ -602,7 +601,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                 throw new Exception("Código já existe");
 
             // 2 - Check that the supplier contains it
-            var supplier = await SupplierService.FindByIdAsync(Document.Supplier.Id!.Value, includeProperties: SupplierUtil.EditIncludes);
+            var supplier = await SupplierService.FindByIdAsync(Document.Supplier.Id!.Value, includes: SupplierUtil.EditIncludes);
             var exists = supplier.EggProducerSites.FirstOrDefault(x => x.Code == eggProducerCode);
             if (exists == null)
             {
@@ -858,7 +857,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
             {
                 // On non-source documents the lot is dereferenced without a null check, so for
                 // lot-tracked products the allocation must arrive with a lot.
-                if (model.Lot!.EggProducerCodeRequirement != PropertyRequirement.Hidden)
+                if (model.Lot!.EggProducerCodeRequirement != PropertyRequirement.Disabled)
                 {
                     AddItem(builder, 5, 6, 12, item =>
                     {
@@ -886,7 +885,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                     });
                 }
 
-                if (model.Lot!.LayDateRequirement != PropertyRequirement.Hidden)
+                if (model.Lot!.LayDateRequirement != PropertyRequirement.Disabled)
                 {
                     AddItem(builder, 6, 6, 12, item =>
                     {
@@ -895,7 +894,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                     });
                 }
 
-                if (model.Lot!.BestBeforeDateRequirement != PropertyRequirement.Hidden)
+                if (model.Lot!.BestBeforeDateRequirement != PropertyRequirement.Disabled)
                 {
                     AddItem(builder, 7, 6, 12, item =>
                     {
@@ -904,7 +903,7 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                     });
                 }
 
-                if (model.Lot!.ProductionDateRequirement != PropertyRequirement.Hidden)
+                if (model.Lot!.ProductionDateRequirement != PropertyRequirement.Disabled)
                 {
                     AddItem(builder, 8, 6, 12, item =>
                     {

@@ -73,7 +73,7 @@ namespace Bralebex.Server.Web.Dialogs
                 }
 
                 // We need GS1 GTIN + batch.
-                if (result.BarcodeType != BarcodeType.Gs1 || result.Gs1Data == null)
+                if (result.BarcodeType != BarcodeType.GS1 || result.Gs1Data == null)
                 {
                     return false;
                 }
@@ -118,7 +118,7 @@ namespace Bralebex.Server.Web.Dialogs
             }
 
             this.OfflineShipmentLineAllocationModel = new Bralebex.Core.Models.OfflineShipmentLineAllocationModel(
-                allocation: OfflineShipmentLineAllocation
+                offlineShipmentLineAllocation: OfflineShipmentLineAllocation
                 );
 
             // The handler is registered only after the model exists, because ProcessBarcodeAsync

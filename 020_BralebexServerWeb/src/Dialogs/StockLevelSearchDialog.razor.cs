@@ -170,8 +170,7 @@ public class StockLevelSearchDialog : ComponentBase
     {
         // The full stock list for the filter is fetched on every page change, and paging is
         // applied in memory below. The table's search box and sort state are not used here.
-        var stockList = await InventoryService.GetStockLevelsAsync(InventoryFilter, loadProduct: false,
-            loadLocation: true);
+        var stockList = await InventoryService.GetStockLevelsAsync(InventoryFilter);
 
         // TotalItems must be the full count, not the page length, or the pager's "de {all_items}"
         // and page buttons would be wrong.

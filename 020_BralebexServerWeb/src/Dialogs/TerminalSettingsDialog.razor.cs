@@ -14,7 +14,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using MudExtensions.Enums;
-using MudExtensions.Utilities;
 
 namespace Bralebex.Server.Web.Dialogs
 {

@@ -16,7 +16,6 @@ using Bralebex.Core.ValueObjects;
 using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Bralebex.Server.Web.Dialogs;
-using Bralebex.Server.Web.Extensions;
 using Bralebex.Server.Web.Services;
 
 using Microsoft.AspNetCore.Components;
@@ -31,13 +30,11 @@ using Blazored.LocalStorage;
 
 using CloneExtensions;
 
-using CodeBeam.MudBlazor.Extensions.Components.Button;
 
 using Velopack;
 
 using System.Threading;
 using Bralebex.Server.Web.Components;
-using Bralebex.Client.Helpers;
 using Bralebex.Client.Processors;
 using Bralebex.Client.Services;
 
@@ -1461,11 +1458,11 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
 			BestBeforeDate = bestBeforeDate,
 
-			EggProductionSystemRequirement = PropertyRequirement.Hidden,
-			EggProducerCodeRequirement = PropertyRequirement.Hidden,
+			EggProductionSystemRequirement = PropertyRequirement.Disabled,
+			EggProducerCodeRequirement = PropertyRequirement.Disabled,
 
-			LayDateRequirement = PropertyRequirement.Hidden,
-			ProductionDateRequirement = PropertyRequirement.Hidden,
+			LayDateRequirement = PropertyRequirement.Disabled,
+			ProductionDateRequirement = PropertyRequirement.Disabled,
 			BestBeforeDateRequirement = PropertyRequirement.Required,
 		};
 
@@ -1705,7 +1702,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
                     return true;
                 }
 
-                if (parseResult.BarcodeType == BarcodeType.DraralixBox)
+                if (parseResult.BarcodeType == BarcodeType.DraralixBoxQR)
                 {
                     if (parseResult.DraralixBoxQrData == null)
                     {
@@ -2217,8 +2214,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
 			// limpar linhas sem dados
 			document.DocumentLines = document.DocumentLines ?? [];
-			// Lines with no product are dropped unless they are comment or section lines.
-			document.DocumentLines = document.DocumentLines.Where(dl => dl.DocumentLineType == DocumentLineType.Comment || dl.DocumentLineType == DocumentLineType.Section || dl.Product != null).ToList();
+			// Lines with no product are dropped unless they are note or section lines.
+			document.DocumentLines = document.DocumentLines.Where(dl => dl.DocumentLineType == DocumentLineType.Note || dl.DocumentLineType == DocumentLineType.Section || dl.Product != null).ToList();
 
 			// EX documents are stamped with today's date as the shipment date on every save.
 			if (document.DocumentType.Code == "EX")

@@ -296,7 +296,7 @@ namespace Bralebex.Server.Web.Pages
 
         protected async Task RefreshDocumentTypes()
         {
-            var documentTypes = await DocumentTypeService.GetAllAsync(query: null);
+            var documentTypes = await DocumentTypeService.GetAllAsync(search: null);
 
             // First throws if no type's Code equals DocType. The comparison is ordinal and
             // case-sensitive, so the route segment must match the stored code exactly.
@@ -328,7 +328,7 @@ namespace Bralebex.Server.Web.Pages
                 DocumentStatusIds = [DocumentStatus.OpenId]
             };
 
-            var docs = await DocumentService.GetAllAsync(query: null, filter, includes: DocumentUtil.PdaListIncludes);
+            var docs = await DocumentService.GetAllAsync(search: null, filter, includes: DocumentUtil.PdaListIncludes);
 
             // Leases are fetched once per refresh and matched in memory. A document counts as
             // locked when any active lease carries its Id.
@@ -366,7 +366,7 @@ namespace Bralebex.Server.Web.Pages
                 Date = DateTime.Today,
             };
 
-            var docs = await DocumentService.GetAllAsync(query: null, filter, includes: DocumentUtil.PdaListIncludes);
+            var docs = await DocumentService.GetAllAsync(search: null, filter, includes: DocumentUtil.PdaListIncludes);
 
             previousDocuments = [
                 .. docs

@@ -524,13 +524,13 @@ namespace Bralebex.Server.Web.Pages
         {
             switch (DocumentModel.DocumentType.OperationType)
             {
-                case OperationType.Incoming:
+                case var t when t == OperationType.Incoming:
                     return DocumentModel.Supplier != null && DocumentModel.DestinationLocation != null;
-                case OperationType.Outgoing:
+                case var t when t == OperationType.Outgoing:
                     return DocumentModel.OriginLocation != null && DocumentModel.Customer != null;
-                case OperationType.Internal:
+                case var t when t == OperationType.Internal:
                     return DocumentModel.OriginLocation != null && DocumentModel.DestinationLocation != null;
-                case OperationType.External:
+                case var t when t == OperationType.External:
                     return DocumentModel.OriginLocation != null && DocumentModel.DestinationLocation != null &&
                            DocumentModel.Driver != null
                            && DocumentModel.Vehicle != null;

@@ -1,13 +1,9 @@
-using Bralebex.Client.Pages.Documents;
-using Bralebex.Client.Pages.ProductionRuns.Components;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.Core.Mechanisms;
 using Bralebex.Reporting.Services;
 using Bralebex.Server.Web.Components;
 using Bralebex.Server.Web.Dialogs;
-using Bralebex.Server.Web.ViewModels;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -249,7 +245,7 @@ namespace Bralebex.Server.Web.Pages
             // Filters by status code only; there is no date or terminal limit here.
             var osFilter = new OfflineShipmentFilter
             {
-                OfflineShipmentStatusCodes = [Core.Enums.OfflineShipmentStatusCode.Closed]
+                OfflineShipmentStatusCodes = [Core.Enums.OfflineShipmentStatusCode.Finished]
             };
             numOEs = await OfflineShipmentService.GetCountAsync(osFilter);
         }

@@ -18,7 +18,7 @@ namespace Bralebex.Server.Web.Pages
         {
             // forceLoad reloads the app from the start screen, so no state from the unknown
             // address carries over.
-            NavigationManager.NavigateTo("/", true);
+            NavigationManager.NavigateTo("/scan-terminal/", true);
         }
     }
 }

@@ -1,15 +1,11 @@
 using Blazored.LocalStorage;
 using Bralebex.Client.Processors;
 using Bralebex.Client.Services;
-using Bralebex.Client.Services.Terminals;
 using Bralebex.Core.Common;
-using Bralebex.Core.Dtos.ReportingService;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
-using Bralebex.Core.GS1;
 using Bralebex.Core.Interfaces;
-using Bralebex.Core.Mappers;
 using Bralebex.Core.Models;
 using Bralebex.Core.Util;
 using Bralebex.Core.Validators;
@@ -17,7 +13,6 @@ using Bralebex.Core.ValueObjects;
 using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Bralebex.Events.Services;
-using Bralebex.Reporting.Extensions;
 using Bralebex.Server.Web.Components;
 using Bralebex.Server.Web.Dialogs;
 using Bralebex.Server.Web.Services;
@@ -121,9 +116,9 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
         }
     }
 
-    private bool ShowSaveAndClose => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.InProgress;
+    private bool ShowSaveAndClose => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.Open;
 
-    private bool ShowCancelDocument => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.InProgress;
+    private bool ShowCancelDocument => offlineShipmentModel.OfflineShipmentStatusCode == OfflineShipmentStatusCode.Open;
 
     #region View State
 
@@ -132,7 +127,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
     /// </summary>
     private bool isViewMode =>
         (offlineShipmentModel.IsLocked || offlineShipmentModel.OfflineShipmentStatusCode !=
-         OfflineShipmentStatusCode.InProgress);
+         OfflineShipmentStatusCode.Open);
 
     #endregion
 
@@ -777,11 +772,11 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
             // single entry prints just that label.
             List<string>? ssccCodes = ssccCode != null ? [ssccCode] : null;
             var result = await ApiPrintServerService.PrintOfflinePalletLabelsAsync(
-                printerTerminalId: CurrentTerminal.ExpPalletLabelPrinterTerminalId.Value,
-                documentId: offlineShipmentModel.Id!.Value,
+                terminalId: CurrentTerminal.ExpPalletLabelPrinterTerminalId.Value,
+                offlineShippingId: offlineShipmentModel.Id!.Value,
                 printer: CurrentTerminal.ExpPalletLabelPrinter,
-                reportName: CurrentTerminal.ExpPalletLabelReport,
-                copies: 1,
+                reportId: CurrentTerminal.ExpPalletLabelReport,
+                numCopies: 1,
                 ssccCodes: ssccCodes);
 
             if (!result)
@@ -974,9 +969,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                     {
                         HandlingUnitIds = [parseResult!.HandlingUnitId!.Value],
                         LocationIds = [offlineShipmentModel!.OriginLocation!.Id!.Value],
-                    },
-                    includeProduct: true,
-                    includeProductPackaging: true);
+                    });
 
                 // A handling unit is loaded only when exactly one stock level matches at the
                 // origin. Zero or several matches return false with no message.
@@ -1018,7 +1011,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                 return true;
             }
 
-            if (parseResult.BarcodeType == BarcodeType.DraralixBox)
+            if (parseResult.BarcodeType == BarcodeType.DraralixBoxQR)
             {
                 if (parseResult.DraralixBoxQrData == null)
                 {
@@ -1335,7 +1328,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
             }
         }
 
-        Guid? newOfflineShipmentId = await SaveAsync(OfflineShipmentStatusCode.Confirmed);
+        Guid? newOfflineShipmentId = await SaveAsync(OfflineShipmentStatusCode.Finished);
         if (newOfflineShipmentId == null)
         {
             return;
@@ -1363,7 +1356,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
             return;
         }
 
-        Guid? newOfflineShipmentId = await SaveAsync(OfflineShipmentStatusCode.Cancelled);
+        Guid? newOfflineShipmentId = await SaveAsync(OfflineShipmentStatusCode.Canceled);
         if (newOfflineShipmentId == null)
         {
             return;

@@ -314,7 +314,7 @@ public class OfflineShipmentList : ComponentBase, IDisposable
     }
 
     /// <summary>
-    /// Loads OPEN shipments only, newest CreatedAt first.
+    /// Loads Open shipments only, newest CreatedAt first.
     /// </summary>
     protected async Task RefreshOpenOfflineShipments()
     {
@@ -322,7 +322,7 @@ public class OfflineShipmentList : ComponentBase, IDisposable
         {
             OfflineShipmentStatusCodes =
             [
-                OfflineShipmentStatusCode.OPEN
+                OfflineShipmentStatusCode.Open
             ]
         };
 
@@ -337,8 +337,8 @@ public class OfflineShipmentList : ComponentBase, IDisposable
     }
 
     /// <summary>
-    /// SENT and RECEIVED both count as history. Any status outside these three appears on neither
-    /// tab.
+    /// Finished shipments are the history. Any status other than Open and Finished appears on
+    /// neither tab.
     /// </summary>
     protected async Task RefreshPreviousOfflineShipments()
     {
@@ -346,8 +346,7 @@ public class OfflineShipmentList : ComponentBase, IDisposable
         {
             OfflineShipmentStatusCodes =
             [
-                OfflineShipmentStatusCode.SENT,
-                OfflineShipmentStatusCode.RECEIVED
+                OfflineShipmentStatusCode.Finished
             ]
         };
 

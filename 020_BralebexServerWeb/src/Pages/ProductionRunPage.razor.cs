@@ -476,7 +476,7 @@ namespace Bralebex.Server.Web.Pages
                     .LastOrDefault(
                         m =>
                             m.LocationId != stockLevel.Location.Id &&
-                            m.Direction == StockMovementDirection.Outgoing
+                            m.Direction == StockMovementDirection.Out
                     );
                 if (stockMovementResult is null)
                 {

@@ -7,11 +7,9 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using Bralebex.Server.Web.Components;
-using Bralebex.Server.Web.Directives;
 using Bralebex.Server.Web.Dialogs;
 using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
-using Bralebex.Core.Services.CreationDTO;
 using Microsoft.AspNetCore.Components.Forms;
 using System.Net.Http;
 
@@ -205,7 +203,7 @@ public class ProductionRuns : ComponentBase
         List<ProductionRun> productionRunTemp = await ProductionRunService.GetUnfinishedAsync(
             [
             nameof(ProductionRun.EggGrader),
-            $"{nameof(ProductionRun.EggGrader)}.{nameof(EggGraderMachine.PackingCenterLocation)}",
+            $"{nameof(ProductionRun.EggGrader)}.{nameof(EggGrader.PackingCenterLocation)}",
             nameof(ProductionRun.ProductionRunStatus),
         ]);
         // Copies into a new list, so the grid never enumerates the list the service returned.

@@ -2,7 +2,6 @@ namespace Bralebex.Server.Web.Pages;
 
 using Core.Entities;
 using Core.Interfaces;
-using Bralebex.Core.Services.CreationDTO;
 using Bralebex.Server.Web.Dialogs;
 using Bralebex.Server.Web.Services;
 using Microsoft.AspNetCore.Components;

@@ -21,6 +21,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "DocumentStatuses",
                 columns: new[] { "Id", "Code", "Description", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("5D435218-B277-40F2-9D4D-97FE58008188"), "canceled", "Cancelado", Seeded, Seeded, false },
@@ -39,6 +40,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "DocumentTypes",
                 columns: new[] { "Id", "Code", "Description", "OperationTypeCode", "AffectsStock", "UsesInTransitLocation", "IsActive", "IsAvailableInFixedTerminal", "IsAvailableInMobileTerminal", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "bit", "bit", "bit", "bit", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("494C21E5-A289-430D-9C6B-CC152906FE3D"), "AS", "Acerto de Stock", "adjustment", true, false, true, false, false, Seeded, Seeded, false },
@@ -63,6 +65,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "DocumentTypeDocumentStatusMappings",
                 columns: new[] { "Id", "DocumentTypeId", "DocumentStatusId", "IsInitial", "IsFinal", "AllowEdit", "MovesStockOut", "MovesStockIn", "MovesOutgoing", "MovesIncoming", "CanBeCanceled", "CanBeSelected", "SortOrder", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "uniqueidentifier", "uniqueidentifier", "bit", "bit", "bit", "bit", "bit", "bit", "bit", "bit", "bit", "int", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("EE37A731-8C91-4ECF-A754-BF8412878378"), new Guid("494C21E5-A289-430D-9C6B-CC152906FE3D"), new Guid("8C23579A-FB30-40E4-96C7-151E05CB22A6"), true, false, true, false, false, false, false, true, true, 1, Seeded, Seeded, false },
@@ -115,6 +118,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "TerminalTypes",
                 columns: new[] { "Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(450)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("310D05B5-0217-45F5-BE41-1AD235537EA1"), "fixed", "Fixo", Seeded, Seeded, false },
@@ -128,6 +132,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "TerminalScreens",
                 columns: new[] { "Id", "Code", "Name", "IsActive", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("60FDC67F-8EA9-417C-B0AD-1869F18E2247"), "eggEntry", "Entrada de Ovos", true, Seeded, Seeded, false },
@@ -148,6 +153,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionRunStatuses",
                 columns: new[] { "Id", "Code", "Name", "IsActive", "Color", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "bit", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("039B85E3-486C-42A2-ABF6-9A2ADECC8200"), "inProgress", "Em curso", true, "#FFC107", Seeded, Seeded, false },
@@ -158,6 +164,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionRunSupplyStatuses",
                 columns: new[] { "Id", "Code", "Name", "Color", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("43695911-35EC-497D-9BFE-2089BF768AE6"), "active", "Ativo", "#FFC107", Seeded, Seeded, false },
@@ -168,6 +175,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionStates",
                 columns: new[] { "Id", "Code", "Name", "Color", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("181EA5E8-6161-449D-ABD2-E92A87BF876D"), "confirmed", "Confirmado", "#1976D2", Seeded, Seeded, false },
@@ -184,6 +192,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "PackagingMaterialTypes",
                 columns: new[] { "Id", "Code", "Name", "IsActive", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("1C5B2235-581F-4BA0-84EB-05BED236B3CA"), "carton", "Cartão", true, Seeded, Seeded, false },
@@ -201,6 +210,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "LotTypes",
                 columns: new[] { "Id", "Code", "Name", "EggProductionSystemRequirement", "EggProducerCodeRequirement", "LayDateRequirement", "ProductionDateRequirement", "BestBeforeDateRequirement", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("7D5CB4CC-0316-463A-B394-F5DE07D1652E"), "rawEgg", "Ovo", "required", "required", "required", "optional", "optional", Seeded, Seeded, false },
@@ -208,10 +218,18 @@ namespace Migrations.SqlServer.Data.Migrations
                     { new Guid("2717F0FF-E5D4-407A-9D0F-F4A2546A770F"), "custom", "Personalizado", "disabled", "disabled", "disabled", "optional", "optional", Seeded, Seeded, false },
                 });
 
+            // Stock tracking types: "lot" (tracked by lot) is the code the code looks up.
+            migrationBuilder.InsertData(
+                table: "StockTrackingTypes",
+                columns: new[] { "Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
+                values: new object[] { new Guid("047E09C1-1D08-45D7-BB60-81458CC9BCEB"), "lot", "Lote", Seeded, Seeded, false });
+
             // Product types: the fixed ids and codes of ProductType (the liquid egg type comes with its own migration).
             migrationBuilder.InsertData(
                 table: "ProductTypes",
                 columns: new[] { "Id", "Code", "Name", "LotTypeId", "IsComponent", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "uniqueidentifier", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("8AF6E5E7-4258-42F0-9C67-4482518079D1"), "rawegg", "Ovo cru", new Guid("7D5CB4CC-0316-463A-B394-F5DE07D1652E"), false, Seeded, Seeded, false },
@@ -226,6 +244,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "LocationTypes",
                 columns: new[] { "Id", "Code", "Name", "IsSystem", "IsRoot", "ProducesEggs", "HasStock", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(450)", "nvarchar(max)", "bit", "bit", "bit", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("8F8DC112-66FA-4DE9-9F86-290B704BD524"), "eggProductionSite", "Exploração avícola", true, true, true, true, Seeded, Seeded, false },
@@ -237,6 +256,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "Locations",
                 columns: new[] { "Id", "Code", "Name", "TypeId", "IsActive", "IsVirtual", "CanReceiveEggs", "CanStoreFinishedProducts", "CanSupplyProductionComponents", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(450)", "nvarchar(max)", "uniqueidentifier", "bit", "bit", "bit", "bit", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("20093BDE-9842-46CB-BF45-18AC3F2EB669"), "PROD", "Produção", new Guid("25D67D21-D4B2-4985-91E8-582BD6BA338C"), true, true, false, false, false, Seeded, Seeded, false },
@@ -248,6 +268,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "EggGrades",
                 columns: new[] { "Id", "Code", "Name", "Description", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("00810BEA-164E-4F81-AB39-ACE600A7876A"), "A", "Classe A", "", Seeded, Seeded, false },
@@ -258,6 +279,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "EggDefects",
                 columns: new[] { "Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("01D798B5-1F35-4158-AACF-EC229A5BF2E0"), "dirty", "Sujo", Seeded, Seeded, false },
@@ -268,6 +290,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "UOM",
                 columns: new[] { "Id", "Name", "Abbreviation", "UomType", "Factor", "IsReferenceUnit", "IsActive", "IsSystemBaseUnit", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "NUMERIC(18,6)", "bit", "bit", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("4F36F3FE-F2B6-4E92-8E3F-CCE7C21C05D1"), "Unidade", "un", "global", 1m, true, true, true, Seeded, Seeded, false },
@@ -277,6 +300,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "HandlingUnitTypes",
                 columns: new[] { "Id", "Code", "Name", "Quantity", "IsActive", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "float", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("629B13AE-3753-4142-9736-E52C755F2D1F"), "pallet", "Palete", 1.0, true, Seeded, Seeded, false },
@@ -286,6 +310,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "EggGraderType",
                 columns: new[] { "Id", "Code", "Name", "Description", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("D8930E37-9ED8-4FF0-B083-EC7C74337585"), "moba", "Moba", "", Seeded, Seeded, false },
@@ -295,6 +320,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "Countries",
                 columns: new[] { "Id", "Name", "Iso2", "Iso3", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("0154AE27-A3C2-4990-9774-7A47B40A2623"), "Andorra", "AD", "AND", Seeded, Seeded, false },
@@ -548,6 +574,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "Company",
                 columns: new[] { "Id", "Name", "GS1Prefix", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("C1817B19-6957-469A-B1BA-8BF15A2A213B"), "Empresa", "", Seeded, Seeded, false },
@@ -558,6 +585,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "Users",
                 columns: new[] { "Id", "Username", "Name", "Email", "Password", "PinCode", "IsActive", "IsSuperAdmin", "IsSystemUser", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "nvarchar(6)", "bit", "bit", "bit", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("8A874279-1C09-489F-9D39-4C554823EB81"), "sa", "Administrador", "", "$2a$11$ark1faV7l8yxrFn3MumYv.Cm9nbWF5cbAjhhk82DAK3vox0DfS9AS", "1234", true, true, true, Seeded, Seeded, false },

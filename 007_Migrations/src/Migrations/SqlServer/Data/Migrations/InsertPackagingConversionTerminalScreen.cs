@@ -21,6 +21,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "TerminalScreens",
                 columns: new[] { "Id", "Name", "Code", "IsActive", "CreatedByUserId", "UpdatedByUserId", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "bit", "uniqueidentifier", "uniqueidentifier", "datetime2", "datetime2", "bit" },
                 values: new object[,]
                 {
                     { new Guid("d2cacbad-4df7-4941-a1b9-3b51241f153d"), "Conversão de Embalagem", "packagingConversion", false, null, null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), false }
@@ -34,6 +35,7 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.DeleteData(
                 table: "TerminalScreens",
                 keyColumn: "Id",
+                keyColumnType: "uniqueidentifier",
                 keyValues: new object[] { new Guid("d2cacbad-4df7-4941-a1b9-3b51241f153d") });
         }
     }

@@ -59,6 +59,7 @@ namespace Migrations.SqlServer.Data.Migrations
             // Down remove exactly this row.
             migrationBuilder.InsertData("EggGraderTypes",
                 new[] { "Id", "Code", "Name", "Description", "IsDeleted", "CreatedAt", "UpdatedAt" },
+                new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "bit", "datetime2", "datetime2" },
                 new object[,]
                 {
                     { Guid.Parse("41070634-B4F1-4E30-B654-34FF5CC9A9AA"), "sanovo", "Sanovo", string.Empty, false, DateTime.MinValue, DateTime.MinValue },
@@ -104,7 +105,7 @@ namespace Migrations.SqlServer.Data.Migrations
 
             // The table has its singular name again by this point. With NoAction on the foreign
             // key, this delete fails while any grader still references the row.
-            migrationBuilder.DeleteData("EggGraderType", "Id", Guid.Parse("41070634-B4F1-4E30-B654-34FF5CC9A9AA"));
+            migrationBuilder.DeleteData("EggGraderType", "Id", "uniqueidentifier", Guid.Parse("41070634-B4F1-4E30-B654-34FF5CC9A9AA"));
         }
     }
 }

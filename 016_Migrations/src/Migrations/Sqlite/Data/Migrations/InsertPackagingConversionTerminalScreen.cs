@@ -21,6 +21,7 @@ namespace Migrations.Sqlite.Data.Migrations
             migrationBuilder.InsertData(
                 table: "TerminalScreens",
                 columns: new[] { "Id", "Name", "Code", "IsActive", "CreatedByUserId", "UpdatedByUserId", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "TEXT", "TEXT", "TEXT", "INTEGER", "TEXT", "TEXT", "TEXT", "TEXT", "INTEGER" },
                 values: new object[,]
                 {
                     {
@@ -46,6 +47,7 @@ namespace Migrations.Sqlite.Data.Migrations
             migrationBuilder.DeleteData(
                 table: "TerminalScreens",
                 keyColumn: "Id",
+                keyColumnType: "TEXT",
                 keyValue: new Guid("D2CACBAD-4DF7-4941-A1B9-3B51241F153D")
             );
         }

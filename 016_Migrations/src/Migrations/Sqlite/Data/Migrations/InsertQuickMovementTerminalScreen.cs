@@ -22,6 +22,7 @@ public partial class InsertQuickMovementTerminalScreen : Migration
         migrationBuilder.InsertData(
             table: "TerminalScreens",
             columns: ["Id", "Name", "Code", "IsActive", "CreatedByUserId", "UpdatedByUserId", "CreatedAt", "UpdatedAt", "IsDeleted"],
+            columnTypes: ["TEXT", "TEXT", "TEXT", "INTEGER", "TEXT", "TEXT", "TEXT", "TEXT", "INTEGER"],
             values: new object[,]
             {
                 { new Guid("b518279a-0af1-4a69-b75b-843f325c152a"), "Movimento Rápido", "quickMovement", false, null, null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), false }
@@ -37,6 +38,7 @@ public partial class InsertQuickMovementTerminalScreen : Migration
         migrationBuilder.DeleteData(
             table: "TerminalScreens",
             keyColumn: "Id",
+            keyColumnType: "TEXT",
             keyValue: new Guid("b518279a-0af1-4a69-b75b-843f325c152a")
         );
     }

@@ -21,6 +21,7 @@ namespace Bralebex.Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionRunSupplyStatuses",
                 columns: new[] { "Id", "Code", "Name", "Color", "CreatedAt", "CreatedByUserId", "UpdatedAt", "UpdatedByUserId", "IsDeleted" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "nvarchar(max)", "datetime2", "uniqueidentifier", "datetime2", "uniqueidentifier", "bit" },
                 values: new object[,]
                 {
                     { new Guid("4EAEA7F7-BCBF-474E-A96E-F523BFF1BFF8"), "finished", "Finalizado", "#4CAF50", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false }
@@ -35,6 +36,7 @@ namespace Bralebex.Migrations.SqlServer.Data.Migrations
             migrationBuilder.DeleteData(
                 table: "ProductionRunSupplyStatuses",
                 keyColumn: "Id",
+                keyColumnType: "uniqueidentifier",
                 keyValue: new Guid("4EAEA7F7-BCBF-474E-A96E-F523BFF1BFF8"));
         }
     }

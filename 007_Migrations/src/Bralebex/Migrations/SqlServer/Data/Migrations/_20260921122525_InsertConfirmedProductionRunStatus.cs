@@ -18,6 +18,7 @@ namespace Bralebex.Migrations.SqlServer.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionRunStatuses",
                 columns: new[] { "Id", "Code", "Color", "CreatedAt", "CreatedByUserId", "IsActive", "IsDeleted", "Name", "UpdatedAt", "UpdatedByUserId" },
+                columnTypes: new[] { "uniqueidentifier", "nvarchar(max)", "nvarchar(max)", "datetime2", "uniqueidentifier", "bit", "bit", "nvarchar(max)", "datetime2", "uniqueidentifier" },
                 values: new object[] { new System.Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"), "confirmed", "#1976D2", new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), null, true, false, "Confirmado", new System.DateTime(1, 1, 1, 0, 0, 0, 0, System.DateTimeKind.Unspecified), null }
             );
         }
@@ -31,6 +32,7 @@ namespace Bralebex.Migrations.SqlServer.Data.Migrations
             migrationBuilder.DeleteData(
                 table: "ProductionRunStatuses",
                 keyColumn: "Id",
+                keyColumnType: "uniqueidentifier",
                 keyValue: new System.Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5")
             );
         }

@@ -21,6 +21,7 @@ public partial class InsertFinishedProductionRunSupplyStatus : Migration
         migrationBuilder.InsertData(
             table: "ProductionRunSupplyStatuses",
             columns: new[] { "Id", "Code", "Name", "Color", "CreatedAt", "CreatedByUserId", "UpdatedAt", "UpdatedByUserId", "IsDeleted" },
+            columnTypes: new[] { "TEXT", "TEXT", "TEXT", "TEXT", "TEXT", "TEXT", "TEXT", "TEXT", "INTEGER" },
             values: new object[,]
             {
                 { new Guid("4EAEA7F7-BCBF-474E-A96E-F523BFF1BFF8"), "finished", "Finalizado", "#4CAF50", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false }
@@ -35,6 +36,7 @@ public partial class InsertFinishedProductionRunSupplyStatus : Migration
         migrationBuilder.DeleteData(
             table: "ProductionRunSupplyStatuses",
             keyColumn: "Id",
+            keyColumnType: "TEXT",
             keyValue: new Guid("4EAEA7F7-BCBF-474E-A96E-F523BFF1BFF8"));
     }
 }

@@ -31,6 +31,7 @@ namespace Bralebex.Migrations.Sqlite.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionRunStatuses",
                 columns: new[] { "Id", "Code", "Name", "IsActive", "Color", "CreatedAt", "CreatedByUserId", "UpdatedAt", "UpdatedByUserId", "IsDeleted" },
+                columnTypes: new[] { "TEXT", "TEXT", "TEXT", "INTEGER", "TEXT", "TEXT", "TEXT", "TEXT", "TEXT", "INTEGER" },
                 values: new object[] { new Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"), "confirmed", "Confirmado", true, "#1976D2", new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified), null, false });
         }
 
@@ -40,6 +41,7 @@ namespace Bralebex.Migrations.Sqlite.Data.Migrations
             migrationBuilder.DeleteData(
                 table: "ProductionRunStatuses",
                 keyColumn: "Id",
+                keyColumnType: "TEXT",
                 keyValue: new Guid("52670F57-9DDA-40F6-8696-59FF829AD3B5"));
         }
     }
