@@ -119,4 +119,27 @@ public class PersistenceTests(PersistenceTests.Database database) : IClassFixtur
         Assert.Equal(["Frota 2", "Frota 1"], page.Select(c => c.Name));
         Assert.Equal(4, count);
     }
+
+    [Fact]
+    public async Task CustomerService_FilteredPage_KeepsOnlyActiveCustomersWithAConfirmedOrder()
+    {
+        var seriesId = await database.InScopeAsync(s => s.GetRequiredService<ISeriesService>().AddAsync(new Series { Code = "P", Name = "Série P", IsActive = true }));
+        foreach (var (name, active, ordered) in new[] { ("Pend A", true, true), ("Pend B", true, false), ("Pend C", false, true) })
+        {
+            var customerId = await database.InScopeAsync(s => s.GetRequiredService<ICustomerService>().AddAsync(new Customer { Code = name, Name = name, IsActive = active }));
+            if (ordered)
+            {
+                await database.InScopeAsync(s => s.GetRequiredService<IDocumentService>().SaveDocumentAsync(new Document
+                {
+                    DocumentTypeId = DocumentType.ECId, SeriesId = seriesId, DocumentStatusId = DocumentStatus.ConfirmedId, Date = DateTime.Now, CustomerId = customerId
+                }));
+            }
+        }
+
+        var result = await database.InScopeAsync(s => s.GetRequiredService<ICustomerService>()
+            .GetPaginatedAsync(1, 10, "Pend", new CustomerFilter { IsActive = true, HasPendingOrders = true }));
+
+        Assert.Equal("Pend A", Assert.Single(result.Items).Name);
+        Assert.Equal(1, result.TotalItems);
+    }
 }

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using Bralebex.Events.Interfaces;
 using Bralebex.UI.Interfaces;
-using Bralebex.UI.ViewModels;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
 

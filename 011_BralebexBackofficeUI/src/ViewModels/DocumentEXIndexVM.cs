@@ -5,13 +5,11 @@ using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.Core.Results;
 using Bralebex.Core.ValueObjects;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Bralebex.UI.Interfaces;
-using Bralebex.UI.ViewModels;
 using Bralebex.UI.Wpf.Models;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -138,11 +136,11 @@ namespace Bralebex.Backoffice.UI.ViewModels
             };
 
             PaginatedResult<Document> result = await _documentService.GetPaginatedAsync(
-                currentPage: CurrentPage,
+                pageNumber: CurrentPage,
                 pageSize: PageSize,
-                searchQuery: SearchQuery,
+                search: SearchQuery,
                 filter: filter,
-                orderBy: null,
+                orderCriteria: null,
                 includes: [ nameof(Document.Customer), nameof(Document.DestinationLocation), nameof(Document.OriginLocation), nameof(Document.DocumentStatus) ]
             );
 
@@ -193,7 +191,7 @@ namespace Bralebex.Backoffice.UI.ViewModels
             if (SelectedItem == null)
                 return;
 
-            Window window = new DocumentEXDetailWindow(entityId: SelectedItem.Id)
+            Window window = new DocumentEXDetailWindow(documentId: SelectedItem.Id)
             {
                 Owner = Window
             };

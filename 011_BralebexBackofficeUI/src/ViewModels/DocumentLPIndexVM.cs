@@ -102,14 +102,14 @@ public partial class DocumentLPIndexVM : BaseEntityPaginatedIndexVM<Document>
         ];
         
         // Register event handlers
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(_ =>
+        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt =>
         {
             // Any change event for a Document or ProductionRun reloads the current page. The task
             // is discarded, so its failures are not observed here.
             _ = RefreshDataAsync();
         });
         
-        _entityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>(_ =>
+        _entityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>(evt =>
         {
             _ = RefreshDataAsync();
         });

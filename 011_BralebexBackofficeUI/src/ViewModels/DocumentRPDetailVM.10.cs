@@ -129,14 +129,14 @@ namespace Bralebex.Backoffice.UI.ViewModels
 
         private decimal GetBatchSubProductUnits(ProductionBatchReconciliationVM batch, Product product)
         {
-            return FindSourceResultAllocations(batch.Id, DocumentLineType.ProductionResultSubProduct, product.Id, null)
+            return FindSourceResultAllocations(batch.Id, DocumentLineType.ByProduct, product.Id, null)
                 .Sum(x => GetAllocationBaseUnitQuantity(x, $"subproduto {product.Name} do lote {batch.BatchCode}"));
         }
 
         private decimal GetBatchLossUnits(ProductionBatchReconciliationVM batch, Guid? productId)
         {
             // A null productId is passed through unchanged to the scrap allocation lookup.
-            return FindSourceResultAllocations(batch.Id, DocumentLineType.ProductionResultScrap, productId, null)
+            return FindSourceResultAllocations(batch.Id, DocumentLineType.Breakage, productId, null)
                 .Sum(x => GetAllocationBaseUnitQuantity(x, $"quebra/perda do lote {batch.BatchCode}"));
         }
     }

@@ -7,13 +7,8 @@ using Bralebex.Client;
 using Bralebex.Client.Wpf;
 using Bralebex.Core;
 using Bralebex.Core.Entities;
-using Bralebex.Core.Extensions;
-using Bralebex.Core.Helpers;
-using Bralebex.Core.Mvvm;
 using Bralebex.Core.Services;
-using Bralebex.ImportExport.Dto.CNAE;
 using Bralebex.UI.Wpf;
-using Bralebex.UI.Wpf.Navigation;
 
 using System.Linq;
 
@@ -38,14 +33,14 @@ namespace Bralebex.Backoffice.UI.ViewModels
 
 				TradeLot? tradeLot = null;
 
-				// A botanical origin lot allocated to this batch on its production document wins;
+				// A trade lot with the batch's code, already loaded on its production document, wins;
 				// the lookup by code runs only when none is found.
 				if (_productionDocumentsByBatch.TryGetValue(batchId, out var document))
 				{
 					tradeLot = (document.DocumentLineAllocations ?? [])
 						.Where(_ => _.ProductionBatchId == batchId)
-						.Select(_ => _.TradeLot)
-						.FirstOrDefault(_ => _ is not null && BotanicalOriginLotAggregateService.IsBotanicalOriginLot(_));
+						.Select(_ => _.Lot?.TradeLot)
+						.FirstOrDefault(_ => _ is not null && _.Code == batch.TradeLotCode);
 				}
 
 				tradeLot ??= await _tradeLotService.FindByCodeAsync(batch.TradeLotCode);

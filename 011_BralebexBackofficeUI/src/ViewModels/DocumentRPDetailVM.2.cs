@@ -1,12 +1,10 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bralebex.Backoffice.UI.Services;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Exceptions;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.UI.Services;
 using Bralebex.UI.Wpf;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
@@ -18,8 +16,8 @@ public partial class DocumentRPDetailVM : ObservableObject
         // Finished-product allocations have no egg size of their own, so they are linked to this
         // size through the output lots that the size's input allocations came from.
         var outputLotIds = FindSourceInputAllocationsForEggSize(batchId, eggSizeId)
-            .Where(x => x.SourceBatchOutputLotId.HasValue)
-            .Select(x => x.SourceBatchOutputLotId!.Value)
+            .Where(x => x.OutputLotId.HasValue)
+            .Select(x => x.OutputLotId!.Value)
             .ToHashSet();
 
         // With no linked output lot, nothing can match, so the result query is skipped.
@@ -27,12 +25,12 @@ public partial class DocumentRPDetailVM : ObservableObject
             return [];
 
         return FindSourceResultAllocations(batchId, DocumentLineType.FinishedProduct, productId, null)
-            .Where(x => x.SourceBatchOutputLotId.HasValue && outputLotIds.Contains(x.SourceBatchOutputLotId.Value))
+            .Where(x => x.OutputLotId.HasValue && outputLotIds.Contains(x.OutputLotId.Value))
             .OrderBy(x => x.Id)
             .ToList();
     }
 
-    private IReadOnlyList<DocumentLineAllocation> FindSourceResultAllocations(Guid batchId, DocumentLineType lineType, Guid? productId, Guid? eggSizeId)
+    private IReadOnlyList<DocumentLineAllocation> FindSourceResultAllocations(Guid batchId, DocumentLineType lineType, Guid? productId = null, Guid? eggSizeId = null)
     {
         // A batch with no loaded production document contributes no allocations.
         if (!_productionDocumentsByBatch.TryGetValue(batchId, out var batchDocument))
@@ -159,9 +157,9 @@ public partial class DocumentRPDetailVM : ObservableObject
                         $"componente do calibre {eggSize.Name} no lote {batch.BatchCode}")));
             // Without a grading result, the size shows a quantity of 0 and is flagged as having no
             // document result.
-            var eggGrading = FindDocumentEggGradingResult(supply, eggSizeId);
+            var eggGrading = FindDocumentEggGradingResult(supply, eggSizeId, null);
             var allocationSeeds = supply.ProductionBatches
-                .Select(batch => new AllocationSeed(batch, registeredByBatch.GetValueOrDefault(batch.Id)))
+                .Select(batch => new AllocationSeed(batch, registeredByBatch.GetValueOrDefault(batch.Id), 0m))
                 .ToList();
 
             AddResultFromCurrentStructure(supply,

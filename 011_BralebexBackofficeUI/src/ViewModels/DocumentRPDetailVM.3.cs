@@ -2,8 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using Bralebex.Core.Dtos;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
-using Bralebex.Core.Extensions;
-using Bralebex.Core.Messages;
 using Bralebex.Core.Services;
 using Bralebex.Reporting;
 using Bralebex.UI;
@@ -17,7 +15,7 @@ public partial class DocumentRPDetailVM : ObservableObject
         foreach (ProductionBatchReconciliationVM batch in supply.ProductionBatches)
         {
             // Pré-calcular índice de linhas por Id para evitar IndexOf (O(n)) dentro de lambdas
-            Dictionary<Guid, int> lineById;
+            IReadOnlyDictionary<Guid, DocumentLine> lineById;
             // Batches without a production document contribute no finished-product rows at all.
             if (!_productionDocumentsByBatch.TryGetValue(batch.Id, out Document? batchDocument)) continue;
             lineById = GetDocumentLineById(batchDocument);
@@ -27,20 +25,20 @@ public partial class DocumentRPDetailVM : ObservableObject
             // packaged products sharing all four keys merge into one output row.
             IEnumerable<IGrouping<(Guid? EggSizeId, Guid ProductId, Guid? EggDefectId, Guid? DocumentEggGradingResultId), (DocumentLineAllocation Allocation, DocumentLine Line, Product Product, Guid? ClassifierResultId)>> finishedProductAllocations = FindSourceResultAllocations(
                     batch.Id,
-                    DocumentLineType.PRODUCED)
+                    DocumentLineType.FinishedProduct)
                 .Select(item => (Allocation: item,
-                    Line: lineById[item.SourceDocumentLineId.Value],
-                    Product: lineById[item.SourceDocumentLineId.Value].Product,
-                    ClassifierResultId: lineById[item.SourceDocumentLineId.Value].DocumentEggGradingResultId))
+                    Line: lineById[item.DocumentLineId!.Value],
+                    Product: lineById[item.DocumentLineId!.Value].Product,
+                    ClassifierResultId: (Guid?)null))
                 .Where(item => item.Product.ProductTypeId == ProductType.PackagedEggId)
                 .ToList()
-                .GroupBy(item => (item.Line.EggSizeId, item.Product.Id, item.Product.EggDefectId, item.ClassifierResultId));
+                .GroupBy(item => (item.Allocation.EggSizeId, item.Product.Id!.Value, item.Product.EggDefectId, item.ClassifierResultId));
 
             foreach (IGrouping<(Guid? EggSizeId, Guid ProductId, Guid? EggDefectId, Guid? DocumentEggGradingResultId), (DocumentLineAllocation Allocation, DocumentLine Line, Product Product, Guid? ClassifierResultId)> productGroup in finishedProductAllocations)
             {
                 string name = productGroup.Select(x => x.Product.Name)
                     .FirstOrDefault(x => !string.IsNullOrWhiteSpace(x)) ?? "Produto acabado";
-                string code = productGroup.Select(x => x.Product.Code)
+                string code = productGroup.Select(x => x.Product.Reference)
                     .FirstOrDefault(x => !string.IsNullOrWhiteSpace(x)) ?? productGroup.Key.ProductId.ToString();
                 // Qty is the raw allocation quantity in the product's own unit. The egg equivalent
                 // is tracked separately in recordedDuringProductionQty.
@@ -104,7 +102,7 @@ public partial class DocumentRPDetailVM : ObservableObject
             batch => batch.Id,
             batch => FindSourceResultAllocations(
                     batch.Id,
-                    DocumentLineType.PRODUCED,
+                    DocumentLineType.ByProduct,
                     productId: product.Id)
                 .Sum(x => GetAllocationBaseUnitQuantity(
                     x,
@@ -125,14 +123,15 @@ public partial class DocumentRPDetailVM : ObservableObject
             decimal productionQuantity = batchQuantities.GetValueOrDefault(batch.Id);
             IReadOnlyList<DocumentLineAllocation> classifierAllocations = FindSourceResultAllocations(
                 batch.Id,
-                DocumentLineType.PRODUCED,
+                DocumentLineType.ByProduct,
                 productId: product.Id);
             decimal? registeredForBatch = GetExistingResultAcceptedBatchQuantity(
-                DocumentLineType.PRODUCED,
+                DocumentLineType.ByProduct,
                 productId: product.Id,
-                batchId: batch.Id,
-                productionQuantity: productionQuantity,
-                classifierAllocations: classifierAllocations);
+                eggSizeId: null,
+                productionBatchId: batch.Id,
+                registeredQuantity: productionQuantity,
+                sourceAllocations: classifierAllocations);
 
             // When nothing was previously accepted for the batch, the adjustment is 0. Otherwise
             // it is the saved value minus the current production quantity. For example, saved 120
@@ -156,7 +155,7 @@ public partial class DocumentRPDetailVM : ObservableObject
                 supply.ProductionRunSupplyId,
                 product,
                 null,
-                DocumentLineType.PRODUCED,
+                DocumentLineType.ByProduct,
                 batchQuantities,
                 null),
             batchQuantities.Values.Sum(),
@@ -174,7 +173,7 @@ public partial class DocumentRPDetailVM : ObservableObject
             batch => batch.Id,
             batch => FindSourceResultAllocations(
                     batch.Id,
-                    DocumentLineType.PREWASTE,
+                    DocumentLineType.Breakage,
                     productId: productId)
                 .Sum(x => GetAllocationBaseUnitQuantity(
                     x,
@@ -197,14 +196,15 @@ public partial class DocumentRPDetailVM : ObservableObject
             decimal productionQuantity = batchQuantities.GetValueOrDefault(batch.Id);
             IReadOnlyList<DocumentLineAllocation> classifierAllocations = FindSourceResultAllocations(
                 batch.Id,
-                DocumentLineType.PREWASTE,
+                DocumentLineType.Breakage,
                 productId: productId);
             decimal? registeredForBatch = GetExistingResultAcceptedBatchQuantity(
-                DocumentLineType.PREWASTE,
+                DocumentLineType.Breakage,
                 productId: productId,
-                batchId: batch.Id,
-                productionQuantity: productionQuantity,
-                classifierAllocations: classifierAllocations);
+                eggSizeId: null,
+                productionBatchId: batch.Id,
+                registeredQuantity: productionQuantity,
+                sourceAllocations: classifierAllocations);
 
             decimal existingQuantity = registeredForBatch ?? productionQuantity;
             decimal quantityAdjustment = existingQuantity - productionQuantity;
@@ -225,7 +225,7 @@ public partial class DocumentRPDetailVM : ObservableObject
                 supply.ProductionRunSupplyId,
                 breakageProduct,
                 null,
-                DocumentLineType.PREWASTE,
+                DocumentLineType.Breakage,
                 batchQuantities,
                 breakageProduct),
             batchQuantities.Values.Sum(),
@@ -273,7 +273,7 @@ public partial class DocumentRPDetailVM : ObservableObject
                 seed.QuantityAdjustment,
                 result.HandleBatchAllocationChanged,
                 GetBaseUnitUom().Abbreviation,
-                displayQuantity: seed.DisplayRegisteredQuantity);
+                displayRegisteredQuantity: seed.DisplayRegisteredQuantity);
 
             result.BatchAllocations.Add(batchAllocation);
             // Egg-size allocations go to the batch's classifier list. Every other kind goes to

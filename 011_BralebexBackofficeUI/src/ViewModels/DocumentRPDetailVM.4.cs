@@ -1,10 +1,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bralebex.Client.Communication;
-using Bralebex.UI.Wpf.Services;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
-using Bralebex.UI.Windows;
 using Notification.Wpf;
 using System;
 using System.Collections.Generic;
@@ -42,10 +39,10 @@ public partial class DocumentRPDetailVM : ObservableObject
                 Allocation = x,
                 Line = ResolveDocumentLine(x, lineById)
             })
-            .Where(x => x.Line?.Id == productionBatchId)
-            .Where(x => x.Line!.LineType == lineType)
+            .Where(x => x.Line != null && x.Allocation.ProductionBatchId == productionBatchId)
+            .Where(x => x.Line!.DocumentLineType == lineType)
             .Where(x => x.Line!.ProductId == productId)
-            .Where(x => x.Line!.EggSizeId == eggSizeId)
+            .Where(x => x.Allocation.EggSizeId == eggSizeId)
             .Select(x => (x.Allocation, x.Line!))
             .ToList() ?? [];
 
@@ -72,11 +69,11 @@ public partial class DocumentRPDetailVM : ObservableObject
             // production: for accepted results any destination, for rejected results only into
             // breakage/loss. Anything else is ignored.
             bool isNewFinishedProductAllocation =
-                lineType == DocumentLineType.ResultAccepted &&
+                lineType == DocumentLineType.ByProduct &&
                 adjustment.Allocation.OriginLocationId == Location.ProductionId;
 
             bool isNewEggBreakOrLossAllocation =
-                lineType == DocumentLineType.ResultRejected &&
+                lineType == DocumentLineType.Breakage &&
                 adjustment.Allocation.OriginLocationId == Location.ProductionId &&
                 adjustment.Allocation.DestinationLocationId == Location.BreakageLossId;
 
@@ -87,7 +84,7 @@ public partial class DocumentRPDetailVM : ObservableObject
 
             capturedQuantity += GetAllocationBaseUnitQuantity(
                 adjustment.Allocation,
-                lineType == DocumentLineType.ResultAccepted
+                lineType == DocumentLineType.ByProduct
                     ? $"novo subproduto RP do lote {productionBatchId}"
                     : $"nova quebra/perda RP do lote {productionBatchId}");
         }
@@ -132,7 +129,7 @@ public partial class DocumentRPDetailVM : ObservableObject
                 Allocation = x,
                 Line = ResolveDocumentLine(x, lineById)
             })
-            .Where(x => x.Line?.Id == productionBatchId)
+            .Where(x => x.Line != null && x.Allocation.ProductionBatchId == productionBatchId)
             .Select(x => (x.Allocation, x.Line!))
             .ToList() ?? [];
 

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bralebex.Backoffice.UI.Main;
 using Bralebex.Backoffice.UI.Views;
 using Bralebex.Client.Services;
 using Bralebex.Core.Entities;
@@ -183,7 +182,7 @@ namespace Bralebex.Backoffice.UI.ViewModels
             var linesById = GetDocumentLineById(production);
 
             return (production.DocumentLineAllocations ?? [])
-                .Where(x => ResolveDocumentLine(x, linesById)?.BatchId == batchId)
+                .Where(x => x.ProductionBatchId == batchId)
                 .Select(x => new
                 {
                     Allocation = x,
@@ -465,7 +464,7 @@ namespace Bralebex.Backoffice.UI.ViewModels
 
                     // Size results produce no document line; they are recorded only as grading
                     // results.
-                    if (result.Kind == ProductionResultKind.Size)
+                    if (result.Kind == ProductionResultKind.ConfiguredSize)
                     {
                         continue;
                     }
@@ -544,7 +543,7 @@ namespace Bralebex.Backoffice.UI.ViewModels
 
                     // Only size results carry a size, and only dirty or cracked results carry a
                     // defect.
-                    var eggSizeId = result.Kind != ProductionResultKind.Size
+                    var eggSizeId = result.Kind != ProductionResultKind.ConfiguredSize
                         ? null
                         : persistence.EggSize?.Id;
 

@@ -53,7 +53,7 @@ namespace Bralebex.Backoffice.UI.ViewModels
                 {
                     DocumentId = Document?.Id,
                     ProductionRunSupplyId = info.ProductionRunSupplyId,
-                    DocumentLineType = DocumentLineType.ComponentInput,
+                    DocumentLineType = DocumentLineType.Component,
                     LineNumber = lineNumber++,
                     ProductId = product.Id,
                     Product = product,

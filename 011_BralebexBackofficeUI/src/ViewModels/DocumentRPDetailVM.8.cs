@@ -3,22 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Bralebex.Application;
 using Bralebex.Backoffice.UI;
-using Bralebex.Backoffice.UI.Bus;
-using Bralebex.Backoffice.UI.Features.ProductionRunExecution;
-using Bralebex.Backoffice.UI.QR;
-using Bralebex.Backoffice.UI.Services;
-using Bralebex.Client.ViewModels.Abstract;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Events;
-using Bralebex.GS1.BarcodePayloads;
-using Bralebex.ImportExport.Abstract;
-using Bralebex.QR.Models;
 using Bralebex.Reporting;
-using Bralebex.UI.Abstract;
-using Bralebex.UI.ViewModels.Abstract;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
 

@@ -1,29 +1,18 @@
 using System.Diagnostics.CodeAnalysis;
-using Bralebex.Backoffice.UI.Utils;
 using Bralebex.Backoffice.UI.Views;
-using Bralebex.Backoffice.UI.Views.Production;
-using Bralebex.Backoffice.UI.Views.Production.ProductionLot;
-using Bralebex.Core.Entities.Common;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
-using Bralebex.Core.Paging;
-using Bralebex.Core.QueryObjects;
 using Bralebex.Core.ValueObjects;
 using Bralebex.Core.Util;
-using GongSolutions.Wpf.DragDrop;
-using BusyIndicatorService = BusyIndicator.IBusyIndicatorService;
-using Bralebex.QR.Labels.Production;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Text.Json;
 using Bralebex.Client.Interfaces;
 using Bralebex.Core.Entities;
-using Bralebex.Core.Events;
 using Bralebex.Core;
 using Bralebex.Events;
 using Bralebex.Reporting.Interfaces;
-using Bralebex.Reporting.Wpf.Views;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
 using Microsoft.Extensions.Logging;
@@ -89,11 +78,11 @@ public partial class DocumentRPDetailVM : ObservableObject
     private async Task RefreshUomsAsync()
     {
         var uoms = await _uomService.GetAllAsync();
-        _uoms = uoms.Where(x => x.UOMUsageId == UOMUsage.BaseId).ToList();
+        _uoms = uoms.Where(x => x.UomType == UomType.Global).ToList();
 
         // At least one base unit must carry a conversion factor, or quantities cannot be converted
         // to the base unit.
-        if (_uoms.All(x => x.ConversionFactor  == null))
+        if (_uoms.All(x => x.Factor <= 0))
         {
             throw new InvalidOperationException("A unidade base não está configurada.");
         }
@@ -111,7 +100,7 @@ public partial class DocumentRPDetailVM : ObservableObject
 
         var rawEggProductsWithDefectTask = _productService.GetRawEggProductsWithDefectAsync(
             eggProductionSystemId: null,
-            eggGradeId: null,
+            eggDefectId: null,
             includes: ProductUtil.MinimalIncludes);
 
         await Task.WhenAll(rawEggProductsTask, rawEggProductsWithDefectTask);
@@ -384,16 +373,16 @@ public partial class DocumentRPDetailVM : ObservableObject
         // A manually added component starts with no coverage and no production quantity; only its
         // target comes from stock, and it refreshes the supply's totals when it changes.
         var component = new ProductionComponentVM(
-            Id: Guid.NewGuid(),
-            SourceKey: sourceKey,
-            Kind: ProductionComponentKind.Stock,
-            Description: stock.ProductName,
-            ReferenceCode: stock.Lot?.Code ?? stock.HandlingUnit?.HandlingUnitIdentifier ?? stock.Location.Name,
-            Coverage: 0,
-            ProductionQuantityInBaseUom: 0,
-            TargetQuantityInBaseUom: targetQuantityInBaseUom,
-            IsAddedByOperator: true,
-            RefreshRequested: supply.RefreshCalculations);
+            id: Guid.NewGuid(),
+            stockSourceKey: sourceKey,
+            componentKind: ProductionComponentKind.Stock,
+            stockItemReference: stock.ProductName,
+            lotCode: stock.Lot?.Code ?? stock.HandlingUnit?.HandlingUnitIdentifier ?? stock.Location.Name,
+            registeredQuantity: 0,
+            adjustmentQuantity: 0,
+            availableForAdjustment: targetQuantityInBaseUom,
+            hasAvailabilityLimit: true,
+            changed: supply.RefreshCalculations);
 
         batch.Components.Add(component);
         // Persistence data is kept apart from the view model so the document can be rebuilt from
@@ -402,12 +391,12 @@ public partial class DocumentRPDetailVM : ObservableObject
             ProductionRunSupplyId: supply.ProductionRunSupplyId,
             Product: stock.Product,
             ProductPackaging: stock.ProductPackaging,
-            Uom: stock.UOM,
+            UOM: stock.UOM,
             Lot: stock.Lot,
-            Location: stock.Location,
-            HandlingUnit: stock.HandlingUnit,
-            ProductionBatchId: batch.Id,
-            PreviousAllocations: Array.Empty<DocumentLineAllocation>());
+            OriginLocation: stock.Location,
+            OriginHandlingUnit: stock.HandlingUnit,
+            BatchId: batch.Id,
+            OriginAllocations: Array.Empty<DocumentLineAllocation>());
 
         SelectedComponent = component;
         supply.RefreshCalculations();
@@ -638,9 +627,8 @@ public partial class DocumentRPDetailVM : ObservableObject
                 NormalizeLoadedDocument(Document);
             }
 
-            // Legacy batches are excluded and the rest are ordered by lay date.
+            // The batches are ordered by lay date.
             var productionBatches = (productionRun.ProductionBatches ?? new List<ProductionBatch>())
-                .Where(x => x.IsLegacy == false)
                 .OrderBy(x => x.LayDate)
                 .ToList();
 
@@ -656,7 +644,7 @@ public partial class DocumentRPDetailVM : ObservableObject
                 _productionBatchesById[batch.Id!.Value] = batch;
             }
 
-            await EnsureProductionTradeLotsLoadedAsync(productionBatches);
+            await LoadProductionTradeLotsByBatchAsync(productionBatches);
 
             var provenanceGroups = BuildProductionProvenanceGroups(
                 productionRun,

@@ -79,9 +79,9 @@ namespace Bralebex.Backoffice.UI.ViewModels
         private async Task RefreshItemsAsync()
         {
             var paginatedResults = await _eggProducerSiteService.GetPaginatedAsync(
-                currentPage: CurrentPage,
+                pageNumber: CurrentPage,
                 pageSize: PageSize,
-                queryString: SearchQuery,
+                search: SearchQuery,
                 filter: _filter,
                 includes: new[]
                 {

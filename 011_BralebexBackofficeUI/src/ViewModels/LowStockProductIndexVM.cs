@@ -89,7 +89,7 @@ public partial class LowStockProductIndexVM : ObservableObject
         var locations = await _locationService.GetAllAsync(filter: new LocationFilter
         {
             HasStock = true
-        }, onlyActive: false);
+        });
 
         // Bound collections and selection are changed on the UI dispatcher.
         await Application.Current.Dispatcher.InvokeAsync(() =>

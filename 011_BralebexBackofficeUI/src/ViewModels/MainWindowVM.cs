@@ -5,15 +5,11 @@ using Bralebex.Client.Interfaces;
 using Bralebex.Client.Licensing;
 using Bralebex.Client.Managers;
 using Bralebex.Client.Services;
-using Bralebex.Configuration;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Licensing;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.UI.Enums;
-using Bralebex.UI.Events;
 using Bralebex.UI.Interfaces;
-using Bralebex.UI.ViewModels;
-using Bralebex.UI.Views;
 using Microsoft.Extensions.Logging;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -82,7 +78,7 @@ public partial class MainWindowVM : ObservableObject
         if (_sessionManager.UserId is null)
             throw new Exception("User is not logged in. Cannot initialize MainWindow.");
 
-        var user = await _userService.FindByIdAsync((int)_sessionManager.UserId!)
+        var user = await _userService.FindByIdAsync(_sessionManager.UserId!.Value)
             ?? throw new Exception("User not found. Cannot initialize MainWindow.");
 
         // Superuser status depends only on the literal username; no role lookup is done here.
@@ -435,7 +431,7 @@ public partial class MainWindowVM : ObservableObject
                 _messageDialogService.Show(
                     "Não foi possível obter a informação da licença neste momento.",
                     "Licença Bralebex",
-                    MessageDialogButton.Ok,
+                    MessageDialogButton.OK,
                     MessageDialogIcon.Warning);
             }
         }
@@ -462,7 +458,7 @@ public partial class MainWindowVM : ObservableObject
     {
         await _apiClient.Hub.Cache_ClearServerCacheAsync();
 
-        _messageDialogService.Show("Cache do servidor limpa", "Limpar Cache Servidor", MessageDialogButton.Ok, MessageDialogIcon.Information);
+        _messageDialogService.Show("Cache do servidor limpa", "Limpar Cache Servidor", MessageDialogButton.OK, MessageDialogIcon.Information);
     }
 
     [RelayCommand()]
@@ -474,7 +470,7 @@ public partial class MainWindowVM : ObservableObject
         // updates".
         if (updateVersion is null || updateVersion <= serverVersion)
         {
-            _messageDialogService.Show("Não existem atualizações disponíveis.", "Pesquisa por Atualizações", MessageDialogButton.Ok, MessageDialogIcon.Information);
+            _messageDialogService.Show("Não existem atualizações disponíveis.", "Pesquisa por Atualizações", MessageDialogButton.OK, MessageDialogIcon.Information);
             return;
         }
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Bralebex.Client.Wpf.UI.Forms.Base;
 using Bralebex.Core;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
@@ -75,7 +74,7 @@ public partial class OrderFulfillmentInquiryViewModel : ObservableObject
 
         // Completed orders are always dropped here, so choosing Completed as the state filter
         // always gives an empty list.
-        var pendingOrderIdsEnumerable = fullFilmentSummaries.Where(x => x.Value.FulfillmentStateCode != FulfillmentStateCode.Completed);
+        var pendingOrderIdsEnumerable = fullFilmentSummaries.Where(x => x.Value.FulfillmentStateCode != FulfillmentStateCode.Complete);
         // The state filter is applied here to the summaries, while the due date is sent to the
         // service in the filter above.
         if (SelectedFulfillmentStateCode != null)

@@ -66,7 +66,7 @@ namespace Bralebex.Backoffice.UI.ViewModels {
 					LoadPackSpecMaterial(packSpecLevel, packSpecMaterial);
 				await RefreshDataAsync();
 			} catch (Exception ex) {
-				_messageDialogService.Show(ex.Message, "", MessageDialogButton.Ok, MessageDialogIcon.Error);
+				_messageDialogService.Show(ex.Message, "", MessageDialogButton.OK, MessageDialogIcon.Error);
 			}
 		}
 

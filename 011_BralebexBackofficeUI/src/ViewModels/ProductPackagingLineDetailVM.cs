@@ -234,8 +234,8 @@ public partial class ProductPackagingLineDetailVM : ObservableObject
         {
             // Checks run in order: product, quantity, unit. Only the first failure is reported.
             _messageDialogService.Show(
-                message: "Produto inválido ou vazio",
-                title: "Erro Validação",
+                messageBoxText: "Produto inválido ou vazio",
+                caption: "Erro Validação",
                 MessageDialogButton.OK,
                 MessageDialogIcon.Error);
             return false;
@@ -245,8 +245,8 @@ public partial class ProductPackagingLineDetailVM : ObservableObject
         if (productPackagingLine.Quantity <= 0)
         {
             _messageDialogService.Show(
-                message: "Quantidade inválida ou vazia",
-                title: "Erro Validação",
+                messageBoxText: "Quantidade inválida ou vazia",
+                caption: "Erro Validação",
                 MessageDialogButton.OK,
                 MessageDialogIcon.Error);
             return false;
@@ -256,8 +256,8 @@ public partial class ProductPackagingLineDetailVM : ObservableObject
         if (productPackagingLine.UOM is null)
         {
             _messageDialogService.Show(
-                message: "Unidade inválida ou vazia",
-                title: "Erro Validação",
+                messageBoxText: "Unidade inválida ou vazia",
+                caption: "Erro Validação",
                 MessageDialogButton.OK,
                 MessageDialogIcon.Error);
             return false;

@@ -12,7 +12,6 @@ using Bralebex.Core.ValueObjects;
 using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Bralebex.UI.Interfaces;
-using BaseOption = Bralebex.Core.Option<Bralebex.Core.Entities.EggProductionSystem>;
 using OptionType = Bralebex.Core.OptionWithCount<Bralebex.Core.Entities.EggProductionSystem>;
 using Bralebex.DependencyInjection.Infrastructure;
 
@@ -105,8 +104,8 @@ public partial class ProductionRequirementsConsultVM : ObservableObject
     private async Task RefreshItemsAsync()
     {
         var productionRequirements = await InventoryUtil.GetProductionRequirementsAsync(
-            productionRunId: null,
-            date: SelectedDate,
+            finishedProductLocationId: null,
+            minPromisedDeliveryDate: SelectedDate,
             eggProductionSystemId: SelectedEggProductionSystemOption?.Item?.Id,
             documentService: _documentService,
             inventoryService: _inventoryService,

@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Bralebex.Backoffice.UI.Models;
 using Bralebex.Core.Models;
 
 namespace Bralebex.Backoffice.UI.ViewModels;

@@ -1,8 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Backoffice.UI.Views.Dialogs;
-using Bralebex.Backoffice.UI.Views.Search;
-using Bralebex.Backoffice.Enums;
 using Bralebex.Client.Services;
 using Bralebex.Client.Wpf.BackofficeWindows;
 using Bralebex.Core.Entities;

@@ -1,5 +1,4 @@
 using Bralebex.Core.Entities;
-using Bralebex.Core.Entities.Base;
 using Bralebex.Core.Enums;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
@@ -36,7 +35,7 @@ public partial class TraceabilityLot
    /// negative value; IN and a null direction give a positive one. Example: Quantity -5 with IN
    /// gives 5.
    /// </summary>
-   public decimal SignedQuantity => MovementDirection == StockMovementDirection.OUT
+   public decimal SignedQuantity => MovementDirection == StockMovementDirection.Out
                                     ? -Math.Abs(Quantity)
                                     : Math.Abs(Quantity);
 
@@ -49,6 +48,9 @@ public partial class TraceabilityLot
    public DateTime? LayDate => Lot?.LayDate;
    public DateTime? ProductionDate => Lot?.ProductionDate;
    public DateTime? BestBeforeDate => Lot?.BestBeforeDate;
+   public bool HasLayDate => LayDate is not null;
+   public bool HasProductionDate => ProductionDate is not null;
+   public bool HasBestBeforeDate => BestBeforeDate is not null;
    /// <summary>
    /// Always false without a lot, even if other fields are set.
    /// </summary>

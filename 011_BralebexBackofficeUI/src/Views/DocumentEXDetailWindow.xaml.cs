@@ -1,7 +1,4 @@
 using Bralebex.Backoffice.UI.ViewModels;
-using Bralebex.Core.Models.Printing;
-using Bralebex.Reporting.Wpf.Controls;
-using Bralebex.Reporting.Wpf.Windows;
 using Bralebex.UI.Wpf.Components;
 using System.Windows;
 using System.Windows.Controls;

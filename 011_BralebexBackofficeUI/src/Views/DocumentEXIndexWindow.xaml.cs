@@ -1,12 +1,7 @@
 using Bralebex.Backoffice.UI.ViewModels;
 using Bralebex.Core.Filters;
-using Bralebex.Core.Models.Printing;
-using Bralebex.Core.Models.Scanning;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.Reporting.Wpf.Controls;
-using Bralebex.Reporting.Wpf.Windows;
 using Bralebex.UI.Wpf.Components;
-using Bralebex.UI.Wpf.Filters;
 using System.Windows;
 using System.Windows.Controls;
 

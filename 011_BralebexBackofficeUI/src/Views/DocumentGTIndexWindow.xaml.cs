@@ -1,10 +1,7 @@
 using Bralebex.Backoffice.UI.ViewModels;
 using Bralebex.Core.Filters;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.Reporting.Wpf.Controls;
-using Bralebex.Reporting.Wpf.Windows;
 using Bralebex.UI.Wpf.Components;
-using Bralebex.UI.Wpf.Filters;
 using System.Windows.Controls;
 
 namespace Bralebex.Backoffice.UI.Views

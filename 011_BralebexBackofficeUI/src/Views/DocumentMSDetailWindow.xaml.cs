@@ -1,9 +1,5 @@
 using Bralebex.Backoffice.UI.ViewModels;
 using Bralebex.Core.Filters;
-using Bralebex.Core.Models.Printing;
-using Bralebex.Core.Models.Scanning;
-using Bralebex.Reporting.Wpf.Controls;
-using Bralebex.Reporting.Wpf.Windows;
 using Bralebex.UI.Wpf.Components;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,10 +1,6 @@
 using Bralebex.Backoffice.UI.ViewModels;
 using Bralebex.Core.Filters;
-using Bralebex.Core.Models.Printing;
-using Bralebex.Core.Models.Scanning;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.Reporting.Wpf.Controls;
-using Bralebex.Reporting.Wpf.Windows;
 using Bralebex.UI.Wpf.Components;
 using System.Windows.Controls;
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
+using Bralebex.Backoffice.UI.ViewModels;
 using Bralebex.Backoffice.UI.ViewModels.ProductionReconciliationV22;
 using Bralebex.UI.Wpf.Components;
 

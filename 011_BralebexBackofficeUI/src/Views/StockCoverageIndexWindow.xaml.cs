@@ -16,7 +16,7 @@ public partial class StockCoverageIndexWindow : BackofficeWindow
 
 		// The view model is resolved from the service container, so its lifetime and dependencies
 		// follow that registration.
-		var viewModel = ServiceLocator.GetRequiredService<StockLevelIndexVM>();
+		var viewModel = ServiceLocator.GetRequiredService<StockCoverageIndexVM>();
 
 		viewModel.Window = this;
 

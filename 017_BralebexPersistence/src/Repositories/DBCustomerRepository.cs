@@ -28,4 +28,22 @@ public class DBCustomerRepository : DBBaseEntityRepository<Customer, CustomerFil
 
         DefaultOrder = [new OrderCriterion<Customer>(c => c.Name, SortDirection.Ascending)];
     }
+
+    protected override IQueryable<Customer> ApplyFilters(IQueryable<Customer> query, CustomerFilter? filter)
+    {
+        if (filter == null)
+            return query;
+
+        if (filter.IsActive != null)
+            query = query.Where(e => e.IsActive == filter.IsActive);
+
+        // A pending order is a confirmed customer order (EC) of the customer, the same documents
+        // the EC search dialog offers.
+        if (filter.HasPendingOrders != null)
+            query = query.Where(e => _dbContext.Documents.Any(d =>
+                d.CustomerId == e.Id && d.DocumentTypeId == DocumentType.ECId && d.DocumentStatusId == DocumentStatus.ConfirmedId)
+                == filter.HasPendingOrders);
+
+        return query;
+    }
 }

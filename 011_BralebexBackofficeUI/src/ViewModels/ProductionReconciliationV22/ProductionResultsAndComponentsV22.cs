@@ -3,8 +3,6 @@ using Bralebex.Core.Services;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Backoffice.Services;
-using Bralebex.UI.Wpf.Controls.NumericTextBox;
-using Bralebex.UI.Wpf.Controls.TextSelectTextBox;
 
 namespace Bralebex.Backoffice.UI.ViewModels.ProductionReconciliationV22;
 

@@ -82,7 +82,7 @@ namespace Bralebex.Backoffice.Infrastructure
                 var vl = Velopack.Locators.VelopackLocator.CreateDefaultForPlatform();
                 bool isVelopackInstalled = vl.CurrentlyInstalledVersion != null;
                 var appVersion = vl.CurrentlyInstalledVersion;
-                var applicationType = Core.Enums.ApplicationType.Desktop;
+                var applicationType = Core.Enums.ApplicationType.Backoffice;
                 return new AppHelperService(applicationType, isVelopackInstalled, appVersion);
             });
             
@@ -161,7 +161,7 @@ namespace Bralebex.Backoffice.Infrastructure
             services.AddTransient<ProductionWindow>();
             services.AddTransient<ProductionVM>();
             services.AddTransient<IPrintingService, PrintingService>();
-            services.AddTransient<ProductionRunPreviewViewModel>();
+            services.AddTransient<ProductionRunPreviewVM>();
             // These factories let a caller supply the view model at runtime. The dialog is built
             // with new rather than by the container, so its constructor receives only that view
             // model. The provider argument is not used.

@@ -1,7 +1,6 @@
 using System.Windows.Threading;
 using Bralebex.Backoffice.Hubs;
 using Bralebex.Events.Interfaces;
-using Bralebex.UI.Wpf.Dialogs.Interfaces;
 using Microsoft.Extensions.Logging;
 using ThrottleDebounce;
 using Velopack;

@@ -14,6 +14,31 @@ public class BackofficeMachineIdentityProvider
     }
 
     /// <summary>
+    /// The machine's installation id (the Windows MachineGuid), or null when it cannot be read or
+    /// is a placeholder.
+    /// </summary>
+    public string? GetMachineId()
+    {
+        if (!RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+        {
+            return null;
+        }
+
+        try
+        {
+            using var key = Microsoft.Win32.RegistryKey
+                .OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry64)
+                .OpenSubKey(@"SOFTWARE\Microsoft\Cryptography");
+            var value = key?.GetValue("MachineGuid") as string;
+            return value is not null && IsUsableIdentifier(value) ? value.Trim() : null;
+        }
+        catch (Exception)
+        {
+            return null;
+        }
+    }
+
+    /// <summary>
     /// Rejects blank values and known placeholder strings, so such a value is never treated as a
     /// real hardware identifier.
     /// </summary>

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 
 using Bralebex.Backoffice.Interfaces;
 using Bralebex.Backoffice.ValueObjects;
+using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
@@ -134,7 +135,7 @@ namespace Bralebex.Backoffice.Services
             // Out-of-stock products are a subset of the low-stock list, so this count is never
             // greater than lowStock.
             int rupture = products
-                .Where(x => x.IsOutOfStock)
+                .Where(x => x.StatusCode == Core.Enums.LowStockStatusCode.OutOfStock)
                 .Select(x => x.Product.Id)
                 .Where(id => id.HasValue)
                 .Distinct()
@@ -196,7 +197,9 @@ namespace Bralebex.Backoffice.Services
         private async Task<(int Missing, int RequiredUnits)> GetProductionRequirementsAsync()
         {
             List<ProductionRequirement> requirements = await InventoryUtil.GetProductionRequirementsAsync(
-                expirationDateEnd: DateTime.Today,
+                finishedProductLocationId: null,
+                minPromisedDeliveryDate: DateTime.Today,
+                eggProductionSystemId: null,
                 documentService: _documentService,
                 inventoryService: _inventoryService,
                 productPackagingService: _productPackagingService);
@@ -222,14 +225,14 @@ namespace Bralebex.Backoffice.Services
             // No filter is passed, so these are the eight most recently created documents of any
             // type and status. Status and destination location are loaded so the list can display
             // them without extra lookups.
-            PagedResult<Document> page = await _documentService.GetPaginatedAsync(
-                page: 1,
+            PaginatedResult<Document> page = await _documentService.GetPaginatedAsync(
+                pageNumber: 1,
                 pageSize: 8,
                 orderCriteria: new List<OrderCriterion<Document>>
                 {
                     new OrderCriterion<Document>(d => d.CreatedAt, SortDirection.Descending)
                 },
-                includeProperties: new[] { "DocumentStatus", "DestinationLocation" });
+                includes: new[] { "DocumentStatus", "DestinationLocation" });
 
             return page.Items;
         }
@@ -244,15 +247,15 @@ namespace Bralebex.Backoffice.Services
                 DocumentStatusIds = new List<Guid> { DocumentStatus.InProgressId }
             };
 
-            PagedResult<Document> page = await _documentService.GetPaginatedAsync(
-                page: 1,
+            PaginatedResult<Document> page = await _documentService.GetPaginatedAsync(
+                pageNumber: 1,
                 pageSize: 8,
                 filter: filter,
                 orderCriteria: new List<OrderCriterion<Document>>
                 {
                     new OrderCriterion<Document>(d => d.CreatedAt, SortDirection.Descending)
                 },
-                includeProperties: new[] { "DocumentStatus", "Product", "BOM" });
+                includes: new[] { "DocumentStatus", "Product", "BOM" });
 
             return page.Items;
         }

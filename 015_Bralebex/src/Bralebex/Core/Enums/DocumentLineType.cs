@@ -23,5 +23,7 @@ public enum DocumentLineType
     IndependentProduction = 11,
     PrimaryCrackedReportLine = 12,
     EggProductionBalanceOutput = 13,
-    EggProductionFixedProduct = 14
+    EggProductionFixedProduct = 14,
+    RepackedProduct = 15,
+    Parent = 16
 }

@@ -13,7 +13,7 @@ public class CollectionHandlingUnit
 
     public required Product Product { get; init; }
 
-    public required Location OriginLocation { get; init; }
+    public required Location OriginLocation { get; set; }
 
     public required Location CurrentLocation { get; init; }
 

@@ -1,0 +1,28 @@
+using Bralebex.Backoffice.UI.Views;
+using Bralebex.Core.Common;
+using Bralebex.Core.Entities;
+using Bralebex.Core.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
+using System.Windows;
+
+namespace Bralebex.Backoffice.UI.ViewModels;
+
+/// <summary>
+/// The list of egg sizes (edited only; the sizes are fixed).
+/// </summary>
+public partial class EggSizeIndexVM : EntityIndexVM<EggSize>
+{
+    private readonly IEggSizeService _service = ServiceLocator.GetRequiredService<IEggSizeService>();
+
+    public EggSizeIndexVM()
+    {
+        _ = Refresh();
+    }
+
+    protected override Task<PaginatedResult<EggSize>> GetPageAsync(int pageNumber, int pageSize, string search) =>
+        _service.GetPaginatedAsync(pageNumber, pageSize, search);
+
+    protected override Window? CreateDetailWindow(EggSize? item) => item?.Id is Guid id ? new EggSizeDetailWindow(id) : null;
+
+    protected override Task<bool> DeleteItemAsync(EggSize item) => Task.FromResult(false);
+}

@@ -1,0 +1,28 @@
+using Bralebex.Backoffice.UI.Views;
+using Bralebex.Core.Common;
+using Bralebex.Core.Entities;
+using Bralebex.Core.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
+using System.Windows;
+
+namespace Bralebex.Backoffice.UI.ViewModels;
+
+/// <summary>
+/// The list of lots (lots are made by the documents; here they are viewed and edited).
+/// </summary>
+public partial class LotIndexVM : EntityIndexVM<Lot>
+{
+    private readonly ILotService _service = ServiceLocator.GetRequiredService<ILotService>();
+
+    public LotIndexVM()
+    {
+        _ = Refresh();
+    }
+
+    protected override Task<PaginatedResult<Lot>> GetPageAsync(int pageNumber, int pageSize, string search) =>
+        _service.GetPaginatedAsync(pageNumber, pageSize, search);
+
+    protected override Window? CreateDetailWindow(Lot? item) => item is null ? null : new LotDetailWindow(item);
+
+    protected override Task<bool> DeleteItemAsync(Lot item) => Task.FromResult(false);
+}

@@ -1,0 +1,33 @@
+using Bralebex.Core.Entities;
+using Bralebex.Core.Enums;
+using Bralebex.Core.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
+
+namespace Bralebex.Backoffice.UI.ViewModels;
+
+/// <summary>
+/// Creates a product unit of measure, or edits the one given; the window closes with its id.
+/// In fast mode the unit is being created from another screen.
+/// </summary>
+public partial class ProductUomDetailVM : EntityDetailVM<UOM>
+{
+    private readonly IUOMService _service = ServiceLocator.GetRequiredService<IUOMService>();
+
+    public bool Fast { get; }
+
+    public event Action<bool, Guid?>? RequestClose;
+
+    public ProductUomDetailVM(UOM? uom = null, bool fast = false)
+    {
+        Fast = fast;
+        if (uom is not null)
+            Entity = uom;
+        Entity.UomType = UomType.Product;
+    }
+
+    protected override void Close(bool saved) => RequestClose?.Invoke(saved, saved ? Entity.Id : null);
+
+    protected override async Task<UOM?> FindAsync(Guid id) => await _service.FindByIdAsync(id);
+
+    protected override Task<Guid> SaveEntityAsync(UOM entity) => _service.SaveAsync(entity);
+}
