@@ -1,13 +1,7 @@
-using System.Collections.ObjectModel;
-using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.Events.Events;
-using Bralebex.Events.Interfaces;
-using Bralebex.UI.Interfaces;
 
 namespace Bralebex.Client.Wpf.ViewModels;
 
@@ -15,45 +9,24 @@ namespace Bralebex.Client.Wpf.ViewModels;
 /// Lists the confirmed customer orders (EC), newest first, of one customer or of all customers,
 /// and closes with the chosen order.
 /// </summary>
-public partial class DocumentECSearchViewModel : ObservableObject
+public partial class DocumentECSearchViewModel : SearchViewModelBase<Document>
 {
     private readonly IDocumentService _documentService;
-    private readonly IEntityEventStore _entityEventStore;
-    private readonly IUIThreadHelper _uiThreadHelper;
 
     private readonly Customer? _customer;
-
-    /// <summary>
-    /// Invoked with (true, document) on confirm and (false, null) on cancel.
-    /// </summary>
-    public Action<bool, Document?>? RequestClose;
-
-    public ObservableCollection<Document> Items { get; } = [];
-
-    [ObservableProperty]
-    [NotifyCanExecuteChangedFor(nameof(ConfirmCommand))]
-    public partial Document? SelectedItem { get; set; }
-
-    [ObservableProperty]
-    public partial string SearchQuery { get; set; } = string.Empty;
 
     public DocumentECSearchViewModel(Customer? customer = null)
     {
         _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
-        _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
-        _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
         _customer = customer;
 
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt =>
-        {
-            _ = RefreshItemsAsync();
-        });
+        RefreshOnChanges<Document>();
 
         _ = RefreshItemsAsync();
     }
 
-    public async Task RefreshItemsAsync()
+    protected override async Task<IEnumerable<Document>> LoadItemsAsync()
     {
         // The customer and its delivery address are loaded because the list shows their names.
         string[] includes = [nameof(Document.Customer), nameof(Document.DeliveryCustomerAddress)];
@@ -64,49 +37,9 @@ public partial class DocumentECSearchViewModel : ObservableObject
             CustomerId = _customer?.Id,
         };
 
-        await _uiThreadHelper.RunOnUIThreadAsync(async () =>
-        {
-            var documents = await _documentService.GetAllAsync(SearchQuery, filter, includes);
-            var selectedId = SelectedItem?.Id;
-
-            Items.Clear();
-            foreach (var document in documents.OrderByDescending(d => d.CreatedAt))
-            {
-                Items.Add(document);
-            }
-
-            SelectedItem = Items.FirstOrDefault(d => d.Id == selectedId);
-        });
+        var documents = await _documentService.GetAllAsync(SearchQuery, filter, includes);
+        return documents.OrderByDescending(d => d.CreatedAt);
     }
 
-    [RelayCommand]
-    private async Task Search()
-    {
-        await RefreshItemsAsync();
-    }
-
-    [RelayCommand]
-    private void Cancel()
-    {
-        RequestClose?.Invoke(false, null);
-    }
-
-    [RelayCommand(CanExecute = nameof(CanConfirm))]
-    private void Confirm()
-    {
-        if (SelectedItem == null)
-        {
-            return;
-        }
-
-        RequestClose?.Invoke(true, SelectedItem);
-    }
-
-    private bool CanConfirm() => SelectedItem != null;
-
-    [RelayCommand]
-    private void GridDoubleClick()
-    {
-        Confirm();
-    }
+    protected override object GetKey(Document item) => item.Id;
 }

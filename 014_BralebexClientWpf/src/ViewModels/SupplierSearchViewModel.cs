@@ -1,13 +1,8 @@
-using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
-using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
-using Bralebex.Events.Events;
-using Bralebex.Events.Interfaces;
-using Bralebex.UI.Interfaces;
 
 namespace Bralebex.Client.Wpf.ViewModels;
 
@@ -15,28 +10,12 @@ namespace Bralebex.Client.Wpf.ViewModels;
 /// Terminal supplier search: lists the suppliers that match the caller's filter and the typed
 /// search, optionally only those with pending requests, and closes with the chosen one.
 /// </summary>
-public partial class SupplierSearchViewModel : ObservableObject
+public partial class SupplierSearchViewModel : SearchViewModelBase<Supplier>
 {
     private readonly ISupplierService _supplierService;
-    private readonly IEntityEventStore _entityEventStore;
-    private readonly IUIThreadHelper _uiThreadHelper;
 
     private readonly SupplierFilter _filter;
     private readonly string[] _includes;
-
-    /// <summary>
-    /// Invoked with (true, supplier) on confirm and (false, null) on cancel.
-    /// </summary>
-    public Action<bool, Supplier?>? RequestClose;
-
-    public ObservableCollection<Supplier> Items { get; } = [];
-
-    [ObservableProperty]
-    [NotifyCanExecuteChangedFor(nameof(ConfirmCommand))]
-    public partial Supplier? SelectedItem { get; set; }
-
-    [ObservableProperty]
-    public partial string SearchQuery { get; set; } = string.Empty;
 
     public bool ShowHasPendingRequestsFilter { get; }
 
@@ -46,8 +25,6 @@ public partial class SupplierSearchViewModel : ObservableObject
     public SupplierSearchViewModel(SupplierFilter? filter = null, bool showHasPendingRequestsFilter = false, string[]? includes = null)
     {
         _supplierService = ServiceLocator.GetRequiredService<ISupplierService>();
-        _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
-        _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
         _filter = filter ?? new SupplierFilter();
         _includes = includes ?? [];
@@ -56,10 +33,7 @@ public partial class SupplierSearchViewModel : ObservableObject
         // The pending-requests restriction starts on only when its toggle is shown.
         HasPendingRequests = showHasPendingRequestsFilter;
 
-        _entityEventStore.RegisterHandler<EntityChangedEvent<Supplier, Guid>>(evt =>
-        {
-            _ = RefreshItemsAsync();
-        });
+        RefreshOnChanges<Supplier>();
 
         _ = RefreshItemsAsync();
     }
@@ -69,57 +43,20 @@ public partial class SupplierSearchViewModel : ObservableObject
         _ = RefreshItemsAsync();
     }
 
-    public async Task RefreshItemsAsync()
+    protected override void OnRefreshing()
     {
         // A hidden toggle leaves the caller's own HasPendingRequests setting untouched.
         if (ShowHasPendingRequestsFilter)
         {
             _filter.HasPendingRequests = HasPendingRequests ? true : null;
         }
-
-        await _uiThreadHelper.RunOnUIThreadAsync(async () =>
-        {
-            var suppliers = await _supplierService.GetAllAsync(SearchQuery, _filter, _includes);
-            var selectedId = SelectedItem?.Id;
-
-            Items.Clear();
-            foreach (var supplier in suppliers.OrderBy(c => c.Name))
-            {
-                Items.Add(supplier);
-            }
-
-            SelectedItem = Items.FirstOrDefault(c => c.Id == selectedId);
-        });
     }
 
-    [RelayCommand]
-    private async Task Search()
+    protected override async Task<IEnumerable<Supplier>> LoadItemsAsync()
     {
-        await RefreshItemsAsync();
+        var suppliers = await _supplierService.GetAllAsync(SearchQuery, _filter, _includes);
+        return suppliers.OrderBy(c => c.Name);
     }
 
-    [RelayCommand]
-    private void Cancel()
-    {
-        RequestClose?.Invoke(false, null);
-    }
-
-    [RelayCommand(CanExecute = nameof(CanConfirm))]
-    private void Confirm()
-    {
-        if (SelectedItem == null)
-        {
-            return;
-        }
-
-        RequestClose?.Invoke(true, SelectedItem);
-    }
-
-    private bool CanConfirm() => SelectedItem != null;
-
-    [RelayCommand]
-    private void GridDoubleClick()
-    {
-        Confirm();
-    }
+    protected override object GetKey(Supplier item) => item.Id;
 }

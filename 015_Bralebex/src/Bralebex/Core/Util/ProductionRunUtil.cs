@@ -12,6 +12,7 @@ public static class ProductionRunUtil
     public static string[] Includes =>
     [
         nameof(ProductionRun.EggGrader),
+        $"{nameof(ProductionRun.EggGrader)}.{nameof(EggGrader.PackingCenterLocation)}",
         nameof(ProductionRun.PackingCenterLocation),
         nameof(ProductionRun.OriginLocation),
         nameof(ProductionRun.DestinationLocation),
