@@ -43,6 +43,9 @@ public sealed class ServerFixture : IAsyncLifetime
 
     public HttpClient Http { get; private set; } = null!;
 
+    /// <summary>The server's own services, for driving its background work from a test.</summary>
+    public IServiceProvider Services => _app.Services;
+
     /// <summary>
     /// Products need a stock tracking type; the migrations seed none and the hub adds none.
     /// </summary>
@@ -76,9 +79,10 @@ public sealed class ServerFixture : IAsyncLifetime
 
     /// <summary>
     /// A client as the scan terminal registers one: its own ApiClient, hub callbacks, event store
-    /// and Api*Services, connected to the server.
+    /// and Api*Services, connected to the server; with <paramref name="terminalId"/> it registers as
+    /// that terminal, and <paramref name="configure"/> may replace its services (e.g. the hub callbacks).
     /// </summary>
-    public async Task<TestClient> ConnectClientAsync()
+    public async Task<TestClient> ConnectClientAsync(Guid? terminalId = null, Action<IServiceCollection>? configure = null)
     {
         var services = new ServiceCollection();
         services.AddLogging();
@@ -102,6 +106,7 @@ public sealed class ServerFixture : IAsyncLifetime
         services.AddTransient<ISeriesService, ApiSeriesService>();
         services.AddTransient<IGS1Encoder, EvtevelGs1Encoder>();
         services.AddTransient<BarcodeProcessor>();
+        configure?.Invoke(services);
         var provider = services.BuildServiceProvider();
 
         // ApiClient takes its hub callbacks from the static locator while it initialises.
@@ -110,7 +115,7 @@ public sealed class ServerFixture : IAsyncLifetime
         try
         {
             ServiceLocator.ServiceProvider = provider;
-            await apiClient.InitAsync(BaseAddress.Host, BaseAddress.Port, null);
+            await apiClient.InitAsync(BaseAddress.Host, BaseAddress.Port, terminalId);
         }
         finally
         {

@@ -87,8 +87,8 @@ public class EggGraderModel : BaseEntityModel<EggGrader, EggGraderModel>, IFacto
 
     public bool HasManualLanes => NumManualLanes > 0;
 
-    public Guid? EggGraderTypeId { get => _entity.EggGraderTypeId; private set => SetProperty(_entity.EggGraderTypeId, value, _entity, (u, n) => u.EggGraderTypeId = n); }
-    public Guid? PackingCenterLocationId { get => _entity.PackingCenterLocationId; private set => SetProperty(_entity.PackingCenterLocationId, value, _entity, (u, n) => u.PackingCenterLocationId = n); }
+    public Guid? EggGraderTypeId { get => _entity.EggGraderTypeId; set => SetProperty(_entity.EggGraderTypeId, value, _entity, (u, n) => u.EggGraderTypeId = n); }
+    public Guid? PackingCenterLocationId { get => _entity.PackingCenterLocationId; set => SetProperty(_entity.PackingCenterLocationId, value, _entity, (u, n) => u.PackingCenterLocationId = n); }
 
     public EggGraderType? EggGraderType
     {
