@@ -12,7 +12,23 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// </summary>
 public abstract partial class BaseEntityPaginatedIndexVM<T> : ObservableObject where T : BaseDbEntity
 {
-    public Window? Window { get; set; }
+    private Window? _window;
+
+    public Window? Window
+    {
+        get => _window;
+        set
+        {
+            _window = value;
+            if (value is not null)
+                value.Closed += (_, _) => OnWindowClosed();
+        }
+    }
+
+    /// <summary>Called once the window that shows the list has closed.</summary>
+    protected virtual void OnWindowClosed()
+    {
+    }
 
     [ObservableProperty]
     private int currentPage = 1;

@@ -30,13 +30,18 @@ public abstract partial class EntityIndexVM<T> : BaseEntityPaginatedIndexVM<T> w
     [ObservableProperty]
     private T? selectedItem;
 
+    private readonly IDisposable _changeHandler;
+
     protected EntityIndexVM()
     {
         _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
         _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
-        ServiceLocator.GetRequiredService<IEntityEventStore>()
+        _changeHandler = ServiceLocator.GetRequiredService<IEntityEventStore>()
             .RegisterHandler<EntityChangedEvent<T, Guid>>(evt => _ = Refresh());
     }
+
+    /// <summary>A closed window stops listening to the entity's changes.</summary>
+    protected override void OnWindowClosed() => _changeHandler.Dispose();
 
     protected abstract Task<PaginatedResult<T>> GetPageAsync(int pageNumber, int pageSize, string search);
 
@@ -48,6 +53,7 @@ public abstract partial class EntityIndexVM<T> : BaseEntityPaginatedIndexVM<T> w
 
     protected abstract Task<bool> DeleteItemAsync(T item);
 
+    [RelayCommand]
     public override async Task Refresh()
     {
         try
