@@ -11,6 +11,7 @@ using Bralebex.Client.Managers;
 using Bralebex.Client.Wpf.Dialogs;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
+using Bralebex.Reporting.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using Serilog;
 using Velopack;
@@ -39,6 +40,8 @@ public partial class App : Application
         Log.Logger = new LoggerConfiguration()
             .WriteTo.File(Path.Join(appHelperService.LogsDirectory, "backoffice-.log"), rollingInterval: RollingInterval.Day)
             .CreateLogger();
+        // The report designer and previews take their settings (language, menus, buttons) from here.
+        _serviceProvider.GetRequiredService<IReportManager>().Init();
 
         try
         {

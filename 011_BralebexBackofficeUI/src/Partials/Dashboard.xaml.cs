@@ -42,16 +42,12 @@ namespace Bralebex.Backoffice.UI.Partials
         [ObservableProperty] private List<DocumentModel> latestDocuments = [];
         [ObservableProperty] private List<DocumentModel> inProgressBatches = [];
 
-        /// <summary>
-        /// Unlike the generated properties, these raise no PropertyChanged when ApplySnapshot sets
-        /// them.
-        /// </summary>
-        public int ReceiptsToValidateCount { get; set; }
-        public int ReceiptDivergenceCount { get; set; }
-        public int UrgentHandlingUnitCount { get; set; }
-        public int StockRuptureProductCount { get; set; }
-        public int CriticalValidityCount { get; set; }
-        public int WarningValidityCount { get; set; }
+        [ObservableProperty] public partial int ReceiptsToValidateCount { get; set; }
+        [ObservableProperty] public partial int ReceiptDivergenceCount { get; set; }
+        [ObservableProperty] public partial int UrgentHandlingUnitCount { get; set; }
+        [ObservableProperty] public partial int StockRuptureProductCount { get; set; }
+        [ObservableProperty] public partial int CriticalValidityCount { get; set; }
+        [ObservableProperty] public partial int WarningValidityCount { get; set; }
 
         [ObservableProperty]
         private List<DashboardAlert> alerts = [];

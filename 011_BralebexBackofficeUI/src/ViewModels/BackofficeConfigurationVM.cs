@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
 
@@ -12,6 +13,7 @@ public partial class BackofficeConfigurationVM : EntityDetailVM<BackofficeConfig
 {
     private readonly IBackofficeConfigurationService _service = ServiceLocator.GetRequiredService<IBackofficeConfigurationService>();
     private readonly ISeriesService _seriesService = ServiceLocator.GetRequiredService<ISeriesService>();
+    private readonly IDocumentTypeService _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
 
     private static readonly string[] Includes =
     [
@@ -19,8 +21,17 @@ public partial class BackofficeConfigurationVM : EntityDetailVM<BackofficeConfig
         nameof(BackofficeConfiguration.DocumentTypeSeriesDefaults)
     ];
 
+    /// <summary>The online series: a back-office default must be one of them.</summary>
     [ObservableProperty]
     private List<Series> seriesOptions = [];
+
+    /// <summary>What a document type's row may choose: the general default, then each online series.</summary>
+    [ObservableProperty]
+    private List<BackofficeSeriesSelectionOption> seriesSelectionOptions = [];
+
+    /// <summary>One row for each document type that the back office creates.</summary>
+    [ObservableProperty]
+    private List<BackofficeDocumentTypeSeriesDefaultRow> documentTypeRows = [];
 
     public event Action? RequestClose;
 
@@ -33,8 +44,19 @@ public partial class BackofficeConfigurationVM : EntityDetailVM<BackofficeConfig
     {
         try
         {
-            SeriesOptions = await _seriesService.GetAllAsync();
+            SeriesOptions = await _seriesService.GetAllAsync(filter: new SeriesFilter { IsOffline = false });
             Entity = await _service.GetAsync(Includes) ?? new BackofficeConfiguration();
+            SeriesSelectionOptions = [new BackofficeSeriesSelectionOption(), .. SeriesOptions.Select(series => new BackofficeSeriesSelectionOption { Series = series })];
+            var documentTypes = await _documentTypeService.GetAllAsync(filter: new DocumentTypeFilter { IsActive = true, CanBeCreatedInBackoffice = true });
+            DocumentTypeRows = documentTypes.Select(documentType =>
+            {
+                var seriesId = Entity.DocumentTypeSeriesDefaults?.FirstOrDefault(d => d.DocumentTypeId == documentType.Id)?.SeriesId;
+                return new BackofficeDocumentTypeSeriesDefaultRow
+                {
+                    DocumentType = documentType,
+                    SelectedOption = SeriesSelectionOptions.FirstOrDefault(o => o.Series is not null && o.Series.Id == seriesId) ?? SeriesSelectionOptions[0]
+                };
+            }).ToList();
         }
         catch (Exception ex)
         {
@@ -48,7 +70,11 @@ public partial class BackofficeConfigurationVM : EntityDetailVM<BackofficeConfig
 
     protected override Task<Guid> SaveEntityAsync(BackofficeConfiguration entity)
     {
-        entity.DefaultSeriesId = entity.DefaultSeries?.Id ?? entity.DefaultSeriesId;
+        // A row left on the general default stores no series of its own.
+        entity.DocumentTypeSeriesDefaults = DocumentTypeRows
+            .Where(row => row.SelectedOption.Series is not null)
+            .Select(row => new BackofficeDocumentTypeSeriesDefault { DocumentTypeId = row.DocumentType.Id, SeriesId = row.SelectedOption.Series!.Id })
+            .ToList();
         return _service.UpdateAsync(entity);
     }
 }

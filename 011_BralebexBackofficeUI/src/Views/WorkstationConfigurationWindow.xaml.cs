@@ -20,6 +20,7 @@ namespace Bralebex.Backoffice.UI.Views
             InitializeComponent();
             // The view model is created directly here, not resolved from the container.
             _viewModel = new WorkstationConfigurationVM();
+            _viewModel.Window = this;
             DataContext = _viewModel;
             // Closing is driven by the view model's RequestClose, and the subscription lasts as
             // long as both objects.

@@ -26,10 +26,17 @@ internal sealed class LicenseInformationVM
     {
         ArgumentNullException.ThrowIfNull(license);
 
+        // The server reports an empty licence id when no valid licence is installed.
+        var isInstalled = license.LicenseId != Guid.Empty;
         // Any mode other than Grace or ReadOnly, including values added later, is shown as an
         // active licence.
         var (statusTitle, statusMessage, statusBackground, statusAccent) = license.OperatingMode switch
         {
+            _ when !isInstalled => (
+                "Sem licença válida",
+                "Não está instalada nenhuma licença válida neste servidor.",
+                DangerBackground,
+                DangerAccent),
             LicenseOperatingMode.Grace => (
                 "Renovação pendente",
                 "A subscrição terminou, mas o Bralebex continua disponível durante o período de tolerância.",
@@ -70,6 +77,8 @@ internal sealed class LicenseInformationVM
         LicenseValidityValue = license.ExpiresAt.HasValue ? FormatDate(license.ExpiresAt.Value) : "Perpétua";
         GraceEnds = license.GraceEndsAt.HasValue ? FormatDate(license.GraceEndsAt.Value) : string.Empty;
 
+        // Without a licence there is no type, customer or validity to show.
+        DetailsVisibility = isInstalled ? Visibility.Visible : Visibility.Collapsed;
         NifVisibility = customerNif.Length == 0 ? Visibility.Collapsed : Visibility.Visible;
         // The grace end date appears only in Grace or ReadOnly mode with a date set, so a stale
         // date in normal mode stays hidden.
@@ -104,6 +113,7 @@ internal sealed class LicenseInformationVM
     public string NoticeMessage { get; }
     public Brush NoticeBackground { get; }
     public Brush NoticeAccent { get; }
+    public Visibility DetailsVisibility { get; }
     public Visibility NifVisibility { get; }
     public Visibility GraceVisibility { get; }
     public Visibility NoticeVisibility { get; }

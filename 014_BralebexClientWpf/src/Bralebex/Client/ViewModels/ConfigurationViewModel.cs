@@ -6,8 +6,9 @@ using System;
 namespace Bralebex.Client.ViewModels
 {
 	/// <summary>
-	/// Asks for the server address when the client cannot connect. Confirm closes with this view
-	/// model as the new settings (host and port); the caller stores them.
+	/// Asks for the server address when the client cannot connect. It opens on the address the
+	/// client last tried (the saved one); Confirm closes with this view model as the new settings
+	/// (host and port); the caller stores them.
 	/// </summary>
 	public partial class ConfigurationViewModel : ObservableObject, IClientSettings
 	{
@@ -23,6 +24,12 @@ namespace Bralebex.Client.ViewModels
 		[ObservableProperty]
 		[NotifyCanExecuteChangedFor(nameof(ConfirmCommand))]
 		private int _apiPort = 5080;
+
+		public ConfigurationViewModel(IApiClient apiClient)
+		{
+			ApiHost = apiClient.Domain;
+			ApiPort = apiClient.Port;
+		}
 
 		[RelayCommand(CanExecute = nameof(CanConfirm))]
 		private void Confirm()
