@@ -7,19 +7,25 @@ namespace Bralebex.ImportExport.Configurations
     public class ProductConfiguration : MappingConfiguration<Product>
     {
         private readonly IProductService _productService;
+        private readonly IProductTypeService _productTypeService;
+        private readonly IUOMService _uomService;
+        private readonly IStockTrackingTypeService _stockTrackingTypeService;
 
         public override string SheetLabel { get; } = "Produtos";
 
-        public ProductConfiguration(IProductService productService)
+        public ProductConfiguration(IProductService productService, IProductTypeService productTypeService, IUOMService uomService, IStockTrackingTypeService stockTrackingTypeService)
         {
             _productService = productService;
+            _productTypeService = productTypeService;
+            _uomService = uomService;
+            _stockTrackingTypeService = stockTrackingTypeService;
 
             Mappings = new List<MappingItem<Product>>
             {
                 new() { ColumnHeader = "Referencia", ExportSelector = c => c.Reference, IsRequired = true },
                 new() { ColumnHeader = "Nome", ExportSelector = c => c.Name, IsRequired = true },
-                new() { ColumnHeader = "Tipo", ExportSelector = c => c.ProductType.Name, IsRequired = true },
-                new() { ColumnHeader = "Unidade", ExportSelector = c => c.UOM.Name, IsRequired = true },
+                new() { ColumnHeader = "Tipo", ExportSelector = c => c.ProductType.Name, IsRequired = true, PropertySetter = async (product, name) => { var type = (await _productTypeService.GetAllAsync()).FirstOrDefault(t => t.Name == name) ?? throw new Exception("Tipo de produto não encontrado: " + name); product.ProductTypeId = type.Id; } },
+                new() { ColumnHeader = "Unidade", ExportSelector = c => c.UOM.Name, IsRequired = true, PropertySetter = async (product, name) => { var uom = (await _uomService.GetAllAsync()).FirstOrDefault(u => u.Name == name) ?? throw new Exception("Unidade não encontrada: " + name); product.UOMId = uom.Id; } },
                 new() { ColumnHeader = "GTIN", ExportSelector = c => c.GTIN },
                 new() { ColumnHeader = "Ativo", ExportSelector = c => c.IsActive },
                 new() { ColumnHeader = "Referencia Alt", ExportSelector = c => c.AltReference },
@@ -90,6 +96,14 @@ namespace Bralebex.ImportExport.Configurations
         /// </summary>
         public override async Task<SaveManyResult> Save(List<Product> items)
         {
+            // The sheet has no stock tracking column and a product needs one: an imported product
+            // is tracked by lot, as ProductValidator asks of every type with a lot type.
+            var lot = (await _stockTrackingTypeService.GetAllAsync()).First(t => t.Code == "lot");
+            foreach (var item in items.Where(p => p.StockTrackingTypeId == null))
+            {
+                item.StockTrackingTypeId = lot.Id;
+            }
+
             var result = await _productService.SaveManyAsync(items);
             return result;
         }

@@ -23,7 +23,7 @@ namespace Bralebex.ImportExport.Configurations
                 new () { ColumnHeader = "Morada", ExportSelector = s => s.Address},
                 new () { ColumnHeader = "Localidade", ExportSelector = s => s.City},
                 new () { ColumnHeader = "CodPostal", ExportSelector = s => s.PostalCode},
-                new () { ColumnHeader = "Pais", ExportSelector = c => c.Country == null ? "" : c.Country.Iso2, PropertySetter = async (supplier, iso2) => { var country = await _countryService.FindByIso2Async(iso2.ToUpperInvariant()) ?? throw new Exception("Codigo de país não encontrado: " + iso2); supplier.CountryId = country?.Id;}},
+                new () { ColumnHeader = "Pais", ExportSelector = c => c.Country == null ? "" : c.Country.Iso2, PropertySetter = async (supplier, iso2) => { var country = string.IsNullOrWhiteSpace(iso2) ? null : await _countryService.FindByIso2Async(iso2.ToUpperInvariant()) ?? throw new Exception("Codigo de país não encontrado: " + iso2); supplier.CountryId = country?.Id;}},
                 new () { ColumnHeader = "Telefone", ExportSelector = s => s.Phone},
                 new () { ColumnHeader = "Telemovel", ExportSelector = s => s.Mobile},
                 new () { ColumnHeader = "Email", ExportSelector = s => s.Email},

@@ -256,7 +256,16 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task ProductionRun_ActivateSupplyAsync(Guid productionRunId, Guid productionRunSupplyId)
     {
-        await _productionRunService.ActivateSupplyAsync(productionRunId, productionRunSupplyId);
+        try
+        {
+            await _productionRunService.ActivateSupplyAsync(productionRunId, productionRunSupplyId);
+        }
+        catch (Exception ex)
+        {
+            // SignalR passes only a HubException's message on to the client; the reason (e.g. an
+            // unknown trade lot code algorithm key) is rewrapped so the terminal can show it.
+            throw new HubException(ex.Message, ex);
+        }
         Clients.Others.ProductionRun_Updated(productionRunId);
     }
 

@@ -1206,7 +1206,8 @@ namespace Bralebex.Persistence.Services
 
         /// <summary>
         /// The batch's production document: of the document type whose operation is production, in
-        /// that type's initial status, for the run's grader and locations.
+        /// that type's initial status, for the run's grader and locations. It names its batch, not
+        /// the run: a run holds at most one live document of each type (its reconciliation).
         /// </summary>
         private async Task CreateProductionBatchDocumentAsync(ProductionRun run, ProductionBatch batch, Series series)
         {
@@ -1227,7 +1228,6 @@ namespace Bralebex.Persistence.Services
                 Date = batch.ProductionDate,
                 ProductionDate = batch.ProductionDate,
                 LayDate = batch.LayDate,
-                ProductionRunId = run.Id,
                 ProductionBatchId = batch.Id,
                 EggGraderId = run.EggGraderId,
                 OriginLocationId = run.OriginLocationId,

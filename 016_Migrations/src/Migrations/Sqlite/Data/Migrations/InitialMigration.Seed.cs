@@ -49,19 +49,21 @@ namespace Migrations.Sqlite.Data.Migrations
                     { new Guid("A1BFCA22-4622-489A-8CD7-AF398C983009"), "EC", "Encomenda de Cliente", "outgoing", false, false, true, false, false, Seeded, Seeded, false },
                     { new Guid("5B6C87DD-55C7-49F3-A0CE-B2131D09A190"), "EX", "Expedição de Produto Acabado", "outgoing", true, false, true, true, true, Seeded, Seeded, false },
                     { new Guid("705915E7-5EE3-485D-9EFB-F2856DF97CE8"), "GR", "Guia de Remessa", "outgoing", true, false, true, false, false, Seeded, Seeded, false },
-                    { new Guid("9A8D35A9-DB03-4725-9E34-F01FF85D696D"), "GT", "Guia de Transporte", "internal", true, true, true, true, true, Seeded, Seeded, false },
+                    { new Guid("9A8D35A9-DB03-4725-9E34-F01FF85D696D"), "GT", "Guia de Transporte", "external", true, true, true, true, true, Seeded, Seeded, false },
                     { new Guid("ADD1AF03-7A38-44DD-834F-29B1104C6F14"), "LP", "Impressão de Etiquetas", "internal", false, false, true, false, false, Seeded, Seeded, false },
                     { new Guid("36EE2DCE-BEB4-434A-89D7-921CADF8AED2"), "MS", "Movimento de Stock", "internal", true, false, true, true, true, Seeded, Seeded, false },
                     { new Guid("E5A5D53F-970E-409C-ACFC-E72876B2BF35"), "OP", "Ordem de Produção", "production", true, false, true, false, false, Seeded, Seeded, false },
                     { new Guid("4764D6A9-0999-444C-848A-C75010728F35"), "RF", "Receção Física de Produto Acabado", "incoming", true, false, true, true, false, Seeded, Seeded, false },
                     { new Guid("6D064491-DD82-4862-9C67-F84323AE71EE"), "RM", "Receção de Material", "incoming", true, false, true, true, true, Seeded, Seeded, false },
-                    { new Guid("A3276EF5-1F56-483F-9D29-1DD4D2E63B93"), "RP", "Requisição de Produção", "productionin", true, false, true, true, false, Seeded, Seeded, false },
+                    { new Guid("A3276EF5-1F56-483F-9D29-1DD4D2E63B93"), "RP", "Requisição de Produção", "productionreconciliation", true, false, true, true, false, Seeded, Seeded, false },
                     { new Guid("FDE930E4-BCF3-4FC7-A366-103DB4B4B355"), "SI", "Inventário de Stock", "adjustment", true, false, true, false, false, Seeded, Seeded, false },
                 });
 
             // A starting workflow for each type: draft first; the final status of a type that affects stock moves
             // the allocations out of their origin and into their destination; a transport is in transit (out of its
-            // origin only) before it is finished; a confirmed customer order counts as outgoing demand.
+            // origin only) before it is finished; a confirmed customer order counts as outgoing demand. A production
+            // order's final status is confirmed, the one a closed batch gives its document; a stock movement is built
+            // straight into its final status, which can be cancelled.
             migrationBuilder.InsertData(
                 table: "DocumentTypeDocumentStatusMappings",
                 columns: new[] { "Id", "DocumentTypeId", "DocumentStatusId", "IsInitial", "IsFinal", "AllowEdit", "MovesStockOut", "MovesStockIn", "MovesOutgoing", "MovesIncoming", "CanBeCanceled", "CanBeSelected", "SortOrder", "CreatedAt", "UpdatedAt", "IsDeleted" },
@@ -95,10 +97,10 @@ namespace Migrations.Sqlite.Data.Migrations
                     { new Guid("57B506E4-91AB-4587-AB2A-6FC0CDB8A2C6"), new Guid("ADD1AF03-7A38-44DD-834F-29B1104C6F14"), new Guid("05D014B8-CA90-4B98-8A24-EB972EEF0BBC"), false, true, false, false, false, false, false, false, true, 2, Seeded, Seeded, false },
                     { new Guid("7C6BC122-1699-41C2-A14A-70D586277129"), new Guid("ADD1AF03-7A38-44DD-834F-29B1104C6F14"), new Guid("5D435218-B277-40F2-9D4D-97FE58008188"), false, true, false, false, false, false, false, false, false, 3, Seeded, Seeded, false },
                     { new Guid("42B78137-315F-4D36-9219-5F7FA89C2756"), new Guid("36EE2DCE-BEB4-434A-89D7-921CADF8AED2"), new Guid("8C23579A-FB30-40E4-96C7-151E05CB22A6"), true, false, true, false, false, false, false, true, true, 1, Seeded, Seeded, false },
-                    { new Guid("A7A0C502-0CAB-44FD-924E-7DAAD9E38E48"), new Guid("36EE2DCE-BEB4-434A-89D7-921CADF8AED2"), new Guid("05D014B8-CA90-4B98-8A24-EB972EEF0BBC"), false, true, false, true, true, false, false, false, true, 2, Seeded, Seeded, false },
+                    { new Guid("A7A0C502-0CAB-44FD-924E-7DAAD9E38E48"), new Guid("36EE2DCE-BEB4-434A-89D7-921CADF8AED2"), new Guid("05D014B8-CA90-4B98-8A24-EB972EEF0BBC"), false, true, false, true, true, false, false, true, true, 2, Seeded, Seeded, false },
                     { new Guid("F83F1609-EFE9-4701-BEE7-CACC7CD9717D"), new Guid("36EE2DCE-BEB4-434A-89D7-921CADF8AED2"), new Guid("5D435218-B277-40F2-9D4D-97FE58008188"), false, true, false, false, false, false, false, false, false, 3, Seeded, Seeded, false },
                     { new Guid("B7F0AECC-2C5E-4830-B616-7194E53E8F90"), new Guid("E5A5D53F-970E-409C-ACFC-E72876B2BF35"), new Guid("8C23579A-FB30-40E4-96C7-151E05CB22A6"), true, false, true, false, false, false, false, true, true, 1, Seeded, Seeded, false },
-                    { new Guid("ACC0201A-0370-4819-BA6B-F60FB7F1C81A"), new Guid("E5A5D53F-970E-409C-ACFC-E72876B2BF35"), new Guid("05D014B8-CA90-4B98-8A24-EB972EEF0BBC"), false, true, false, true, true, false, false, false, true, 2, Seeded, Seeded, false },
+                    { new Guid("ACC0201A-0370-4819-BA6B-F60FB7F1C81A"), new Guid("E5A5D53F-970E-409C-ACFC-E72876B2BF35"), new Guid("BA9ABDB2-F8FB-48B9-85D6-8DF26A3C8D24"), false, true, false, true, true, false, false, false, true, 2, Seeded, Seeded, false },
                     { new Guid("E5208CFF-80E4-479B-8316-A9C78438FF65"), new Guid("E5A5D53F-970E-409C-ACFC-E72876B2BF35"), new Guid("5D435218-B277-40F2-9D4D-97FE58008188"), false, true, false, false, false, false, false, false, false, 3, Seeded, Seeded, false },
                     { new Guid("A096827E-F08C-4C05-A272-FF7415278303"), new Guid("4764D6A9-0999-444C-848A-C75010728F35"), new Guid("8C23579A-FB30-40E4-96C7-151E05CB22A6"), true, false, true, false, false, false, false, true, true, 1, Seeded, Seeded, false },
                     { new Guid("CE2BBA91-D61A-4B19-B25C-7EDC026E28FD"), new Guid("4764D6A9-0999-444C-848A-C75010728F35"), new Guid("05D014B8-CA90-4B98-8A24-EB972EEF0BBC"), false, true, false, true, true, false, false, false, true, 2, Seeded, Seeded, false },
@@ -263,6 +265,19 @@ namespace Migrations.Sqlite.Data.Migrations
                     { new Guid("20093BDE-9842-46CB-BF45-18AC3F2EB669"), "PROD", "Produção", new Guid("25D67D21-D4B2-4985-91E8-582BD6BA338C"), true, true, false, false, false, Seeded, Seeded, false },
                     { new Guid("4B525DE1-6CA9-41D5-B2E0-55122BBFE22B"), "TRANS", "Em trânsito", new Guid("25D67D21-D4B2-4985-91E8-582BD6BA338C"), true, true, false, false, false, Seeded, Seeded, false },
                     { new Guid("90F901CC-5C3F-4307-B030-A17FCCC8DAE1"), "QUEBRA", "Quebras", new Guid("25D67D21-D4B2-4985-91E8-582BD6BA338C"), true, true, false, false, false, Seeded, Seeded, false },
+                });
+
+            // Egg production systems: the digit that starts an egg producer code.
+            migrationBuilder.InsertData(
+                table: "EggProductionSystems",
+                columns: new[] { "Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                columnTypes: new[] { "TEXT", "INTEGER", "TEXT", "TEXT", "TEXT", "INTEGER" },
+                values: new object[,]
+                {
+                    { new Guid("6A1F3E0C-2B7D-4C55-9E0A-3D8B61C4F201"), 0, "Biológico", Seeded, Seeded, false },
+                    { new Guid("0F9C2D41-7E3A-4B86-A1D5-52C7E8B9A302"), 1, "Ar livre", Seeded, Seeded, false },
+                    { new Guid("C47B8E15-93D2-4F0A-B6E1-8A2D5F7C0403"), 2, "Solo", Seeded, Seeded, false },
+                    { new Guid("9D2E6A73-1C48-4E9B-8F3A-B05C7D1E6504"), 3, "Gaiola", Seeded, Seeded, false },
                 });
 
             // Egg grades: EggGrade.AId and BId.
