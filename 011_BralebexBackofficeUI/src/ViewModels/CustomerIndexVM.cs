@@ -10,7 +10,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The list of customers.
 /// </summary>
-public partial class CustomerIndexVM : EntityIndexVM<Customer>
+public partial class CustomerIndexVM : ExcelEntityIndexVM<Customer>
 {
     private readonly ICustomerService _service = ServiceLocator.GetRequiredService<ICustomerService>();
 

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Enums;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
 
@@ -14,6 +15,8 @@ public partial class CustomerShippingAddressDetailVM : EntityDialogVM<CustomerAd
 
     [ObservableProperty]
     private List<Country> countries = [];
+
+    public CustomerAddressTypeCode[] AddressTypes { get; } = Enum.GetValues<CustomerAddressTypeCode>();
 
     public CustomerShippingAddressDetailVM(CustomerAddress? customerShippingAddress = null) : base(customerShippingAddress)
     {

@@ -10,7 +10,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The list of drivers.
 /// </summary>
-public partial class DriverIndexVM : EntityIndexVM<Driver>
+public partial class DriverIndexVM : ExcelEntityIndexVM<Driver>
 {
     private readonly IDriverService _service = ServiceLocator.GetRequiredService<IDriverService>();
 

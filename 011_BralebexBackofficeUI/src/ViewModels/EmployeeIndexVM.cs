@@ -10,7 +10,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The list of employees.
 /// </summary>
-public partial class EmployeeIndexVM : EntityIndexVM<Employee>
+public partial class EmployeeIndexVM : ExcelEntityIndexVM<Employee>
 {
     private readonly IEmployeeService _service = ServiceLocator.GetRequiredService<IEmployeeService>();
 

@@ -10,7 +10,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The list of products.
 /// </summary>
-public partial class ProductIndexVM : EntityIndexVM<Product>
+public partial class ProductIndexVM : ExcelEntityIndexVM<Product>
 {
     private readonly IProductService _service = ServiceLocator.GetRequiredService<IProductService>();
 

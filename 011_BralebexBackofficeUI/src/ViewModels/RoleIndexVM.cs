@@ -2,6 +2,7 @@ using Bralebex.Backoffice.UI.Views;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
 using System.Windows;
 
@@ -20,7 +21,7 @@ public partial class RoleIndexVM : EntityIndexVM<Role>
     }
 
     protected override Task<PaginatedResult<Role>> GetPageAsync(int pageNumber, int pageSize, string search) =>
-        _service.GetPaginatedAsync(pageNumber, pageSize, search);
+        _service.GetPaginatedAsync(pageNumber, pageSize, search, null, RoleUtil.IndexIncludes);
 
     protected override Window? CreateDetailWindow(Role? item) => new RoleDetailWindow(item?.Id);
 

@@ -10,7 +10,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The list of suppliers.
 /// </summary>
-public partial class SupplierIndexVM : EntityIndexVM<Supplier>
+public partial class SupplierIndexVM : ExcelEntityIndexVM<Supplier>
 {
     private readonly ISupplierService _service = ServiceLocator.GetRequiredService<ISupplierService>();
 

@@ -2,6 +2,7 @@ using Bralebex.Backoffice.UI.Views;
 using Bralebex.Core.Common;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
 using System.Windows;
 
@@ -20,7 +21,7 @@ public partial class UserIndexVM : EntityIndexVM<User>
     }
 
     protected override Task<PaginatedResult<User>> GetPageAsync(int pageNumber, int pageSize, string search) =>
-        _service.GetPaginatedAsync(pageNumber, pageSize, search);
+        _service.GetPaginatedAsync(pageNumber, pageSize, search, UserUtil.IndexIncludes);
 
     protected override Window? CreateDetailWindow(User? item) => new UserDetailWindow(item?.Id);
 

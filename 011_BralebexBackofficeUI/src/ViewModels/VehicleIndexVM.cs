@@ -10,7 +10,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The list of vehicles.
 /// </summary>
-public partial class VehicleIndexVM : EntityIndexVM<Vehicle>
+public partial class VehicleIndexVM : ExcelEntityIndexVM<Vehicle>
 {
     private readonly IVehicleService _service = ServiceLocator.GetRequiredService<IVehicleService>();
 
