@@ -1,3 +1,5 @@
+using CommunityToolkit.Mvvm.Input;
+using Bralebex.Backoffice.UI.Views;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
@@ -5,7 +7,7 @@ using Bralebex.DependencyInjection.Infrastructure;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// Shows and edits a lot.
+/// Shows and edits a lot, and opens its traceability.
 /// </summary>
 public partial class LotDetailVM : EntityDetailVM<Lot>
 {
@@ -21,7 +23,21 @@ public partial class LotDetailVM : EntityDetailVM<Lot>
 
     protected override void Close(bool saved) => RequestClose?.Invoke();
 
-    protected override async Task<Lot?> FindAsync(Guid id) => await _service.FindByIdAsync(id);
+    protected override async Task<Lot?> FindAsync(Guid id) => await _service.FindByIdAsync(id,
+        [nameof(Lot.LotType), nameof(Lot.Product), nameof(Lot.Supplier), nameof(Lot.EggProductionSystem)]);
 
     protected override Task<Guid> SaveEntityAsync(Lot entity) => _service.SaveAsync(entity);
+
+    /// <summary>
+    /// Traces this lot by its code: the lots it consumed and the documents that moved it.
+    /// </summary>
+    [RelayCommand]
+    public void Trace()
+    {
+        var window = new TraceabilityWindow { Owner = Window };
+        var viewModel = (TraceabilityVM)window.DataContext;
+        viewModel.SearchQuery = Entity.Code;
+        _ = viewModel.Search();
+        window.ShowDialog();
+    }
 }

@@ -8,7 +8,8 @@ using System.Windows;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// The list of lots (lots are made by the documents; here they are viewed and edited).
+/// The list of lots (lots are made by the documents; here they are viewed, added, edited and
+/// deleted).
 /// </summary>
 public partial class LotIndexVM : EntityIndexVM<Lot>
 {
@@ -22,7 +23,16 @@ public partial class LotIndexVM : EntityIndexVM<Lot>
     protected override Task<PaginatedResult<Lot>> GetPageAsync(int pageNumber, int pageSize, string search) =>
         _service.GetPaginatedAsync(pageNumber, pageSize, search);
 
-    protected override Window? CreateDetailWindow(Lot? item) => item is null ? null : new LotDetailWindow(item);
+    protected override Window? CreateDetailWindow(Lot? item) => new LotDetailWindow(item ?? new Lot());
 
-    protected override Task<bool> DeleteItemAsync(Lot item) => Task.FromResult(false);
+    /// <summary>
+    /// The lot service has no delete: a lot is deleted by saving it marked as deleted, which is
+    /// also how the offline terminals receive it.
+    /// </summary>
+    protected override async Task<bool> DeleteItemAsync(Lot item)
+    {
+        item.IsDeleted = true;
+        await _service.SaveAsync(item);
+        return true;
+    }
 }

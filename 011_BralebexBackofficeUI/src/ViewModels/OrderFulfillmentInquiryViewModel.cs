@@ -39,6 +39,20 @@ public partial class OrderFulfillmentInquiryViewModel : ObservableObject
 
     private readonly IEntityEventStore _entityEventStore;
 
+    public OrderFulfillmentInquiryViewModel(IDocumentService documentService, IMessageDialogService messageDialogService,
+        IUIThreadHelper uiThreadHelper, IEntityEventStore entityEventStore)
+    {
+        _documentService = documentService;
+        _messageDialogService = messageDialogService;
+        _uiThreadHelper = uiThreadHelper;
+        _entityEventStore = entityEventStore;
+        FulfillmentStates = FulfillmentState.List();
+
+        // A changed document (an order or a delivery note) may change what the orders still owe.
+        _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(OnDeliveryNoteChanged);
+        _ = InititalizeAsync();
+    }
+
     private async Task InititalizeAsync()
     {
         try

@@ -21,14 +21,31 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 public partial class ProductionRunPreviewVM : ObservableObject
 {
     public Window? Window;
+
+    private static readonly string[] RunIncludes =
+    [
+        nameof(ProductionRun.ProductionRunStatus),
+        "ProductionRunSupplies.Supplier",
+        "ProductionRunSupplies.ProductionRunSupplyStatus",
+        "ProductionRunProducts.Product",
+        "ProductionRunProducts.ProductionState",
+        nameof(ProductionRun.ProductionBatches)
+    ];
     
     private readonly IEntityEventStore _entityEventStore;
     private readonly IEggGraderService _eggGraderService;
     private readonly IMessageDialogService _messageDialogService;
     private readonly IUIThreadHelper _uiThreadHelper;
+    private readonly IProductionRunService _productionRunService = ServiceLocator.GetRequiredService<IProductionRunService>();
     
     [ObservableProperty]
     private Guid? _selectedEggGraderId;
+
+    /// <summary>
+    /// The selected grader's last run, with its supplies, products and batches.
+    /// </summary>
+    [ObservableProperty]
+    private ProductionRun? _productionRun;
 
     public ObservableCollection<EggGrader> EggGraders { get; } = [];
 
@@ -52,8 +69,25 @@ public partial class ProductionRunPreviewVM : ObservableObject
     private async Task InititalizeAsync()
     {
         await RefreshDataAsync();
-        // Defaults to the first grader only after the initial load. With no graders it stays null.
-        SelectedEggGraderId = EggGraders.FirstOrDefault()?.Id;
+        // Defaults to the first grader only after the initial load, unless the caller chose one.
+        // With no graders it stays null.
+        SelectedEggGraderId ??= EggGraders.FirstOrDefault()?.Id;
+    }
+
+    partial void OnSelectedEggGraderIdChanged(Guid? value) => _ = RefreshProductionRunAsync();
+
+    private async Task RefreshProductionRunAsync()
+    {
+        try
+        {
+            ProductionRun = SelectedEggGraderId is Guid eggGraderId
+                ? await _productionRunService.FindLastByEggGraderIdAsync(eggGraderId, RunIncludes)
+                : null;
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError(ex.Message, "Produção");
+        }
     }
 
     private async Task RefreshDataAsync()

@@ -50,10 +50,15 @@ public partial class ProductionVM : ObservableObject
         }
     }
 
+    /// <summary>
+    /// Opens the preview on the selected run's grader, which shows that run.
+    /// </summary>
     [RelayCommand]
     public void OpenProductionRuns()
     {
-        var window = new ProductionRunPreviewWindow(ServiceLocator.GetRequiredService<ProductionRunPreviewVM>()) { Owner = Window };
+        var viewModel = ServiceLocator.GetRequiredService<ProductionRunPreviewVM>();
+        viewModel.SelectedEggGraderId = SelectedItem?.EggGraderId;
+        var window = new ProductionRunPreviewWindow(viewModel) { Owner = Window };
         window.Show();
     }
 }

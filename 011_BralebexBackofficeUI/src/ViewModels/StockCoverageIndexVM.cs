@@ -4,12 +4,13 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Util;
 using Bralebex.UI.Interfaces;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// One product's stock against the quantity still owed on open customer orders.
+/// One product's stock against the quantity still owed on open customer orders, in one unit.
 /// </summary>
 public sealed class StockCoverageRow
 {
@@ -23,13 +24,14 @@ public sealed class StockCoverageRow
 }
 
 /// <summary>
-/// Whether the current stock covers the open customer orders, product by product, shortest
-/// cover first.
+/// Whether the current stock covers the open customer orders, product by product and unit,
+/// shortest cover first.
 /// </summary>
 public partial class StockCoverageIndexVM : ObservableObject
 {
     private readonly IDocumentService _documentService;
     private readonly IInventoryService _inventoryService;
+    private readonly IProductPackagingService _productPackagingService;
     private readonly IMessageDialogService _messageDialogService;
 
     public Window? Window { get; set; }
@@ -39,10 +41,12 @@ public partial class StockCoverageIndexVM : ObservableObject
     [ObservableProperty]
     private bool onlyUncovered;
 
-    public StockCoverageIndexVM(IDocumentService documentService, IInventoryService inventoryService, IMessageDialogService messageDialogService)
+    public StockCoverageIndexVM(IDocumentService documentService, IInventoryService inventoryService,
+        IProductPackagingService productPackagingService, IMessageDialogService messageDialogService)
     {
         _documentService = documentService;
         _inventoryService = inventoryService;
+        _productPackagingService = productPackagingService;
         _messageDialogService = messageDialogService;
         _ = Refresh();
     }
@@ -54,19 +58,20 @@ public partial class StockCoverageIndexVM : ObservableObject
     {
         try
         {
-            var demand = await _documentService.GetOutstandingOrderDemandAsync();
-            var stock = await _inventoryService.GetCurrentStockForProductsAsync();
+            // One bucket per day, product and unit, with the stock of the packagings in that
+            // unit; the earliest day of a product and unit still sees all of that stock.
+            var requirements = await InventoryUtil.GetProductionRequirementsAsync(null, null, null,
+                _documentService, _inventoryService, _productPackagingService);
 
-            var rows = demand
-                .Where(d => d.Product.Id is not null)
-                .GroupBy(d => d.Product.Id!.Value)
+            var rows = requirements
+                .GroupBy(r => (r.Product.Id, UomId: r.Uom?.Id))
                 .Select(g => new StockCoverageRow
                 {
                     Product = g.First().Product,
-                    Uom = g.First().Uom,
-                    Stock = stock.TryGetValue(g.Key, out var quantity) ? quantity : 0,
-                    OutstandingDemand = g.Sum(d => d.TotalQuantity),
-                    FirstPromisedDeliveryDate = g.Min(d => d.PromisedDeliveryDate)
+                    Uom = g.First().Uom!,
+                    Stock = g.First().QuantityInStock,
+                    OutstandingDemand = g.Sum(r => r.OrderedQuantity),
+                    FirstPromisedDeliveryDate = g.First().PromisedDeliveryDate
                 })
                 .Where(r => !OnlyUncovered || !r.IsCovered)
                 .OrderBy(r => r.Balance)

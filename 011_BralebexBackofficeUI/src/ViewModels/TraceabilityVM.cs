@@ -3,15 +3,18 @@ using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.ValueObjects;
 using Bralebex.UI.Interfaces;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
 /// Traces lots by code: under each lot found, the lots consumed to make it (components) and the
-/// documents that moved it, each with its quantity and direction.
+/// documents that moved it, each with its quantity, unit, direction and the locations it went
+/// from and to.
 /// </summary>
 public partial class TraceabilityVM : ObservableObject
 {
@@ -85,7 +88,7 @@ public partial class TraceabilityVM : ObservableObject
         foreach (var inputLot in inputLots)
         {
             var consumed = inputs.Where(m => m.LotId == inputLot.Id).ToList();
-            node.Children.Add(new TraceabilityLot
+            node.Children.Add(SetUnitAndLocations(new TraceabilityLot
             {
                 Name = inputLot.Code,
                 Kind = "Componente",
@@ -94,7 +97,7 @@ public partial class TraceabilityVM : ObservableObject
                 Date = consumed.Min(m => m.Date),
                 Quantity = consumed.Sum(m => m.Quantity),
                 MovementDirection = consumed[0].Direction
-            });
+            }, consumed[0]));
         }
 
         var movements = await _inventoryService.GetStockHistoryAsync(new InventoryFilter { LotId = lot.Id });
@@ -109,7 +112,7 @@ public partial class TraceabilityVM : ObservableObject
                 products[group.Key.ProductId] = product = await _productService.FindByIdAsync(group.Key.ProductId);
 
             var document = documents.FirstOrDefault(d => d.Id == group.Key.DocumentId);
-            node.Children.Add(new TraceabilityLot
+            node.Children.Add(SetUnitAndLocations(new TraceabilityLot
             {
                 Name = document?.Barcode ?? group.Key.DocumentId.ToString(),
                 Kind = "Documento",
@@ -121,9 +124,22 @@ public partial class TraceabilityVM : ObservableObject
                 Date = group.Min(m => m.Date),
                 Quantity = group.Sum(m => m.Quantity),
                 MovementDirection = group.Key.Direction
-            });
+            }, group.First()));
         }
 
+        return node;
+    }
+
+    /// <summary>
+    /// The movement's unit, and its locations as origin and destination: a movement out leaves
+    /// its location for the counterpart, a movement in comes from the counterpart.
+    /// </summary>
+    private static TraceabilityLot SetUnitAndLocations(TraceabilityLot node, StockMovement movement)
+    {
+        node.UOM = movement.UOM;
+        var isOut = movement.Direction == StockMovementDirection.Out;
+        node.OriginLocation = isOut ? movement.Location : movement.CounterpartLocation;
+        node.DestinationLocation = isOut ? movement.CounterpartLocation : movement.Location;
         return node;
     }
 }

@@ -58,8 +58,7 @@ namespace Bralebex.Reporting.Services
                 throw new ArgumentException("Id must be relative", nameof(id));
 
             // Ids are lowercased so that "Documents/A.frx" and "documents/a.frx" compare equal in
-            // the sync sets; on a case-sensitive file system a file with upper-case letters in its
-            // name cannot then be found by its own id.
+            // the sync sets; IdToFullPath finds the file whatever the case of its name.
             normalized = normalized.ToLowerInvariant();
 
             return normalized;
@@ -83,6 +82,13 @@ namespace Bralebex.Reporting.Services
             // before the path is resolved.
             if (!fullPath.StartsWith(rootFull, StringComparison.OrdinalIgnoreCase))
                 throw new InvalidOperationException("Resolved path escapes the report root.");
+
+            // A file keeps the case of the name it was given, so on a case-sensitive file system
+            // the lowercase id is matched to it in its folder regardless of case.
+            var directory = Path.GetDirectoryName(fullPath);
+            if (!File.Exists(fullPath) && Directory.Exists(directory))
+                fullPath = Directory.EnumerateFiles(directory)
+                    .FirstOrDefault(file => string.Equals(file, fullPath, StringComparison.OrdinalIgnoreCase)) ?? fullPath;
 
             return fullPath;
         }

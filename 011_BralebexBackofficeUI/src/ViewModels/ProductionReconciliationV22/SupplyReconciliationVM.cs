@@ -120,6 +120,8 @@ public class SupplyReconciliationVM : ObservableObject
     /// times.
     /// </summary>
     public bool CanFinalize => BuildIssues().All(x => !x.IsBlocking);
+    /// <summary>The issues as the window lists them, rebuilt on every read like CanFinalize.</summary>
+    public IReadOnlyList<ReconciliationIssueVM> Issues => BuildIssues();
     public string StatusText => _isDocumentFinalized
         ? "Finalizado"
         : (CanFinalize ? "Conciliado" : "Atenção");
@@ -272,7 +274,7 @@ public class SupplyReconciliationVM : ObservableObject
             nameof(StatusForeground), nameof(StatusBorder), nameof(ChainBalanceForeground),
             nameof(ClassificationBalanceForeground), nameof(PrimaryPackagingForeground),
             nameof(SecondaryPackagingForeground), nameof(AllocationForeground), nameof(MassBalanceForeground),
-            nameof(CountSummaryText), nameof(StatusDetailText)
+            nameof(CountSummaryText), nameof(StatusDetailText), nameof(Issues)
         }) OnPropertyChanged(name);
     }
 
