@@ -172,6 +172,9 @@ public partial class MainWindowVM : ObservableObject
     [RelayCommand()]
     public void ShowProductionMassBalanceReconciliation22() => ShowSingletonWindow<ProductionMassBalanceReconciliation22Window>();
 
+    [RelayCommand()]
+    public void ShowProduction() => ShowSingletonWindow<ProductionWindow>();
+
     #endregion
 
     #region File Tab
