@@ -63,14 +63,15 @@ public partial class BOMLineDetailVM : EntityDialogVM<BOMLine>
 
     protected override string? Validate(BOMLine entity)
     {
+        // The unit is picked by id; the line keeps the picked row, which its save and the bill's
+        // list read.
+        entity.UOM = UomOptions.FirstOrDefault(u => u.Id == entity.UOMId);
         if (entity.ProductId is null)
             return "Produto inválido ou vazio";
         if (entity.ProductQuantity <= 0)
             return "Quantidade inválida ou vazia";
-        if (entity.UOMId is null && entity.UOM?.Id is null)
+        if (entity.UOM is null)
             return "Unidade inválida ou vazia";
-
-        entity.UOMId ??= entity.UOM?.Id;
         return null;
     }
 }

@@ -8,7 +8,7 @@ using System.Windows;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// The list of egg sizes (edited only; the sizes are fixed).
+/// The list of egg sizes, edited and deleted here; new sizes are not added from it.
 /// </summary>
 public partial class EggSizeIndexVM : EntityIndexVM<EggSize>
 {
@@ -24,5 +24,14 @@ public partial class EggSizeIndexVM : EntityIndexVM<EggSize>
 
     protected override Window? CreateDetailWindow(EggSize? item) => item?.Id is Guid id ? new EggSizeDetailWindow(id) : null;
 
-    protected override Task<bool> DeleteItemAsync(EggSize item) => Task.FromResult(false);
+    /// <summary>
+    /// The service has no delete of its own: the size is saved marked deleted, as the
+    /// repositories' delete marks a row.
+    /// </summary>
+    protected override async Task<bool> DeleteItemAsync(EggSize item)
+    {
+        item.IsDeleted = true;
+        await _service.SaveAsync(item);
+        return true;
+    }
 }

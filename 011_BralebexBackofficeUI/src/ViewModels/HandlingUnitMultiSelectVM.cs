@@ -76,6 +76,7 @@ public partial class HandlingUnitMultiSelectVM : ObservableObject
                 foreach (var handlingUnit in handlingUnits)
                 {
                     var si = new SelectableItem<HandlingUnit>(handlingUnit, false, true);
+                    si.PropertyChanged += OnSelectableItemPropertyChanged;
                     Items.Add(si);
                 }
             });

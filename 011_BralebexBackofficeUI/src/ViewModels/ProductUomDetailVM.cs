@@ -1,5 +1,8 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using Bralebex.Client.Services;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.DependencyInjection.Infrastructure;
 
@@ -12,6 +15,16 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 public partial class ProductUomDetailVM : EntityDetailVM<UOM>
 {
     private readonly IUOMService _service = ServiceLocator.GetRequiredService<IUOMService>();
+    private readonly ApiUOMCategoryService _categoryService = ServiceLocator.GetRequiredService<ApiUOMCategoryService>();
+
+    [ObservableProperty]
+    private List<UOMCategory> categories = [];
+
+    /// <summary>
+    /// The global units a unit may be defined from.
+    /// </summary>
+    [ObservableProperty]
+    private List<UOM> baseUoms = [];
 
     public bool Fast { get; }
 
@@ -23,6 +36,20 @@ public partial class ProductUomDetailVM : EntityDetailVM<UOM>
         if (uom is not null)
             Entity = uom;
         Entity.UomType = UomType.Product;
+        _ = InitializeAsync();
+    }
+
+    private async Task InitializeAsync()
+    {
+        try
+        {
+            Categories = await _categoryService.GetAllAsync();
+            BaseUoms = (await _service.GetAllAsync(filter: new UomFilter { UomType = UomType.Global })).Where(u => u.Id != Entity.Id).ToList();
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError(ex.Message, "Erro ao carregar");
+        }
     }
 
     protected override void Close(bool saved) => RequestClose?.Invoke(saved, saved ? Entity.Id : null);

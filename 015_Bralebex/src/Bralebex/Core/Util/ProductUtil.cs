@@ -38,6 +38,39 @@ public static class ProductUtil
     ];
 
     /// <summary>
+    /// Related entities to load when editing a product: the eight child collections its save
+    /// syncs, with what their lists show. The references the window picks by id stay out, since a
+    /// loaded reference would win over the picked id on save.
+    /// </summary>
+    public static string[] EditIncludes =>
+    [
+        nameof(Product.ProductSuppliers),
+        $"{nameof(Product.ProductSuppliers)}.{nameof(ProductSupplier.Supplier)}",
+        nameof(Product.ProductUoms),
+        $"{nameof(Product.ProductUoms)}.{nameof(ProductUom.UOM)}",
+        nameof(Product.BOMs),
+        $"{nameof(Product.BOMs)}.{nameof(BOM.Lines)}",
+        $"{nameof(Product.BOMs)}.{nameof(BOM.Lines)}.{nameof(BOMLine.Product)}",
+        $"{nameof(Product.BOMs)}.{nameof(BOM.Lines)}.{nameof(BOMLine.UOM)}",
+        nameof(Product.ProductHandlingUnitTypeMappings),
+        $"{nameof(Product.ProductHandlingUnitTypeMappings)}.{nameof(ProductHandlingUnitTypeMapping.HandlingUnitType)}",
+        $"{nameof(Product.ProductHandlingUnitTypeMappings)}.{nameof(ProductHandlingUnitTypeMapping.UOM)}",
+        nameof(Product.ProductEggSizeMappings),
+        $"{nameof(Product.ProductEggSizeMappings)}.{nameof(ProductEggSizeMapping.EggSize)}",
+        nameof(Product.ProductPackagings),
+        $"{nameof(Product.ProductPackagings)}.{nameof(ProductPackaging.UOM)}",
+        $"{nameof(Product.ProductPackagings)}.{nameof(ProductPackaging.ProductPackagingLines)}",
+        $"{nameof(Product.ProductPackagings)}.{nameof(ProductPackaging.ProductPackagingLines)}.{nameof(ProductPackagingLine.Product)}",
+        $"{nameof(Product.ProductPackagings)}.{nameof(ProductPackaging.ProductPackagingLines)}.{nameof(ProductPackagingLine.UOM)}",
+        nameof(Product.PackSpecProducts),
+        $"{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.PackSpec)}",
+        $"{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.QuantityUOM)}",
+        $"{nameof(Product.PackSpecProducts)}.{nameof(PackSpecProduct.TotalQuantityUOM)}",
+        nameof(Product.ProductLocationStockSettings),
+        $"{nameof(Product.ProductLocationStockSettings)}.{nameof(ProductLocationStockSetting.Location)}",
+    ];
+
+    /// <summary>
     /// Every product location with a minimum stock whose stock there, in the product's base unit,
     /// is below that minimum.
     /// </summary>

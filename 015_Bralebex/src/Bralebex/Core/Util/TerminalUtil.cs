@@ -5,7 +5,8 @@ namespace Bralebex.Core.Util;
 public static class TerminalUtil
 {
     /// <summary>
-    /// Related entities to load when editing a terminal's settings.
+    /// Related entities to load when editing a terminal's settings, with both child collections
+    /// its save syncs (document rules and quick locations).
     /// </summary>
     public static string[] EditIncludes =>
     [
@@ -19,6 +20,8 @@ public static class TerminalUtil
         $"{nameof(Terminal.TerminalTemplate)}.{nameof(TerminalTemplate.TerminalTemplateScreens)}.{nameof(TerminalTemplateScreen.TerminalScreen)}",
         nameof(Terminal.TerminalDocumentTemplateRules),
         $"{nameof(Terminal.TerminalDocumentTemplateRules)}.{nameof(TerminalDocumentTemplateRule.DocumentType)}",
+        nameof(Terminal.TerminalQuickLocations),
+        $"{nameof(Terminal.TerminalQuickLocations)}.{nameof(TerminalQuickLocation.Location)}",
     ];
 
     /// <summary>
