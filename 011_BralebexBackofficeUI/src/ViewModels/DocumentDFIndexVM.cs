@@ -37,10 +37,19 @@ public partial class DocumentDFIndexVM : EntityIndexVM<Document>
             [nameof(Document.DocumentStatus), nameof(Document.Series)]);
     }
 
-    protected override Window? CreateDetailWindow(Document? item) => null;
+    /// <summary>
+    /// A DF document moves stock from one location to others, so it is shown and posted in the
+    /// stock movement window; DF documents are not created here.
+    /// </summary>
+    protected override Window? CreateDetailWindow(Document? item) => item is null ? null : new DocumentMSDetailWindow(item.Id);
 
     /// <summary>
-    /// Documents are not deleted from the list; they are cancelled in their own window.
+    /// Documents are not deleted from the list; they are cancelled in their own window, which
+    /// this opens.
     /// </summary>
-    protected override Task<bool> DeleteItemAsync(Document item) => Task.FromResult(false);
+    protected override async Task<bool> DeleteItemAsync(Document item)
+    {
+        await Edit();
+        return true;
+    }
 }

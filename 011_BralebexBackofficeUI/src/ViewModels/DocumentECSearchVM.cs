@@ -6,7 +6,7 @@ using Bralebex.Core.Interfaces;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// Picks an open customer order (EC) of the customer. Documents already chosen (the keys of the pre-selected ids, with the lines
+/// Picks an open or confirmed customer order (EC) of the customer in the series. Documents already chosen (the keys of the pre-selected ids, with the lines
 /// chosen from each) are left out of the list.
 /// </summary>
 public partial class DocumentECSearchVM : EntitySearchVM<Document>
@@ -31,13 +31,16 @@ public partial class DocumentECSearchVM : EntitySearchVM<Document>
         var filter = new DocumentFilter
         {
             DocumentTypeId = DocumentType.ECId,
+            SeriesId = SeriesId,
             CustomerId = CustomerId,
-            DocumentStatusIds = [DocumentStatus.OpenId, DocumentStatus.InProgressId]
+            DocumentStatusIds = [DocumentStatus.OpenId, DocumentStatus.ConfirmedId, DocumentStatus.InProgressId]
         };
 
-        var result = await _documentService.GetPaginatedAsync(pageNumber, pageSize, search, filter, null,
+        // The documents already chosen are left out by the server, so every page is full.
+        if (PreSelectedIds.Count > 0)
+            filter.Ids = (await _documentService.GetAllAsync(filter: filter)).Select(d => d.Id!.Value).Except(PreSelectedIds.Keys).ToList();
+
+        return await _documentService.GetPaginatedAsync(pageNumber, pageSize, search, filter, null,
             [nameof(Document.DocumentStatus), nameof(Document.DocumentLines)]);
-        result.Items = result.Items.Where(d => d.Id is null || !PreSelectedIds.ContainsKey(d.Id.Value)).ToList();
-        return result;
     }
 }

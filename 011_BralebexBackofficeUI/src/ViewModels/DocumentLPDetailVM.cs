@@ -1,5 +1,8 @@
+using System.Collections.ObjectModel;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
+using Bralebex.Core.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
 
 namespace Bralebex.Backoffice.UI.ViewModels;
 
@@ -8,6 +11,10 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// </summary>
 public partial class DocumentLPDetailVM : DocumentDetailVM
 {
+    private readonly IEggGraderService _eggGraderService = ServiceLocator.GetRequiredService<IEggGraderService>();
+
+    public ObservableCollection<EggGrader> EggGraders { get; } = [];
+
     public DocumentLPDetailVM(Guid? documentId = null) : base(documentId)
     {
     }
@@ -15,6 +22,16 @@ public partial class DocumentLPDetailVM : DocumentDetailVM
     protected override Guid DocumentTypeId => DocumentType.LPId;
 
     protected override DocumentLineType NewLineType => DocumentLineType.Component;
+
+    /// <summary>
+    /// The egg graders a production lot runs on, besides the header's other references.
+    /// </summary>
+    protected override async Task LoadReferencesAsync()
+    {
+        await base.LoadReferencesAsync();
+        foreach (var eggGrader in await _eggGraderService.GetAllAsync())
+            EggGraders.Add(eggGrader);
+    }
 
     /// <summary>
     /// Checks the by-product reference typed in the selected line, the same way as a component

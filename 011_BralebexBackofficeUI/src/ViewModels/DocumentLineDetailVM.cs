@@ -1,5 +1,8 @@
+using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Models;
 using Bralebex.DependencyInjection.Infrastructure;
@@ -7,12 +10,16 @@ using Bralebex.DependencyInjection.Infrastructure;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// Shows or edits one document line, with the handling units it moved. The origin cell takes the
-/// barcode of the document the line comes from.
+/// Shows or edits one document line and its allocations: how much of it moves, in which lot and
+/// handling unit, from which location to which. The lots offered are the product's; the handling
+/// units are those the caller gives. The origin cell takes the barcode of the document the line
+/// comes from.
 /// </summary>
 public partial class DocumentLineDetailVM : EntityDialogVM<DocumentLine>
 {
     private readonly IDocumentService _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+    private readonly ILotService _lotService = ServiceLocator.GetRequiredService<ILotService>();
+    private readonly ILocationService _locationService = ServiceLocator.GetRequiredService<ILocationService>();
 
     public bool IsViewMode { get; }
     public DocumentModel DocumentModel { get; }
@@ -21,6 +28,18 @@ public partial class DocumentLineDetailVM : EntityDialogVM<DocumentLine>
     [ObservableProperty]
     private string originDocumentBarcode;
 
+    /// <summary>
+    /// The line's allocations; every change is written back to the line.
+    /// </summary>
+    public ObservableCollection<DocumentLineAllocation> Allocations { get; }
+
+    [ObservableProperty]
+    private DocumentLineAllocation? selectedAllocation;
+
+    public ObservableCollection<Lot> Lots { get; } = [];
+
+    public ObservableCollection<Location> Locations { get; } = [];
+
     public DocumentLineDetailVM(bool isViewMode, DocumentModel documentModel, DocumentLine documentLine, List<HandlingUnit> handlingUnits)
         : base(documentLine)
     {
@@ -28,6 +47,46 @@ public partial class DocumentLineDetailVM : EntityDialogVM<DocumentLine>
         DocumentModel = documentModel;
         HandlingUnits = handlingUnits ?? [];
         originDocumentBarcode = documentLine?.OriginDocument?.Barcode ?? string.Empty;
+        Allocations = [.. Entity.DocumentLineAllocations ?? []];
+        Allocations.CollectionChanged += (_, _) => Entity.DocumentLineAllocations = [.. Allocations];
+        _ = LoadAsync();
+    }
+
+    private async Task LoadAsync()
+    {
+        List<Lot> lots = Entity.ProductId is null ? [] : await _lotService.GetAllAsync(filter: new LotFilter { ProductId = Entity.ProductId });
+        foreach (var lot in lots)
+            Lots.Add(lot);
+        foreach (var location in await _locationService.GetAllAsync())
+            Locations.Add(location);
+    }
+
+    /// <summary>
+    /// A new allocation of what is left of the line's quantity, between the document's locations.
+    /// </summary>
+    [RelayCommand]
+    public void AddAllocation()
+    {
+        if (IsViewMode)
+            return;
+
+        var allocation = new DocumentLineAllocation
+        {
+            ProductId = Entity.ProductId,
+            UOMId = Entity.UOMId,
+            Quantity = Math.Max(0, Entity.Quantity - Allocations.Sum(a => a.Quantity)),
+            OriginLocationId = DocumentModel.OriginLocationId,
+            DestinationLocationId = DocumentModel.DestinationLocationId
+        };
+        Allocations.Add(allocation);
+        SelectedAllocation = allocation;
+    }
+
+    [RelayCommand]
+    public void RemoveAllocation()
+    {
+        if (!IsViewMode && SelectedAllocation is not null)
+            Allocations.Remove(SelectedAllocation);
     }
 
     /// <summary>

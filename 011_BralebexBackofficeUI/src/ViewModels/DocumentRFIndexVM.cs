@@ -40,7 +40,12 @@ public partial class DocumentRFIndexVM : EntityIndexVM<Document>
     protected override Window? CreateDetailWindow(Document? item) => new DocumentRFDetailWindow(item?.Id);
 
     /// <summary>
-    /// Documents are not deleted from the list; they are cancelled in their own window.
+    /// Documents are not deleted from the list; they are cancelled in their own window, which
+    /// this opens.
     /// </summary>
-    protected override Task<bool> DeleteItemAsync(Document item) => Task.FromResult(false);
+    protected override async Task<bool> DeleteItemAsync(Document item)
+    {
+        await Edit();
+        return true;
+    }
 }

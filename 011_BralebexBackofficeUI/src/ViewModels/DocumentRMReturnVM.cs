@@ -27,7 +27,8 @@ public partial class DocumentRMReturnLine : ObservableObject
 
 /// <summary>
 /// Returns goods of a raw material receipt to its supplier: a transport guide (GT) from the
-/// receipt's location, related to the receipt, with the quantities chosen per line.
+/// receipt's location back to where the goods came from, related to the receipt, with the
+/// quantities chosen per line taken from the lots and handling units the receipt put them in.
 /// </summary>
 public partial class DocumentRMReturnVM : ObservableObject
 {
@@ -79,6 +80,7 @@ public partial class DocumentRMReturnVM : ObservableObject
                 RelatedDocumentId = Document.Id,
                 SupplierId = Document.SupplierId,
                 OriginLocationId = Document.DestinationLocationId,
+                DestinationLocationId = Document.OriginLocationId,
                 DocumentLines = returned.Select(l => new DocumentLine
                 {
                     LineNumber = ++lineNumber,
@@ -92,7 +94,8 @@ public partial class DocumentRMReturnVM : ObservableObject
                     UOMId = l.Line.UOMId,
                     MainUOMId = l.Line.MainUOMId,
                     Quantity = l.ReturnQuantity,
-                    MainUOMQuantity = l.ReturnQuantity
+                    MainUOMQuantity = l.ReturnQuantity,
+                    DocumentLineAllocations = ReturnAllocations(l)
                 }).ToList()
             };
 
@@ -105,6 +108,38 @@ public partial class DocumentRMReturnVM : ObservableObject
         }
 
         RequestClose?.Invoke();
+    }
+
+    /// <summary>
+    /// The receipt's allocations of the line, in order, until the quantity returned is covered,
+    /// each reversed: out of the location and handling unit it entered, back to where it came from.
+    /// </summary>
+    private List<DocumentLineAllocation> ReturnAllocations(DocumentRMReturnLine line)
+    {
+        var allocations = new List<DocumentLineAllocation>();
+        var left = line.ReturnQuantity;
+        foreach (var received in line.Line.DocumentLineAllocations ?? [])
+        {
+            if (left <= 0)
+                break;
+
+            var quantity = Math.Min(left, received.Quantity);
+            left -= quantity;
+            allocations.Add(new DocumentLineAllocation
+            {
+                OriginDocumentLineAllocationId = received.Id,
+                ProductId = received.ProductId,
+                ProductPackagingId = received.ProductPackagingId,
+                UOMId = received.UOMId,
+                Quantity = quantity,
+                LotId = received.LotId,
+                OriginLocationId = received.DestinationLocationId,
+                OriginHandlingUnitId = received.DestinationHandlingUnitId,
+                DestinationLocationId = received.OriginLocationId ?? Document.OriginLocationId
+            });
+        }
+
+        return allocations;
     }
 
     [RelayCommand]

@@ -18,6 +18,7 @@ namespace Bralebex.Backoffice.UI.Views
             _viewModel = new DocumentGTDetailVM(documentId) { Window = this };
             DataContext = _viewModel;
             _viewModel.RequestClose += ViewModel_RequestClose;
+            dataGrid.EndOfLineReachedAsync += DataGrid_EndOfLineReachedAsync;
         }
 
         private void ViewModel_RequestClose()

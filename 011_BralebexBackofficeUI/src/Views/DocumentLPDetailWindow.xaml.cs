@@ -19,6 +19,7 @@ namespace Bralebex.Backoffice.UI.Views
             _viewModel.RequestClose += ViewModel_RequestClose;
 
             DataContext = _viewModel;
+            dataGrid.EndOfLineReachedAsync += DataGrid_EndOfLineReachedAsync;
         }
 
         /// <summary>

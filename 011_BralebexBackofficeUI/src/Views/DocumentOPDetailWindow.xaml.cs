@@ -22,6 +22,7 @@ namespace Bralebex.Backoffice.UI.Views
 
             _viewModel.RequestClose += ViewModel_RequestClose;
             DataContext = _viewModel;
+            dataGrid.EndOfLineReachedAsync += DataGrid_EndOfLineReachedAsync;
         }
 
         private async void TextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)

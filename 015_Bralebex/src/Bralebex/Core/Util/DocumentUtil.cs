@@ -12,10 +12,12 @@ public static class DocumentUtil
 {
     private const string Lines = nameof(Document.DocumentLines);
     private const string Allocations = $"{nameof(Document.DocumentLines)}.{nameof(DocumentLine.DocumentLineAllocations)}";
+    private const string DocumentAllocations = nameof(Document.DocumentLineAllocations);
 
     /// <summary>
     /// The whole document graph needed to edit a document: header references, lines and
-    /// allocations, with the products as <see cref="ProductUtil.MinimalIncludes"/> loads them.
+    /// allocations, with the products as <see cref="ProductUtil.MinimalIncludes"/> loads them, and
+    /// the production batches and grading results that a save writes back.
     /// </summary>
     public static string[] DocumentIncludes =>
     [
@@ -32,6 +34,8 @@ public static class DocumentUtil
         nameof(Document.Carrier),
         nameof(Document.Driver),
         nameof(Document.Vehicle),
+        nameof(Document.DocumentProductionBatches),
+        nameof(Document.DocumentEggGradingResults),
         Lines,
         $"{Lines}.{nameof(DocumentLine.UOM)}",
         $"{Lines}.{nameof(DocumentLine.Product)}",
@@ -51,7 +55,8 @@ public static class DocumentUtil
 
     /// <summary>
     /// The graph of a production reconciliation (RP) document: lines and allocations with their
-    /// products, units, lots and batches.
+    /// products, units, lots and batches; its grading results; and the document's allocations with
+    /// the product, unit, packaging, lot, origin location and handling unit of each.
     /// </summary>
     public static string[] DocumentRPIncludes =>
     [
@@ -67,6 +72,14 @@ public static class DocumentUtil
         $"{Allocations}.{nameof(DocumentLineAllocation.UOM)}",
         $"{Allocations}.{nameof(DocumentLineAllocation.Lot)}",
         $"{Allocations}.{nameof(DocumentLineAllocation.ProductionBatch)}",
+        nameof(Document.DocumentEggGradingResults),
+        DocumentAllocations,
+        $"{DocumentAllocations}.{nameof(DocumentLineAllocation.Product)}",
+        $"{DocumentAllocations}.{nameof(DocumentLineAllocation.UOM)}",
+        $"{DocumentAllocations}.{nameof(DocumentLineAllocation.ProductPackaging)}",
+        $"{DocumentAllocations}.{nameof(DocumentLineAllocation.Lot)}",
+        $"{DocumentAllocations}.{nameof(DocumentLineAllocation.OriginLocation)}",
+        $"{DocumentAllocations}.{nameof(DocumentLineAllocation.OriginHandlingUnit)}",
     ];
 
     /// <summary>
