@@ -68,7 +68,7 @@ public partial class App : Application
                 return;
             }
 
-            await SyncAsync();
+            Sync();
 
             var loginWindow = new TouchLoginWindow(_serviceProvider.GetRequiredService<TouchLoginViewModel>());
             if (loginWindow.ShowDialog() != true || loginWindow.UserId is null)
@@ -108,9 +108,8 @@ public partial class App : Application
     {
         services.AddScoped<IMigrationService, EfCoreMigrationService>();
 
-        // One dialog manager behind both its own type and the interface.
-        services.AddSingleton<WpfMessageDialogManager>();
-        services.AddTransient<IMessageDialogService>(serviceProvider => serviceProvider.GetRequiredService<WpfMessageDialogManager>());
+        services.AddSingleton<IMessageDialogService, TerminalMessageDialogManager>();
+        services.AddTransient(typeof(IProgressDialogManager<>), typeof(WpfProgressDialogManager<>));
         services.AddSingleton<IToastManager, WpfToastManager>();
         services.AddSingleton<IUIThreadHelper, WpfUIThreadHelper>();
         services.AddSingleton<TerminalInterfaceManager>();
@@ -126,6 +125,14 @@ public partial class App : Application
         services.AddTransient<IEggGraderTypeService, ApiEggGraderTypeService>();
         services.AddTransient<IEggGraderProductionSystemMappingService, ApiEggGraderProductionSystemMappingService>();
         services.AddTransient<IEggGraderProductService, ApiEggGraderProductService>();
+        services.AddTransient<ISupplierService, ApiSupplierService>();
+        services.AddTransient<IBOMService, ApiBOMService>();
+        // The production screens work on the grader, its runs and batches, which stay on the
+        // server; they read the terminal (and its grader) from there too.
+        services.AddTransient<IEggGraderService, ApiEggGraderService>();
+        services.AddTransient<IProductionRunService, ApiProductionRunService>();
+        services.AddTransient<IProductionBatchService, ApiProductionBatchService>();
+        services.AddKeyedTransient<ITerminalService, ApiTerminalService>(ServiceKeys.Api);
         services.AddTransient<IProductionStateService, DBProductionStateService>();
         // The egg origins are built from the producer sites that the sync brings to the local
         // database.
@@ -218,23 +225,33 @@ public partial class App : Application
     }
 
     /// <summary>
-    /// Brings the local database up to date with the server when connected. A failed sync is
-    /// reported, and the terminal goes on with the data it already holds.
+    /// Brings the local database up to date with the server when connected, showing the sync's
+    /// progress. A failed sync is reported, and the terminal goes on with the data it already
+    /// holds. The sync manager is set up either way, so it syncs when the connection comes.
     /// </summary>
-    private async Task SyncAsync()
+    private void Sync()
     {
         var dbSyncManager = _serviceProvider!.GetRequiredService<DBSyncManager>();
         if (!_serviceProvider.GetRequiredService<IApiClient>().IsConnected)
             return;
 
-        try
+        // The dialog returns what the operation returns, so a failure comes back as its result.
+        var error = _serviceProvider.GetRequiredService<IProgressDialogManager<Exception>>().Show(async (progress, cancellationToken) =>
         {
-            await dbSyncManager.SyncAll();
-        }
-        catch (Exception ex)
+            try
+            {
+                await dbSyncManager.SyncAll(progress, cancellationToken);
+                return null!;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+        });
+        if (error != null)
         {
-            Log.Error(ex, "Sync with the server failed");
-            _serviceProvider.GetRequiredService<IMessageDialogService>().ShowError(ex.Message, "Sincronização");
+            Log.Error(error, "Sync with the server failed");
+            _serviceProvider.GetRequiredService<IMessageDialogService>().ShowError(error.Message, "Sincronização");
         }
     }
 }

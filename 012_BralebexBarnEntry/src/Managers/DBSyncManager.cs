@@ -6,6 +6,7 @@ using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Persistence.Interfaces;
 using Bralebex.Reporting.Interfaces;
+using Bralebex.UI.Interfaces;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using System;
@@ -55,6 +56,7 @@ namespace Bralebex.BarnEntry.Managers
         private readonly IUserRepository _userRepository;
         private readonly IVehicleRepository _vehicleRepository;
         private readonly IReportFileService _reportFileService;
+        private readonly IUIThreadHelper _uiThreadHelper;
         private bool IsInitialSyncDone = false;
 
 
@@ -105,7 +107,8 @@ namespace Bralebex.BarnEntry.Managers
             IUOMRepository uomRepository,
             IUserRepository userRepository,
             IVehicleRepository vehicleRepository,
-            IReportFileService reportFileService)
+            IReportFileService reportFileService,
+            IUIThreadHelper uiThreadHelper)
         {
             _apiClient = apiClient;
             _sessionManager = sessionManager;
@@ -143,14 +146,23 @@ namespace Bralebex.BarnEntry.Managers
             _userRepository = userRepository;
             _vehicleRepository = vehicleRepository;
             _reportFileService = reportFileService;
+            _uiThreadHelper = uiThreadHelper;
 
-            // Reconnects trigger a full sync only after one full sync has finished. Before that,
-            // the first run started elsewhere is left to populate the database. A reconnect during
-            // a run is dropped by the lock in SyncAll.
+            // Every connection, the first of a terminal that started offline included, starts a
+            // full sync. A reconnect during a run is dropped by the lock in SyncAll.
             _apiClient.Connected += async () =>
             {
-                if (IsInitialSyncDone) await SyncAll();
+                await SyncAll();
             };
+        }
+
+        /// <summary>
+        /// Runs one entity's sync for a change the server reports, on the UI thread like the full
+        /// sync. Before the first full sync has finished, the change is left to that sync.
+        /// </summary>
+        public Task SyncChange(Func<DBSyncManager, Task> sync)
+        {
+            return IsInitialSyncDone ? _uiThreadHelper.RunOnUIThreadAsync(() => sync(this)) : Task.CompletedTask;
         }
 
         /**********************************************************************
@@ -169,15 +181,17 @@ namespace Bralebex.BarnEntry.Managers
             try
             {
                 // Report files do not depend on the staged database sync, so they run alongside
-                // it.
-                await Task.WhenAll(
+                // it. The app shares one AppDbContext, so the run goes to the UI thread, where the
+                // start runs it: a sync started from the thread pool (SignalR's reconnect) would
+                // otherwise reach the context from two threads at once.
+                await _uiThreadHelper.RunOnUIThreadAsync(() => Task.WhenAll(
                     SyncAllDb(progress),
                     SyncReportFiles()
-                );
+                ));
 
                 // This is reached only when both the database sync and the report file sync
-                // finished without throwing. A failed first run therefore keeps reconnects from
-                // starting syncs.
+                // finished without throwing. A failed first run therefore keeps the server's
+                // change notices from starting single syncs.
                 IsInitialSyncDone = true;
             }
             finally
@@ -295,7 +309,8 @@ namespace Bralebex.BarnEntry.Managers
                 ? await _apiHub.Employee_GetAllAsync()
                 : await _apiHub.Employee_GetUpdatedSinceAsync(lastUpdatedAt.Value);
 
-            await _employeeRepository.SyncManyAsync(employees);
+            // Only active employees, as the other syncs keep only active rows.
+            await _employeeRepository.SyncManyAsync(employees.Where(e => e.IsActive));
         }
 
         public async Task SyncHandlingUnits()
@@ -546,6 +561,18 @@ namespace Bralebex.BarnEntry.Managers
             // not yet stored.
             await _terminalRepository.SyncManyAsync(otherTerminals);
 
+            // Graders are not kept here, so this terminal's is left out too; the production screens
+            // and the settings dialog read the terminal from the server.
+            remoteTerminal.EggGraderId = null;
+
+            // A local edit newer than the server's is pushed up; otherwise the server row
+            // overwrites the local one, including when both are equal. This terminal is stored
+            // before the others' printer references are restored, since they may name it.
+            if (currentTerminal.UpdatedAt > remoteTerminal.UpdatedAt)
+                await _apiHub.Terminal_UpdateAsync(currentTerminal);
+            else if (currentTerminal.UpdatedAt <= remoteTerminal.UpdatedAt)
+                await _terminalRepository.SyncAsync(remoteTerminal);
+
             // second pass — restore references now that all terminals exist
             foreach (var terminal in otherTerminals)
             {
@@ -558,15 +585,6 @@ namespace Bralebex.BarnEntry.Managers
 
             // With every terminal now present, the printer references can be written back without
             // breaking foreign keys.
-            await _terminalRepository.SyncManyAsync(otherTerminals);
-
-            // A local edit newer than the server's is pushed up; otherwise the server row
-            // overwrites the local one, including when both are equal.
-            if (currentTerminal.UpdatedAt > remoteTerminal.UpdatedAt)
-                await _apiHub.Terminal_UpdateAsync(currentTerminal);
-            else if (currentTerminal.UpdatedAt <= remoteTerminal.UpdatedAt)
-                await _terminalRepository.SyncAsync(remoteTerminal);
-
             await _terminalRepository.SyncManyAsync(otherTerminals);
         }
 

@@ -33,6 +33,7 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
 {
     private static readonly TimeSpan LeaseDuration = TimeSpan.FromSeconds(30);
 
+    protected readonly IApiClient _apiClient;
     protected readonly BarcodeProcessor _barcodeProcessor;
     protected readonly DocumentPrintingService _documentPrintingService;
     protected readonly IDocumentLeaseStore _documentLeaseStore;
@@ -106,6 +107,7 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
 
     protected DocumentDetailViewModelBase(Guid? documentId, Guid? fromDocumentId, string documentTypeCode)
     {
+        _apiClient = ServiceLocator.GetRequiredService<IApiClient>();
         _barcodeProcessor = ServiceLocator.GetRequiredService<BarcodeProcessor>();
         _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
         _documentLeaseStore = ServiceLocator.GetRequiredService<IDocumentLeaseStore>();
@@ -148,7 +150,11 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
             if (_documentId.HasValue)
             {
                 await LoadDocumentAsync(_documentId.Value);
-                await AcquireLeaseAsync();
+                // Leases are kept by the server; offline the document is edited without one.
+                if (_apiClient.IsConnected)
+                {
+                    await AcquireLeaseAsync();
+                }
 
                 // A document shown read-only follows the changes the lease holder saves.
                 _entityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(async evt =>

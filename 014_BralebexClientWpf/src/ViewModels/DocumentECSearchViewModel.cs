@@ -17,7 +17,8 @@ public partial class DocumentECSearchViewModel : SearchViewModelBase<Document>
 
     public DocumentECSearchViewModel(Customer? customer = null)
     {
-        _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+        // No sync brings the customer orders to the terminal, so they are read from the server.
+        _documentService = ServiceLocator.GetRequiredKeyedService<IDocumentService>(ServiceKeys.Api);
 
         _customer = customer;
 

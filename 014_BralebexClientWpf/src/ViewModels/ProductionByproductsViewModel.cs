@@ -16,6 +16,8 @@ using Bralebex.QR;
 using Bralebex.UI;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -94,7 +96,7 @@ public partial class ProductionByproductsViewModel
       , IProductionRunService productionRunService
       , ISeriesService seriesService
       , ISupplierService supplierService
-      , ITerminalService terminalService
+      , [FromKeyedServices(ServiceKeys.Api)] ITerminalService terminalService
       , IToastManager toastManager
       , IEntityEventStore entityEventStore
       , SessionManager sessionManager

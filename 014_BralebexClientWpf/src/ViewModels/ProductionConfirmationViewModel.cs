@@ -42,7 +42,7 @@ public partial class ProductionConfirmationViewModel : ViewModelBase
         _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
         _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
         _productionRunService = ServiceLocator.GetRequiredService<IProductionRunService>();
-        _terminalService = ServiceLocator.GetRequiredService<ITerminalService>();
+        _terminalService = ServiceLocator.GetRequiredKeyedService<ITerminalService>(ServiceKeys.Api);
         _sessionManager = ServiceLocator.GetRequiredService<SessionManager>();
 
         _entityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>(evt =>

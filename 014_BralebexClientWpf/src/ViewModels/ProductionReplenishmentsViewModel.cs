@@ -19,6 +19,8 @@ using Bralebex.Events.Interfaces;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
 using Bralebex.UI.Wpf.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
@@ -86,7 +88,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 			ProductionReplenishmentService productionReplenishmentService,
 			IProductionRunService productionRunService,
 			ISeriesService seriesService,
-			ITerminalService terminalService,
+			[FromKeyedServices(ServiceKeys.Api)] ITerminalService terminalService,
 			IToastManager toastManager,
 			IEntityEventStore entityEventStore,
 			SessionManager sessionManager)

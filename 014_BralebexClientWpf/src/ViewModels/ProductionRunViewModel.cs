@@ -15,6 +15,8 @@ using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
+using Bralebex.DependencyInjection.Infrastructure;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 
 namespace Bralebex.Client.Wpf.ViewModels;
@@ -87,7 +89,7 @@ public partial class ProductionRunViewModel : ViewModelBase
         IMessageDialogService messageDialogService,
         IProductionRunService productionRunService,
         IProductionStateService productionStateService,
-        ITerminalService terminalService,
+        [FromKeyedServices(ServiceKeys.Api)] ITerminalService terminalService,
         IToastManager toastManager,
         SessionManager sessionManager)
     {

@@ -26,11 +26,13 @@ public partial class StockEntryViewModel : ViewModelBase
 {
     private readonly DocumentPrintingService _documentPrintingService;
     private readonly IDocumentService _documentService;
+    private readonly IDocumentSynchronizer _documentSynchronizer;
     private readonly IDocumentStatusService _documentStatusService;
     private readonly IHandlingUnitService _handlingUnitService;
     private readonly IHandlingUnitTypeService _handlingUnitTypeService;
     private readonly ILocationService _locationService;
     private readonly ILogger<StockEntryViewModel> _logger;
+    private readonly ILotService _lotService;
     private readonly ILotTypeService _lotTypeService;
     private readonly IMessageDialogService _messageDialogService;
     private readonly IProductService _productService;
@@ -73,11 +75,13 @@ public partial class StockEntryViewModel : ViewModelBase
     {
         _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
         _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+        _documentSynchronizer = ServiceLocator.GetRequiredService<IDocumentSynchronizer>();
         _documentStatusService = ServiceLocator.GetRequiredService<IDocumentStatusService>();
         _handlingUnitService = ServiceLocator.GetRequiredService<IHandlingUnitService>();
         _handlingUnitTypeService = ServiceLocator.GetRequiredService<IHandlingUnitTypeService>();
         _locationService = ServiceLocator.GetRequiredService<ILocationService>();
         _logger = ServiceLocator.GetRequiredService<ILogger<StockEntryViewModel>>();
+        _lotService = ServiceLocator.GetRequiredService<ILotService>();
         _lotTypeService = ServiceLocator.GetRequiredService<ILotTypeService>();
         _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
         _productService = ServiceLocator.GetRequiredService<IProductService>();
@@ -207,6 +211,9 @@ public partial class StockEntryViewModel : ViewModelBase
                 ?? throw new Exception("Palete não encontrada");
 
             var lot = LotUtil.CreateHatcheryLot(_lotType, _series, product, LayDate.Date, producerSite.EggProductionSystem, producerSite.Code);
+            // The pallets of one house, product and lay date share their hatchery lot.
+            var lotId = (await _lotService.GetAllAsync(filter: new LotFilter { ProductId = product.Id, Code = lot.Code })).FirstOrDefault()?.Id
+                ?? await _lotService.SaveAsync(lot);
 
             var document = new Document
             {
@@ -216,6 +223,7 @@ public partial class StockEntryViewModel : ViewModelBase
                 Date = DateTime.Now,
                 LayDate = LayDate.Date,
                 DestinationLocationId = eggHouse.Id,
+                TotalQuantity = Quantity,
                 DocumentLines =
                 [
                     new DocumentLine
@@ -236,7 +244,7 @@ public partial class StockEntryViewModel : ViewModelBase
                                 UOMId = product.UOMId,
                                 UOM = product.UOM,
                                 Quantity = Quantity,
-                                Lot = lot,
+                                LotId = lotId,
                                 DestinationLocationId = eggHouse.Id,
                                 DestinationLocation = eggHouse,
                                 DestinationHandlingUnitId = handlingUnit.Id,
@@ -249,6 +257,12 @@ public partial class StockEntryViewModel : ViewModelBase
 
             var documentId = await _documentService.SaveDocumentAsync(document);
             _toastManager.ShowSuccess($"Palete {handlingUnit.HandlingUnitIdentifier} registada", "Entrada de ovos");
+
+            // A terminal that works offline sends the entry to the server at once when connected.
+            if (_sessionManager.HasOfflineSupport)
+            {
+                await _documentSynchronizer.TrySyncDocument(documentId);
+            }
 
             if (!string.IsNullOrWhiteSpace(_terminal.PalletLabelPrinter) && !string.IsNullOrWhiteSpace(_terminal.PalletLabelReport))
             {

@@ -136,6 +136,8 @@ public partial class StockLevelSearchViewModel : ObservableObject
         var filter = _filter.GetClone();
         if (ShowProductTypeFilter && SelectedProductType is not null)
             filter.ProductTypeIds = [SelectedProductType.Id!.Value];
+        if (!string.IsNullOrWhiteSpace(SearchQuery))
+            filter.LotCodeSearch = SearchQuery.Trim();
         var stockLevels = await _inventoryService.GetStockLevelsAsync(filter, true, true);
 
         await _uiThreadHelper.RunOnUIThreadAsync(async Task () =>
@@ -156,6 +158,15 @@ public partial class StockLevelSearchViewModel : ObservableObject
             OnPropertyChanged(nameof(ShowLayDateColumn));
             OnPropertyChanged(nameof(ShowProductionDateColumn));
         });
+    }
+
+    /// <summary>
+    /// Reloads the stock levels whose lot code holds the search text.
+    /// </summary>
+    [RelayCommand]
+    public async Task Search()
+    {
+        await RefreshStockLevelsAsync();
     }
 
     /// <summary>

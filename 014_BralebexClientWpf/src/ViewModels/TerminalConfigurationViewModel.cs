@@ -81,7 +81,8 @@ namespace Bralebex.Client.Wpf.ViewModels
             _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
             _printingService = ServiceLocator.GetRequiredService<IPrintingService>();
             _reportFileService = ServiceLocator.GetRequiredService<IReportFileService>();
-            _terminalService = ServiceLocator.GetRequiredService<ITerminalService>();
+            // The settings are the server's: the local copy of the terminal holds no grader.
+            _terminalService = ServiceLocator.GetRequiredKeyedService<ITerminalService>(ServiceKeys.Api);
             _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
             // Not awaited, so the constructor returns before any data is loaded. InitializeAsync

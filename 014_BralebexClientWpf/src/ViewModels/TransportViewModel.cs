@@ -32,6 +32,7 @@ public partial class TransportViewModel : ViewModelBase, ITextInputHandler
     private readonly BarcodeProcessor _barcodeProcessor;
     private readonly DocumentPrintingService _documentPrintingService;
     private readonly IDocumentService _documentService;
+    private readonly IDocumentSynchronizer _documentSynchronizer;
     private readonly IDocumentStatusService _documentStatusService;
     private readonly IInventoryService _inventoryService;
     private readonly ILocationService _locationService;
@@ -64,6 +65,7 @@ public partial class TransportViewModel : ViewModelBase, ITextInputHandler
         _barcodeProcessor = ServiceLocator.GetRequiredService<BarcodeProcessor>();
         _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
         _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+        _documentSynchronizer = ServiceLocator.GetRequiredService<IDocumentSynchronizer>();
         _documentStatusService = ServiceLocator.GetRequiredService<IDocumentStatusService>();
         _inventoryService = ServiceLocator.GetRequiredService<IInventoryService>();
         _locationService = ServiceLocator.GetRequiredService<ILocationService>();
@@ -219,6 +221,12 @@ public partial class TransportViewModel : ViewModelBase, ITextInputHandler
 
             var documentId = await _documentService.SaveDocumentAsync(document);
             _toastManager.ShowSuccess($"{stockLevels.Count} paletes enviadas para {destination.Name}", "Transporte");
+
+            // A terminal that works offline sends the guide to the server at once when connected.
+            if (_sessionManager.HasOfflineSupport)
+            {
+                await _documentSynchronizer.TrySyncDocument(documentId);
+            }
 
             var printOptions = new TerminalModel(_terminal).GetDocumentPrintOptions(DocumentType.GTId);
             if (printOptions.IsValid())
