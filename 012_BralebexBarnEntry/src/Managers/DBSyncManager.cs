@@ -813,11 +813,12 @@ namespace Bralebex.BarnEntry.Managers
         }
 
         /// <summary>
-        /// Report files are replaced in full from the server on every run.
+        /// Report files are replaced in full from the server on every run, so they come with
+        /// their content.
         /// </summary>
         public async Task SyncReportFiles()
         {
-            var reportFiles = await _apiHub.ReportFile_GetAllAsync();
+            var reportFiles = await _apiHub.ReportFile_GetAllAsync(includeContent: true);
             await _reportFileService.SyncAllAsync(reportFiles);
         }
     }
