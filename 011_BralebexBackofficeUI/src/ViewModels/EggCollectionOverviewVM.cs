@@ -11,6 +11,7 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 
 public partial class EggCollectionOverviewVM : ObservableObject
 {
+    private readonly IDocumentService _documentService;
     private readonly IEggProductionSystemService _eggProductionSystemService;
     private readonly ILocationService _locationService;
     private readonly IUIThreadHelper _uIThreadHelper;
@@ -44,6 +45,8 @@ public partial class EggCollectionOverviewVM : ObservableObject
             // so the EndDate setter finds no conflict and does not call back.
             if (normalized > EndDate.Date)
                 EndDate = normalized;
+
+            _ = RefreshItemsAsync();
         }
     }
 
@@ -59,6 +62,8 @@ public partial class EggCollectionOverviewVM : ObservableObject
             // An end before the start pulls the start back to the same day.
             if (normalized < StartDate.Date)
                 StartDate = normalized;
+
+            _ = RefreshItemsAsync();
         }
     }
 
@@ -70,10 +75,27 @@ public partial class EggCollectionOverviewVM : ObservableObject
 
     public ObservableCollection<EggCollectionSummary> Rows { get; } = [];
 
+    /// <summary>
+    /// Cracked eggs as a percentage of all the eggs listed, with each quantity taken to its base
+    /// unit.
+    /// </summary>
+    public decimal BreakageRate
+    {
+        get
+        {
+            var total = Rows.Sum(r => r.Quantity * r.Uom.Factor);
+            return total == 0 ? 0 : Rows.Where(r => r.Category == EggCollectionCategory.Cracked)
+                .Sum(r => r.Quantity * r.Uom.Factor) * 100 / total;
+        }
+    }
+
+    public string BreakageBrush => GetBreakageBrush(BreakageRate);
+
     private readonly DateTime _defaultDate = DateTime.Today;
 
     public EggCollectionOverviewVM()
     {
+        _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
         _eggProductionSystemService = ServiceLocator.GetRequiredService<IEggProductionSystemService>();
         _locationService = ServiceLocator.GetRequiredService<ILocationService>();
         _uIThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
@@ -91,6 +113,16 @@ public partial class EggCollectionOverviewVM : ObservableObject
 
         // This is fire-and-forget, so exceptions thrown while loading are not observed here.
         _ = InitializeAsync();
+    }
+
+    partial void OnSelectedEggProductionSystemChanged(EggProductionSystem? value)
+    {
+        _ = RefreshItemsAsync();
+    }
+
+    partial void OnSelectedEggProductionSiteChanged(Location? value)
+    {
+        _ = RefreshItemsAsync();
     }
 
     private async Task InitializeAsync()
@@ -148,12 +180,57 @@ public partial class EggCollectionOverviewVM : ObservableObject
 
     private async Task RefreshItemsAsync()
     {
+        // A collection is a GR document: eggs entered at a production site with their lay date. Its
+        // site is its origin, or else the parent of the egg house the eggs were entered in.
+        var documents = await _documentService.GetAllAsync(null, new DocumentFilter
+        {
+            DocumentTypeId = DocumentType.GRId,
+            ExcludedDocumentStatusIds = [DocumentStatus.CanceledId]
+        },
+        [
+            nameof(Document.OriginLocation),
+            $"{nameof(Document.DestinationLocation)}.{nameof(Location.Parent)}",
+            $"{nameof(Document.DocumentLines)}.{nameof(DocumentLine.Product)}.{nameof(Product.EggProductionSystem)}",
+            $"{nameof(Document.DocumentLines)}.{nameof(DocumentLine.UOM)}"
+        ]);
 
+        var rows = documents
+            .Where(d => d.LayDate?.Date >= StartDate && d.LayDate?.Date <= EndDate)
+            .SelectMany(d => (d.DocumentLines ?? []).Select(l => (Document: d, Line: l,
+                Site: d.OriginLocation ?? d.DestinationLocation?.Parent)))
+            .Where(x => x.Site != null && x.Line.Product?.EggProductionSystem != null && x.Line.UOM != null)
+            .Where(x => SelectedEggProductionSite == null || x.Site!.Id == SelectedEggProductionSite.Id)
+            .Where(x => SelectedEggProductionSystem == null
+                        || x.Line.Product!.EggProductionSystemId == SelectedEggProductionSystem.Id)
+            .Select(x => new EggCollectionSummary
+            {
+                EggProductionSite = x.Site!,
+                ProductionSystem = x.Line.Product!.EggProductionSystem!,
+                LayDate = x.Document.LayDate!.Value.Date,
+                Category = x.Line.Product.EggDefectId == EggDefect.DirtyId ? EggCollectionCategory.Dirty
+                    : x.Line.Product.EggDefectId == EggDefect.CrackedId ? EggCollectionCategory.Cracked
+                    : EggCollectionCategory.CatA,
+                Quantity = x.Line.Quantity,
+                Uom = x.Line.UOM!,
+                RegisteredAt = x.Document.Date
+            })
+            .OrderByDescending(r => r.RegisteredAt)
+            .ToList();
+
+        await _uIThreadHelper.RunOnUIThreadAsync(() =>
+        {
+            Rows.Clear();
+            foreach (var row in rows)
+                Rows.Add(row);
+
+            NotifyCalculatedPropertiesChanged();
+        });
     }
 
     private void NotifyCalculatedPropertiesChanged()
     {
-
+        OnPropertyChanged(nameof(BreakageRate));
+        OnPropertyChanged(nameof(BreakageBrush));
     }
 
     private static string GetBreakageBrush(decimal breakageRate)
