@@ -180,8 +180,8 @@ public partial class EggCollectionOverviewVM : ObservableObject
 
     private async Task RefreshItemsAsync()
     {
-        // A collection is a GR document: eggs entered at a production site with their lay date. Its
-        // site is its origin, or else the parent of the egg house the eggs were entered in.
+        // A collection is a GR document: eggs entered at a production site, its origin, with their
+        // lay date.
         var documents = await _documentService.GetAllAsync(null, new DocumentFilter
         {
             DocumentTypeId = DocumentType.GRId,
@@ -189,7 +189,6 @@ public partial class EggCollectionOverviewVM : ObservableObject
         },
         [
             nameof(Document.OriginLocation),
-            $"{nameof(Document.DestinationLocation)}.{nameof(Location.Parent)}",
             $"{nameof(Document.DocumentLines)}.{nameof(DocumentLine.Product)}.{nameof(Product.EggProductionSystem)}",
             $"{nameof(Document.DocumentLines)}.{nameof(DocumentLine.UOM)}"
         ]);
@@ -197,7 +196,7 @@ public partial class EggCollectionOverviewVM : ObservableObject
         var rows = documents
             .Where(d => d.LayDate?.Date >= StartDate && d.LayDate?.Date <= EndDate)
             .SelectMany(d => (d.DocumentLines ?? []).Select(l => (Document: d, Line: l,
-                Site: d.OriginLocation ?? d.DestinationLocation?.Parent)))
+                Site: d.OriginLocation)))
             .Where(x => x.Site != null && x.Line.Product?.EggProductionSystem != null && x.Line.UOM != null)
             .Where(x => SelectedEggProductionSite == null || x.Site!.Id == SelectedEggProductionSite.Id)
             .Where(x => SelectedEggProductionSystem == null

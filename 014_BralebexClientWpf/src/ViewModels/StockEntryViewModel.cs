@@ -222,6 +222,7 @@ public partial class StockEntryViewModel : ViewModelBase
                 SeriesId = _series.Id,
                 Date = DateTime.Now,
                 LayDate = LayDate.Date,
+                OriginLocationId = eggHouse.ParentId,
                 DestinationLocationId = eggHouse.Id,
                 TotalQuantity = Quantity,
                 DocumentLines =
