@@ -36,7 +36,7 @@ namespace Bralebex.Tests;
 [Collection(ServerCollection.Name)]
 public sealed class ScanTerminalPageTests(ServerFixture server)
 {
-    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
+    internal static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
     [Fact]
     public async Task Layout_WithNoStoredTerminal_AsksForOneThenShowsHome()
@@ -210,7 +210,7 @@ public sealed class ScanTerminalPageTests(ServerFixture server)
     /// Taps the last element that matches; the server's notices may re-render the page between
     /// finding and tapping, so it is found again until the tap lands.
     /// </summary>
-    private static void Click(IRenderedComponent<MainLayout> cut, string selector, Func<AngleSharp.Dom.IElement, bool> match)
+    internal static void Click(IRenderedComponent<MainLayout> cut, string selector, Func<AngleSharp.Dom.IElement, bool> match)
     {
         cut.WaitForAssertion(() => cut.FindAll(selector).Last(match).Click(), Wait);
     }
@@ -220,7 +220,7 @@ public sealed class ScanTerminalPageTests(ServerFixture server)
     /// ApiClient that the layout connects to the test server; JS calls (boot loader, key listener,
     /// audio, local storage) go to bUnit's JS interop.
     /// </summary>
-    private sealed class ScanTerminal : BunitContext
+    internal sealed class ScanTerminal : BunitContext
     {
         public ScanTerminal(ServerFixture server, Guid? storedTerminalId)
         {
@@ -317,7 +317,7 @@ public sealed class ScanTerminalPageTests(ServerFixture server)
     /// <summary>
     /// The browser's address: the app under /scan-terminal/ on the test server's host and port.
     /// </summary>
-    private sealed class TerminalNavigationManager : NavigationManager
+    internal sealed class TerminalNavigationManager : NavigationManager
     {
         public TerminalNavigationManager(string baseUri) => Initialize(baseUri, baseUri);
 
@@ -332,7 +332,7 @@ public sealed class ScanTerminalPageTests(ServerFixture server)
     /// A handheld terminal of its own for each test, in a packing centre with two warehouses and
     /// its own series, made through a client of the server.
     /// </summary>
-    private sealed class TerminalData : IAsyncDisposable
+    internal sealed class TerminalData : IAsyncDisposable
     {
         public required TestClient Client { get; init; }
         public required string Key { get; init; }

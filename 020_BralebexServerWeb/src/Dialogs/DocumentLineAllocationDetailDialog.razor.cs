@@ -810,6 +810,8 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
                     options.CloseComponent();
                 }
             }));
+            // The chosen option shows by its unit's name.
+            item.AddComponentParameter(8, "ToStringFunc", new Func<UomOption, string>(o => o?.Uom.Name ?? string.Empty));
             item.CloseComponent();
         });
 

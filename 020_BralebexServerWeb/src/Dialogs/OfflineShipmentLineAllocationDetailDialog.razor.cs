@@ -275,6 +275,10 @@ namespace Bralebex.Server.Web.Dialogs
             // Validation runs on the entity built from the model, and that same entity is
             // returned, so the caller receives exactly what was checked.
             var offlineShipmentLineAllocation = OfflineShipmentLineAllocationModel.GetEntity();
+            // The ratio follows the unit chosen here, for the server to restate the quantity in the
+            // product's main unit.
+            (offlineShipmentLineAllocation.UOMToMainNumerator, offlineShipmentLineAllocation.UOMToMainDenominator) =
+                Pages.OfflineShipmentEdit.ToMainRatio(OfflineShipmentLineAllocationModel.SelectedUomOption);
 
             if (!Validate(offlineShipmentLineAllocation))
             {

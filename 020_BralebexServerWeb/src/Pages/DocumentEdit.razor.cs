@@ -1605,6 +1605,10 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
                 }
 
                 var parseResult = await BarcodeProcessor.ProcessOutgoing(barcodeText);
+                // A GS1 pallet label (AI 00) names its handling unit by the SSCC, which is looked
+                // up as a plain SSCC scan is.
+                if (parseResult.Gs1Data?.Sscc != null && await HandlingUnitService.FindByLabelCodeAsync(parseResult.Gs1Data.Sscc) is { } pallet)
+                    parseResult = new BarcodeParseResult { BarcodeType = BarcodeType.HandlingUnit, HandlingUnitId = pallet.Id };
 
                 if (parseResult.BarcodeType == BarcodeType.GS1 && parseResult.Gs1Data == null)
                 {

@@ -47,6 +47,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
     [Inject] private IOfflineShipmentService OfflineShipmentService { get; set; } = null!;
     [Inject] private LayoutService LayoutService { get; set; } = null!;
     [Inject] private IInventoryService InventoryService { get; set; } = null!;
+    [Inject] private IHandlingUnitService HandlingUnitService { get; set; } = null!;
     [Inject] private IEntityEventStore EntityEventStore { get; set; } = null!;
     [Inject] private IDocumentService DocumentService { get; set; } = null!;
     [Inject] private IDialogService DialogService { get; set; } = null!;
@@ -953,6 +954,10 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
         {
             // Use new processor - handles all validation and scanning logic
             var parseResult = await BarcodeProcessor.ProcessOutgoing(barcodeText);
+            // A GS1 pallet label (AI 00) names its handling unit by the SSCC, which is looked up
+            // as a plain SSCC scan is.
+            if (parseResult.Gs1Data?.Sscc != null && await HandlingUnitService.FindByLabelCodeAsync(parseResult.Gs1Data.Sscc) is { } pallet)
+                parseResult = new BarcodeParseResult { BarcodeType = BarcodeType.HandlingUnit, HandlingUnitId = pallet.Id };
 
             // Handle parsing errors
             if (parseResult.BarcodeType == BarcodeType.GS1 && parseResult.Gs1Data is null)
@@ -1097,6 +1102,8 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
                 .FirstOrDefault(uo => uo.Uom.Id == selectedProductModel.DefaultSalesUOMId);
 
             offlineShipmentLine.SelectedUomOption = uomOption;
+            var lineEntity = offlineShipmentLine.GetEntity();
+            (lineEntity.UOMToMainNumerator, lineEntity.UOMToMainDenominator) = ToMainRatio(uomOption);
 
             insertLine = true;
         }
@@ -1164,6 +1171,23 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
         SelectOfflineShipmentLine(offlineShipmentLine);
     }
     
+    /// <summary>
+    /// How many of the product's main unit one unit of the option is, as the fraction a line and
+    /// an allocation keep it (1/1 in the main unit, 12/1 for a unit of 12, 1/2 for a half).
+    /// </summary>
+    internal static (long Numerator, long Denominator) ToMainRatio(UomOption? uomOption)
+    {
+        decimal factor = uomOption?.ToBaseFactor ?? 1m;
+        long denominator = 1;
+        while (factor != decimal.Truncate(factor))
+        {
+            factor *= 10;
+            denominator *= 10;
+        }
+
+        return ((long)factor, denominator);
+    }
+
     protected async Task AddProduct()
     {
         // Get current product ids

@@ -76,6 +76,11 @@ public class DocumentQRService
 
     private static byte[] DecompressData(byte[] compressedData)
     {
+        // WebAssembly has no native Brotli (BrotliStream throws there), so the browser decodes
+        // with the managed port.
+        if (OperatingSystem.IsBrowser())
+            return BrotliSharpLib.Brotli.DecompressBuffer(compressedData, 0, compressedData.Length);
+
         using var compressedStream = new MemoryStream(compressedData);
         using var brotliStream = new BrotliStream(compressedStream, CompressionMode.Decompress);
         using var outputStream = new MemoryStream();
