@@ -20,6 +20,9 @@ namespace Bralebex.Server.Web.Pages;
 [Route("/offline-shipments/new")]
 public class OfflineShipmentNew : ComponentBase
 {
+    [CascadingParameter(Name = "ChangeLoaderVisibility")]
+    public Action<bool> ChangeLoaderVisibility { get; set; } = null!;
+
     [CascadingParameter(Name = "OnTerminalSettingsClick")]
     public required EventCallback<MouseEventArgs> OnTerminalSettingsClick { get; set; }
 
@@ -41,11 +44,13 @@ public class OfflineShipmentNew : ComponentBase
 
     protected override async Task OnInitializedAsync()
     {
+        ChangeLoaderVisibility(true);
         // The stock locations under the terminal's location, grouped by parent; one that stores
         // finished products is chosen first, as for an outgoing document.
         var locations = await LocationService.GetAllAsync(null, new LocationFilter { HasStock = true, ParentId = CurrentTerminal.LocationId }, ["Parent"]);
         OriginLocations = locations.Where(l => l.Parent != null).GroupBy(l => l.Parent!.Id).ToDictionary(g => g.First().Parent!, g => g.ToList());
         offlineShipmentModel.OriginLocation = locations.FirstOrDefault(l => l.Parent != null && l.CanStoreFinishedProducts) ?? locations.FirstOrDefault(l => l.Parent != null);
+        ChangeLoaderVisibility(false);
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
