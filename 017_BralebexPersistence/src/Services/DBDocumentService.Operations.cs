@@ -303,14 +303,15 @@ public partial class DBDocumentService
     }
 
     /// <summary>
-    /// Writes the document row (a new one gets the next number of its type and series and, when it
-    /// has none, a barcode), then brings its lines, their allocations, production batches and
+    /// Writes the document row (a new one, or one made elsewhere with its own id and not stored yet,
+    /// as a document read from QR codes; a new one gets the next number of its type and series and,
+    /// when it has none, a barcode), then brings its lines, their allocations, production batches and
     /// grader results into line with the stored rows. A production reconciliation is checked
     /// against the run's production documents first. A status change is recorded.
     /// </summary>
     public async Task<Guid> SaveDocumentAsync(Document document)
     {
-        bool isNew = !document.Id.HasValue;
+        bool isNew = !document.Id.HasValue || !await _dbContext.Documents.AnyAsync(x => x.Id == document.Id);
 
         using IDbContextTransaction? transaction = _dbContext.Database.CurrentTransaction == null
             ? await _dbContext.Database.BeginTransactionAsync()

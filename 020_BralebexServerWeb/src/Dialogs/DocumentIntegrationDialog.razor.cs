@@ -127,6 +127,7 @@ public class DocumentIntegrationDialog : ComponentBase, IDisposable
             var newPart = new QRCodePart(count, start, value);
             _qrCodeSeries.AddPart(newPart);
             RefreshText();
+            StateHasChanged();
 
             if (!_qrCodeSeries.IsComplete())
             {

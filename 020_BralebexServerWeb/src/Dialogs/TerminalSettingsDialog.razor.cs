@@ -669,11 +669,6 @@ namespace Bralebex.Server.Web.Dialogs
             // model.
             Terminal terminal = TerminalModel.GetEntity();
 
-            // A rule row left with neither printer nor report overrides nothing, so it is not
-            // saved and the terminal's own document printer settings stay in force for its type.
-            terminal.TerminalDocumentTemplateRules = terminal.TerminalDocumentTemplateRules?
-                .Where(r => !string.IsNullOrWhiteSpace(r.Printer) || !string.IsNullOrWhiteSpace(r.Report)).ToList();
-
             // Printer fields are overwritten only when a printer is selected. With no selection,
             // whatever GetEntity returns for that label is saved as it is.
             if (SelectedPalletLabelTerminalPrinter != null)

@@ -126,11 +126,12 @@ public partial class TerminalModel : BaseEntityModel<Terminal, TerminalModel>, I
 
     /// <summary>
     /// Where and how to print a document of the given type: the terminal's rule for that type when
-    /// it has one, else the terminal's general document printer settings.
+    /// it names a printer or a report, else the terminal's general document printer settings.
     /// </summary>
     public DocumentPrintOptions GetDocumentPrintOptions(Guid documentTypeId)
     {
-        var rule = TerminalDocumentTemplateRules.FirstOrDefault(r => r.DocumentTypeId == documentTypeId)?.GetEntity();
+        var rule = TerminalDocumentTemplateRules.Select(r => r.GetEntity())
+            .FirstOrDefault(r => r.DocumentTypeId == documentTypeId && (!string.IsNullOrWhiteSpace(r.Printer) || !string.IsNullOrWhiteSpace(r.Report)));
         if (rule != null)
         {
             return new DocumentPrintOptions(rule.PrinterTerminalId, rule.Printer, rule.Report, rule.NumCopies);
