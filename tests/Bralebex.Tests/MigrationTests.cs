@@ -65,7 +65,7 @@ public class MigrationTests : IDisposable
         {
             scope.ServiceProvider.GetRequiredService<IMigrationService>().RollbackSteps(1);
             var db = scope.ServiceProvider.GetRequiredService<AppDbContext>();
-            Assert.Equal("20260923051021_CreateDocumentEggGradingResult", db.Database.GetPendingMigrations().Single());
+            Assert.Equal("20261213100000_InsertConfirmedRFDocumentStatusMapping", db.Database.GetPendingMigrations().Single());
         }
 
         Migrate();

@@ -555,12 +555,15 @@ public partial class DBDocumentService
     }
 
     /// <summary>
-    /// Lines are matched by Id: stored lines missing from the list are deleted, the rest are
-    /// written, each followed by its allocations.
+    /// Lines are matched by Id: stored lines missing from the list are deleted with their
+    /// allocations, the rest are written, each followed by its allocations.
     /// </summary>
     private async Task SyncLinesAsync(Guid documentId, List<DocumentLine> lines)
     {
         Dictionary<Guid, List<DocumentLineAllocation>> allocationsByLine = [];
+        HashSet<Guid> keptLineIds = lines.Where(x => x.Id.HasValue).Select(x => x.Id!.Value).ToHashSet();
+        List<Guid> droppedLineIds = (await _documentLineRepository.GetByAsync(x => x.DocumentId, (Guid?)documentId))
+            .Select(x => x.Id!.Value).Where(id => !keptLineIds.Contains(id)).ToList();
 
         List<DocumentLine> savedLines = await SyncChildrenAsync(_documentLineRepository, x => x.DocumentId, documentId, lines, line =>
         {
@@ -589,6 +592,15 @@ public partial class DBDocumentService
                 allocation.ProductId ??= line.ProductId;
             }, async allocation => await FillAllocationFieldsAsync(allocation, product ?? (allocation.ProductId == null ? null
                 : await _productService.FindByIdAsync(allocation.ProductId.Value, [nameof(Product.ProductUoms)]))));
+        }
+
+        // After the kept lines, so an allocation moved onto a new line stays.
+        foreach (Guid lineId in droppedLineIds)
+        {
+            foreach (DocumentLineAllocation allocation in await _documentLineAllocationRepository.GetByAsync(x => x.DocumentLineId, (Guid?)lineId))
+            {
+                await _documentLineAllocationRepository.DeleteAsync(allocation);
+            }
         }
     }
 

@@ -85,9 +85,11 @@ public class StockMovementHelperService(
         // among the line's options.
         documentLineModel.SelectedUomOption = documentLineModel.UomOptions.First(o => o.Uom.Id == uom.Id);
 
+        // Stock is kept per packaging, so the allocation moves the stock level's packaging.
         var documentLineAllocationModel = new DocumentLineAllocationModel(new DocumentLineAllocation
         {
             Product = product,
+            ProductPackagingId = stockLevelReference.ProductPackagingId,
             Quantity = quantity,
             UOM = uom,
             OriginLocation = originLocation,
