@@ -22,11 +22,12 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// Creates or edits a document of one type: its header (parties, transport, locations, dates) and
 /// its lines, each with the allocations (lot, handling unit, locations) that move the stock. A new
-/// document starts on today's date in the type's default series; an existing one is loaded with
-/// the whole graph a save writes back. Lines are typed by product reference: the reference cell
-/// checks the product when it is left, and the end of the last line starts a new one. Save writes
-/// the document through the document service and closes the window; the status commands save it
-/// and then post, confirm or cancel it; Print reprints it through the document reprint dialog.
+/// document starts on today's date in the type's default series and initial status; an existing
+/// one is loaded with the whole graph a save writes back. Lines are typed by product reference:
+/// the reference cell checks the product when it is left, and the end of the last line starts a
+/// new one. Save writes the document through the document service and closes the window; the
+/// status commands save it and then post it (the type's final status), confirm or cancel it (the
+/// type's cancel status); Print reprints it through the document reprint dialog.
 /// </summary>
 public abstract partial class DocumentDetailVM : ObservableObject
 {
@@ -43,6 +44,12 @@ public abstract partial class DocumentDetailVM : ObservableObject
     private readonly IHandlingUnitService _handlingUnitService = ServiceLocator.GetRequiredService<IHandlingUnitService>();
     private readonly IInventoryService _inventoryService = ServiceLocator.GetRequiredService<IInventoryService>();
     private readonly IReportFileService _reportFileService = ServiceLocator.GetRequiredService<IReportFileService>();
+    private readonly IDocumentTypeDocumentStatusMappingService _statusMappingService = ServiceLocator.GetRequiredService<IDocumentTypeDocumentStatusMappingService>();
+
+    /// <summary>
+    /// The initial, final and cancel statuses of this document type, from its status mappings.
+    /// </summary>
+    private (DocumentStatus Initial, DocumentStatus Final, DocumentStatus Cancel) _statuses;
 
     public Window? Window { get; set; }
 
@@ -87,6 +94,7 @@ public abstract partial class DocumentDetailVM : ObservableObject
         {
             // The lists are filled before the document, so its references find their items.
             await LoadReferencesAsync();
+            _statuses = await DocumentUtil.GetWorkflowStatusesAsync(_statusMappingService, DocumentTypeId);
 
             if (documentId is Guid id)
             {
@@ -100,17 +108,12 @@ public abstract partial class DocumentDetailVM : ObservableObject
                     DocumentTypeId = DocumentTypeId,
                     SeriesId = series?.Id,
                     Series = series,
-                    DocumentStatusId = DocumentStatus.OpenId,
+                    DocumentStatusId = _statuses.Initial.Id,
                     Date = DateTime.Today
                 };
             }
 
-            Lines.Clear();
-            foreach (var line in (Document.DocumentLines ?? []).OrderBy(l => l.LineNumber))
-                Lines.Add(line);
-
-            if (Lines.Count == 0)
-                AddLine();
+            ShowLines();
         }
         catch (Exception ex)
         {
@@ -120,6 +123,19 @@ public abstract partial class DocumentDetailVM : ObservableObject
         {
             IsBusy = false;
         }
+    }
+
+    /// <summary>
+    /// Puts the document's lines in the grid, with an empty one to type in when it has none.
+    /// </summary>
+    private void ShowLines()
+    {
+        Lines.Clear();
+        foreach (var line in (Document.DocumentLines ?? []).OrderBy(l => l.LineNumber))
+            Lines.Add(line);
+
+        if (Lines.Count == 0)
+            AddLine();
     }
 
     /// <summary>
@@ -144,16 +160,29 @@ public abstract partial class DocumentDetailVM : ObservableObject
     }
 
     [RelayCommand]
-    private void AddLine()
+    private void AddLine() => AddLine(new DocumentLine { DocumentLineType = NewLineType });
+
+    private void AddLine(DocumentLine line)
     {
-        var line = new DocumentLine
-        {
-            DocumentId = Document.Id,
-            DocumentLineType = NewLineType,
-            LineNumber = Lines.Count == 0 ? 1 : Lines.Max(l => l.LineNumber) + 1
-        };
+        line.DocumentId = Document.Id;
+        line.LineNumber = Lines.Count == 0 ? 1 : Lines.Max(l => l.LineNumber) + 1;
         Lines.Add(line);
         SelectedLine = line;
+    }
+
+    /// <summary>
+    /// Enters a line of the given role for the product with the reference typed apart from the
+    /// grid (the by-product of a production order or lot), leaving the other lines as they are.
+    /// Returns false when no product has that reference.
+    /// </summary>
+    protected async Task<bool> AddLineAsync(string reference, DocumentLineType lineType)
+    {
+        var line = new DocumentLine { DocumentLineType = lineType, ProductReference = reference };
+        if (!await FillLineAsync(line))
+            return false;
+
+        AddLine(line);
+        return true;
     }
 
     /// <summary>
@@ -166,6 +195,19 @@ public abstract partial class DocumentDetailVM : ObservableObject
         if (line is null || string.IsNullOrWhiteSpace(line.ProductReference))
             return true;
 
+        if (!await FillLineAsync(line))
+            return false;
+
+        ShowLine(line);
+        return true;
+    }
+
+    /// <summary>
+    /// Fills the line from the product with the line's reference; false, with a message, when
+    /// there is none.
+    /// </summary>
+    private async Task<bool> FillLineAsync(DocumentLine line)
+    {
         var product = await _productService.FindByReferenceAsync(line.ProductReference.Trim(), ProductUtil.MinimalIncludes);
         if (product is null)
         {
@@ -183,7 +225,6 @@ public abstract partial class DocumentDetailVM : ObservableObject
         line.UOMAbbreviation = product.UOM?.Abbreviation;
         line.MainUOMId = product.UOMId;
         line.GTIN = product.GTIN;
-        ShowLine(line);
         return true;
     }
 
@@ -285,8 +326,8 @@ public abstract partial class DocumentDetailVM : ObservableObject
     }
 
     /// <summary>
-    /// Writes the document with the lines that have a product, keeping its id; false when the
-    /// service refused it.
+    /// Writes the document with the lines that have a product, then holds what the server saved
+    /// (ids, number, barcode); false when the service refused it.
     /// </summary>
     private async Task<bool> SaveCoreAsync()
     {
@@ -313,7 +354,8 @@ public abstract partial class DocumentDetailVM : ObservableObject
         IsBusy = true;
         try
         {
-            Document.Id = await _documentService.SaveDocumentAsync(Document);
+            Document = await _documentService.FindByIdAsync(await _documentService.SaveDocumentAsync(Document), DocumentUtil.DocumentIncludes);
+            ShowLines();
             return true;
         }
         catch (Exception ex)
@@ -335,8 +377,8 @@ public abstract partial class DocumentDetailVM : ObservableObject
     }
 
     /// <summary>
-    /// Saves the document and moves it to the status with the given code: posting (finished),
-    /// confirming (confirmed) or sending (in transit).
+    /// Saves the document and moves it to the status with the given code: confirming (confirmed)
+    /// or sending (in transit).
     /// </summary>
     [RelayCommand]
     public async Task SetStatus(string statusCode)
@@ -344,6 +386,12 @@ public abstract partial class DocumentDetailVM : ObservableObject
         if (await SaveCoreAsync())
             await ChangeStatusAsync(statusCode);
     }
+
+    /// <summary>
+    /// Saves the document and posts it: moves it to its type's final status.
+    /// </summary>
+    [RelayCommand]
+    public Task Finish() => SetStatus(_statuses.Final.Code);
 
     /// <summary>
     /// Cancels a stored document: its stock movements no longer count.
@@ -357,7 +405,7 @@ public abstract partial class DocumentDetailVM : ObservableObject
         if (_messageDialogService.Show("Anular o documento?", "Anular", MessageDialogButton.YesNo, MessageDialogIcon.Question) != MessageDialogResult.Yes)
             return;
 
-        await ChangeStatusAsync(DocumentStatus.CanceledCode);
+        await ChangeStatusAsync(_statuses.Cancel.Code);
     }
 
     private async Task ChangeStatusAsync(string statusCode)

@@ -228,10 +228,14 @@ namespace Bralebex.Backoffice.UI.ViewModels
         }
         #endregion SEARCH
 
+        /// <summary>
+        /// Documents are not deleted from the list; they are cancelled in their own window, which
+        /// this opens.
+        /// </summary>
         [RelayCommand]
-        public static async Task Delete()
+        public async Task Delete()
         {
-            await Task.CompletedTask;
+            await Edit();
         }
         #endregion COMMANDS
         #endregion EVENTS

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.ComponentModel;
 using System.Collections.ObjectModel;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
@@ -34,16 +35,27 @@ public partial class DocumentLPDetailVM : DocumentDetailVM
     }
 
     /// <summary>
-    /// Checks the by-product reference typed in the selected line, the same way as a component
-    /// reference, and marks the line as a by-product.
+    /// The reference typed in the by-product box.
+    /// </summary>
+    [ObservableProperty]
+    private string byproductReference = string.Empty;
+
+    /// <summary>
+    /// Enters a by-product line of its own for the reference typed in the by-product box, checked
+    /// the same way as a component reference, and empties the box; the other lines stay as they
+    /// are. The box keeps a reference that no product has.
     /// </summary>
     public async Task<bool> OnByproductReferenceLostFocus()
     {
-        if (!await OnReferenceLostFocus())
-            return false;
+        var reference = ByproductReference;
+        if (string.IsNullOrWhiteSpace(reference))
+            return true;
 
-        if (SelectedLine is not null && SelectedLine.ProductId is not null)
-            SelectedLine.DocumentLineType = DocumentLineType.ByProduct;
-        return true;
+        ByproductReference = string.Empty;
+        if (await AddLineAsync(reference, DocumentLineType.ByProduct))
+            return true;
+
+        ByproductReference = reference;
+        return false;
     }
 }

@@ -232,9 +232,13 @@ public partial class DocumentLPIndexVM : BaseEntityPaginatedIndexVM<Document>
         await LoadDataAsync();
     }
     
+    /// <summary>
+    /// Documents are not deleted from the list; they are cancelled in their own window, which this
+    /// opens.
+    /// </summary>
     [RelayCommand]
-    public static async Task Delete()
+    public async Task Delete()
     {
-        await Task.CompletedTask; 
+        await Edit();
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using Bralebex.Backoffice.UI.Views;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
@@ -12,8 +13,9 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// Shows or edits one document line and its allocations: how much of it moves, in which lot and
 /// handling unit, from which location to which. The lots offered are the product's; the handling
-/// units are those the caller gives. The origin cell takes the barcode of the document the line
-/// comes from.
+/// units are those the caller gives; an allocation can also be taken from a stock level at the
+/// document's origin, with its packaging. The origin cell takes the barcode of the document the
+/// line comes from.
 /// </summary>
 public partial class DocumentLineDetailVM : EntityDialogVM<DocumentLine>
 {
@@ -79,6 +81,34 @@ public partial class DocumentLineDetailVM : EntityDialogVM<DocumentLine>
             DestinationLocationId = DocumentModel.DestinationLocationId
         };
         Allocations.Add(allocation);
+        SelectedAllocation = allocation;
+    }
+
+    /// <summary>
+    /// Takes the selected allocation out of a stock level at the document's origin, picked in the
+    /// stock search: its location, lot, handling unit and packaging, as the scan terminal's
+    /// allocation dialog does, so the stock moved is the one kept under that packaging.
+    /// </summary>
+    [RelayCommand]
+    public void ChangeStockLevel()
+    {
+        if (IsViewMode || SelectedAllocation is not { } allocation || Entity.ProductId is not Guid productId)
+            return;
+
+        if (DocumentModel.OriginLocationId is not Guid originId)
+        {
+            _messageDialogService.ShowError("Escolha o local de origem do documento.", "Stock");
+            return;
+        }
+
+        var window = new StockLevelSearchWindow(new InventoryFilter { ProductIds = [productId], LocationIds = [originId] }) { Owner = Window };
+        if (window.ShowDialog() != true || window.Result is not { } stockLevel)
+            return;
+
+        (allocation.OriginLocationId, allocation.LotId, allocation.OriginHandlingUnitId) = (stockLevel.Location.Id, stockLevel.Lot?.Id, stockLevel.HandlingUnit?.Id);
+        (allocation.ProductPackaging, allocation.ProductPackagingId) = (stockLevel.ProductPackaging, stockLevel.ProductPackaging?.Id);
+        // An allocation does not tell of its own changes, so it is put back for the grid to show them.
+        Allocations[Allocations.IndexOf(allocation)] = allocation;
         SelectedAllocation = allocation;
     }
 

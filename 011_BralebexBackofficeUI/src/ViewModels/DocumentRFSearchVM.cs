@@ -6,8 +6,9 @@ using Bralebex.Core.Interfaces;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// Picks an open collection (RF) of the supplier in the series. Documents already chosen (the keys of the pre-selected ids, with the lines
-/// chosen from each) are left out of the list.
+/// Picks a confirmed physical receipt (RF) of the supplier, as the scan terminal's RM search lists them; the series is the
+/// importing receipt's. Documents already chosen (the keys of the pre-selected ids, with the lines chosen from each) are left out of
+/// the list.
 /// </summary>
 public partial class DocumentRFSearchVM : EntitySearchVM<Document>
 {
@@ -31,9 +32,8 @@ public partial class DocumentRFSearchVM : EntitySearchVM<Document>
         var filter = new DocumentFilter
         {
             DocumentTypeId = DocumentType.RFId,
-            SeriesId = SeriesId,
             SupplierId = SupplierId,
-            DocumentStatusIds = [DocumentStatus.OpenId, DocumentStatus.InProgressId]
+            DocumentStatusIds = [DocumentStatus.ConfirmedId]
         };
 
         // The documents already chosen are left out by the server, so every page is full.

@@ -4,6 +4,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.UI.Interfaces;
 
@@ -35,6 +36,7 @@ public partial class DocumentRMReturnVM : ObservableObject
     private readonly IDocumentService _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
     private readonly IBackofficeConfigurationService _backofficeConfigurationService = ServiceLocator.GetRequiredService<IBackofficeConfigurationService>();
     private readonly IMessageDialogService _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
+    private readonly IDocumentTypeDocumentStatusMappingService _statusMappingService = ServiceLocator.GetRequiredService<IDocumentTypeDocumentStatusMappingService>();
 
     public Window? Window { get; set; }
 
@@ -70,12 +72,13 @@ public partial class DocumentRMReturnVM : ObservableObject
         try
         {
             var series = await _backofficeConfigurationService.GetDefaultSeriesAsync(DocumentType.GTId);
+            var (initialStatus, _, _) = await DocumentUtil.GetWorkflowStatusesAsync(_statusMappingService, DocumentType.GTId);
             var lineNumber = 0;
             var returnDocument = new Document
             {
                 DocumentTypeId = DocumentType.GTId,
                 SeriesId = series?.Id,
-                DocumentStatusId = DocumentStatus.OpenId,
+                DocumentStatusId = initialStatus.Id,
                 Date = DateTime.Today,
                 RelatedDocumentId = Document.Id,
                 SupplierId = Document.SupplierId,

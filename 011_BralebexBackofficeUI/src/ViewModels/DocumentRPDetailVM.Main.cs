@@ -22,6 +22,7 @@ public partial class DocumentRPDetailVM
     private readonly IDocumentService _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
     private readonly IDocumentTypeService _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
     private readonly IDocumentStatusService _documentStatusService = ServiceLocator.GetRequiredService<IDocumentStatusService>();
+    private readonly IDocumentTypeDocumentStatusMappingService _statusMappingService = ServiceLocator.GetRequiredService<IDocumentTypeDocumentStatusMappingService>();
     private readonly ILocationService _locationService = ServiceLocator.GetRequiredService<ILocationService>();
     private readonly ILotTypeService _lotTypeService = ServiceLocator.GetRequiredService<ILotTypeService>();
     private readonly IEggSizeService _eggSizeService = ServiceLocator.GetRequiredService<IEggSizeService>();

@@ -234,6 +234,34 @@ public partial class DocumentRPDetailVM : ObservableObject
 
         RequestClose?.Invoke();
     }
+
+    /// <summary>
+    /// Cancels the stored reconciliation, moving it to its type's cancel status as the other
+    /// document windows do, and closes the window.
+    /// </summary>
+    [RelayCommand]
+    private async Task CancelDocument()
+    {
+        if (Document?.Id is not Guid documentId ||
+            _messageDialogService.Show("Anular o documento?", "Anular", MessageDialogButton.YesNo, MessageDialogIcon.Question) != MessageDialogResult.Yes)
+        {
+            return;
+        }
+
+        try
+        {
+            var (_, _, cancelStatus) = await DocumentUtil.GetWorkflowStatusesAsync(_statusMappingService, Document.DocumentTypeId!.Value);
+            await _documentService.SetDocumentStatusAsync(documentId, cancelStatus.Code);
+        }
+        catch (Exception e)
+        {
+            ShowOperationError(e, "anular a reconciliação");
+            return;
+        }
+
+        HasUnsavedChanges = false;
+        RequestClose?.Invoke();
+    }
     
     private bool ConfirmUnsavedChanges()
     {

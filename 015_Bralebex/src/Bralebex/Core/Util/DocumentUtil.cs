@@ -210,6 +210,21 @@ public static class DocumentUtil
     }
 
     /// <summary>
+    /// The statuses of a document type's workflow, as its status mappings give them: the initial
+    /// one a new document takes, the final one it is posted to (final and selectable) and the one
+    /// it is cancelled to (final, not selectable).
+    /// </summary>
+    public static async Task<(DocumentStatus Initial, DocumentStatus Final, DocumentStatus Cancel)> GetWorkflowStatusesAsync(
+        IDocumentTypeDocumentStatusMappingService mappingService, Guid documentTypeId)
+    {
+        var mappings = await mappingService.GetByDocumentTypeIdAsync(documentTypeId, [nameof(DocumentTypeDocumentStatusMapping.DocumentStatus)]);
+        DocumentStatus Find(Func<DocumentTypeDocumentStatusMapping, bool> match, string name) => mappings.Where(match).MinBy(m => m.SortOrder)?.DocumentStatus
+            ?? throw new InvalidOperationException($"Estado {name} do tipo de documento não configurado.");
+
+        return (Find(m => m.IsInitial, "inicial"), Find(m => m.IsFinal && m.CanBeSelected, "final"), Find(m => m.IsFinal && !m.CanBeSelected, "de anulação"));
+    }
+
+    /// <summary>
     /// Creates a new handling unit for the document and loads it: an SSCC when the company has a
     /// GS1 prefix, otherwise a license plate number of the document's series, date and destination
     /// (or, lacking one, origin) location. Failures come back as the result's error.
