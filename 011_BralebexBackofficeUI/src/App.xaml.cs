@@ -1,5 +1,8 @@
 using System.IO;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
 using Bralebex.Backoffice.Configuration;
 using Bralebex.Backoffice.Features.Identity.Authentication;
 using Bralebex.Backoffice.Infrastructure;
@@ -30,6 +33,13 @@ public partial class App : Application
     {
         VelopackApp.Build().Run();
         base.OnStartup(e);
+        // Enter runs a form's default button without moving the focus, so the text box being typed
+        // in has not written its text yet; Click is raised before the button's command runs.
+        EventManager.RegisterClassHandler(typeof(Button), ButtonBase.ClickEvent, new RoutedEventHandler((sender, _) =>
+        {
+            if (((Button)sender).IsDefault && Keyboard.FocusedElement is TextBox textBox)
+                textBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
+        }));
 
         var services = new ServiceCollection();
         ServiceConfiguration.ConfigureServices(services);
