@@ -1,4 +1,5 @@
 using System.Printing;
+using CloneExtensions;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Bralebex.Backoffice.Services;
@@ -12,7 +13,8 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
 /// Edits this machine's workstation record: the printer used for each kind of output, chosen
-/// from the printers installed here, or copied from another workstation.
+/// from the printers installed here, or copied from another workstation. It edits a copy, so a
+/// cancel leaves the workstation in use as it was.
 /// </summary>
 public partial class WorkstationConfigurationVM : ObservableObject
 {
@@ -38,7 +40,7 @@ public partial class WorkstationConfigurationVM : ObservableObject
 
     private async Task LoadAsync()
     {
-        Workstation = await _workstationManager.GetAsync();
+        Workstation = (await _workstationManager.GetAsync())?.GetClone();
         if (Workstation is null)
             _messageDialogService.ShowError("A estação Backoffice atual não está inicializada.", "Configuração da Estação");
     }
@@ -54,7 +56,7 @@ public partial class WorkstationConfigurationVM : ObservableObject
         try
         {
             await _workstationManager.CopyConfigurationFromAsync(sourceId);
-            Workstation = _workstationManager.Current;
+            Workstation = _workstationManager.Current?.GetClone();
         }
         catch (Exception ex)
         {
@@ -68,7 +70,13 @@ public partial class WorkstationConfigurationVM : ObservableObject
         if (Workstation is null)
             return;
 
+        // The manager takes the saved copy as current only when the save succeeds.
         await _workstationManager.SaveAsync(Workstation);
+        if (_workstationManager.Current != Workstation)
+        {
+            _messageDialogService.ShowError("Não foi possível guardar a configuração da estação.", "Configuração da Estação");
+            return;
+        }
         RequestClose?.Invoke();
     }
 
