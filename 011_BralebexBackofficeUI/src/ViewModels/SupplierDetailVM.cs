@@ -33,12 +33,16 @@ public partial class SupplierDetailVM : EntityDetailVM<Supplier>
         _ = InitializeAsync(supplierId);
     }
 
+    /// <summary>
+    /// The lists are read before the supplier, so a save never goes without its product types.
+    /// </summary>
     private async Task InitializeAsync(Guid? supplierId)
     {
-        await LoadAsync(supplierId);
         Countries = await _countryService.GetAllAsync();
+        var productTypes = await _productTypeService.GetAllAsync();
+        await LoadAsync(supplierId);
         var supplied = Entity.SupplierProductTypes ?? [];
-        ProductTypes = (await _productTypeService.GetAllAsync())
+        ProductTypes = productTypes
             .Select(t => new SelectableItem<ProductType>(t, supplied.Any(s => s.ProductTypeId == t.Id), true))
             .ToList();
     }

@@ -24,11 +24,15 @@ public partial class UserDetailVM : EntityDetailVM<User>
         _ = InitializeAsync(userId);
     }
 
+    /// <summary>
+    /// The roles are read before the user, so a save never goes without the user's roles.
+    /// </summary>
     private async Task InitializeAsync(Guid? userId)
     {
+        var roles = await _roleService.GetAllAsync();
         await LoadAsync(userId);
         var userRoles = Entity.UserRoles ?? [];
-        Roles = (await _roleService.GetAllAsync())
+        Roles = roles
             .Select(r => new SelectableItem<Role>(r, userRoles.Any(ur => ur.RoleId == r.Id), true))
             .ToList();
     }
