@@ -53,6 +53,9 @@ public abstract partial class EntityIndexVM<T> : BaseEntityPaginatedIndexVM<T> w
 
     protected abstract Task<bool> DeleteItemAsync(T item);
 
+    /// <summary>False for a list whose items are made elsewhere: it offers no "Novo".</summary>
+    public virtual bool CanAdd => true;
+
     [RelayCommand]
     public override async Task Refresh()
     {

@@ -8,8 +8,7 @@ using System.Windows;
 namespace Bralebex.Backoffice.UI.ViewModels;
 
 /// <summary>
-/// The list of lots (lots are made by the documents; here they are viewed, added, edited and
-/// deleted).
+/// The list of lots (lots are made by the documents; here they are viewed, edited and deleted).
 /// </summary>
 public partial class LotIndexVM : EntityIndexVM<Lot>
 {
@@ -23,7 +22,9 @@ public partial class LotIndexVM : EntityIndexVM<Lot>
     protected override Task<PaginatedResult<Lot>> GetPageAsync(int pageNumber, int pageSize, string search) =>
         _service.GetPaginatedAsync(pageNumber, pageSize, search);
 
-    protected override Window? CreateDetailWindow(Lot? item) => new LotDetailWindow(item ?? new Lot());
+    public override bool CanAdd => false;
+
+    protected override Window? CreateDetailWindow(Lot? item) => item is null ? null : new LotDetailWindow(item);
 
     /// <summary>
     /// The lot service has no delete: a lot is deleted by saving it marked as deleted, which is
