@@ -1,9 +1,12 @@
 using System.Collections.ObjectModel;
+using System.Text.Json;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using V22 = Bralebex.Backoffice.UI.ViewModels.ProductionReconciliationV22;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.UI.Interfaces;
 
@@ -12,9 +15,9 @@ namespace Bralebex.Backoffice.UI.ViewModels;
 /// <summary>
 /// The mass-balance reconciliation of one finished production run (exploration v22): one
 /// supply reconciliation per supply the grader took that day, with its batches, their inputs,
-/// the grader's results and the packing flows. Everything is held in memory: a saved draft
-/// (and a finalization, which locks the supplies) is kept for the rest of the session and put
-/// back whenever the same day and grader are loaded.
+/// the grader's results and the packing flows. The reconciliation is kept as the run's RP
+/// document, in draft until it is finalized (which locks the supplies), and read back whenever
+/// the same day and grader are loaded.
 /// </summary>
 public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
 {
@@ -34,18 +37,26 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
     ];
 
     /// <summary>
-    /// The drafts saved in this session, by day and grader: the edits of each supply, by supply
-    /// id, and whether the reconciliation was finalized.
+    /// The user's edits of a supply: components by id, results and flows by code, allocations in
+    /// their order. An RP document has no field for them, so they are kept as JSON in its supplier
+    /// document reference, which an RP does not otherwise use.
     /// </summary>
-    private static readonly Dictionary<(DateOnly Date, Guid EggGraderId), Draft> Drafts = [];
+    private sealed record SupplyEdits(
+        Dictionary<Guid, (decimal AdjustmentQuantity, decimal ReferenceAverageWeightGrams, string AdjustmentReason)> Components,
+        Dictionary<string, (decimal QuantityAdjustment, decimal MassAdjustmentKg, string AdjustmentReason, List<(decimal? ClassifierQuantity, AllocationOrigin Origin)> Allocations)> Results,
+        Dictionary<string, (decimal IncidentQuantity, string IncidentReason)> Flows);
 
-    private sealed record Draft(Dictionary<Guid, Action<V22.SupplyReconciliationVM>> Edits, bool IsFinalized);
+    private static readonly JsonSerializerOptions EditsJsonOptions = new() { IncludeFields = true };
 
     private readonly IEggGraderService _eggGraderService = ServiceLocator.GetRequiredService<IEggGraderService>();
     private readonly IProductionRunService _productionRunService = ServiceLocator.GetRequiredService<IProductionRunService>();
+    private readonly IDocumentService _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+    private readonly IBackofficeConfigurationService _backofficeConfigurationService = ServiceLocator.GetRequiredService<IBackofficeConfigurationService>();
     private readonly IMessageDialogService _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
     private bool _isLoading;
     private (DateOnly Date, Guid EggGraderId)? _loadedKey;
+    private Guid? _runId;
+    private Document? _document;
 
     public ObservableCollection<EggGrader> EggGraders { get; } = [];
     public ObservableCollection<V22.SupplyReconciliationVM> Supplies { get; } = [];
@@ -102,20 +113,25 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
             foreach (var supply in (run?.ProductionRunSupplies ?? []).OrderBy(s => s.SortOrder))
                 Supplies.Add(BuildSupply(run!, supply));
 
-            _loadedKey = key;
-            var draft = Drafts.GetValueOrDefault(key);
+            // One production run has at most one RP reconciliation.
+            var documents = run?.Id is Guid runId
+                ? await _documentService.GetAllAsync(filter: new DocumentFilter { DocumentTypeId = DocumentType.RPId, ProductionRunId = runId }, includes: DocumentUtil.DocumentRPIncludes)
+                : [];
+            if (documents.Count > 1)
+                throw new Exception("Existe mais de uma reconciliação RP para a produção selecionada.");
+
+            (_loadedKey, _runId, _document) = (key, run?.Id, documents.FirstOrDefault());
+            var edits = string.IsNullOrEmpty(_document?.SupplierDocumentReference)
+                ? null
+                : JsonSerializer.Deserialize<Dictionary<Guid, SupplyEdits>>(_document.SupplierDocumentReference, EditsJsonOptions);
             foreach (var supply in Supplies)
             {
-                if (draft?.Edits.GetValueOrDefault(supply.Id) is { } edits)
-                    edits(supply);
-                if (draft?.IsFinalized == true)
-                    supply.SetDocumentFinalized(true);
+                if (edits?.GetValueOrDefault(supply.Id) is { } supplyEdits)
+                    ApplyEdits(supply, supplyEdits);
             }
 
             SelectedSupply = Supplies.FirstOrDefault();
-            IsFinalized = draft?.IsFinalized == true;
-            HasDraft = draft is not null;
-            HasUnsavedChanges = false;
+            ShowDocumentState();
         }
         catch (Exception ex)
         {
@@ -214,48 +230,75 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
     }
 
     /// <summary>
-    /// Keeps the edits of the loaded day and grader for this session; loading them again puts
-    /// the edits back on the supplies built from the run.
+    /// The loaded RP document's state: finished and closed documents are read-only.
     /// </summary>
-    [RelayCommand]
-    public void SaveDraft()
+    private void ShowDocumentState()
     {
-        if (_loadedKey is not { } key)
-            return;
-
-        Drafts[key] = new Draft(Supplies.ToDictionary(s => s.Id, TakeEdits), IsFinalized);
-        HasDraft = true;
+        IsFinalized = _document?.DocumentStatusId == DocumentStatus.FinishedId || _document?.DocumentStatusId == DocumentStatus.ClosedId;
+        if (IsFinalized)
+            foreach (var supply in Supplies)
+                supply.SetDocumentFinalized(true);
+        HasDraft = _document is not null;
         HasUnsavedChanges = false;
     }
 
-    /// <summary>
-    /// The user's edits of a supply, as an action that puts them on the same supply built again:
-    /// components by id, results and flows by code, allocations in their order.
-    /// </summary>
-    private static Action<V22.SupplyReconciliationVM> TakeEdits(V22.SupplyReconciliationVM supply)
-    {
-        var components = supply.AllComponents.ToDictionary(c => c.Id, c => (c.AdjustmentQuantity, c.ReferenceAverageWeightGrams, c.AdjustmentReason));
-        var results = supply.Results.DistinctBy(r => r.Code).ToDictionary(r => r.Code, r => (r.QuantityAdjustment, r.MassAdjustmentKg, r.AdjustmentReason,
-            r.BatchAllocations.Select(a => (a.ClassifierQuantity, a.Origin)).ToList()));
-        var flows = supply.IntermediateFlows.DistinctBy(f => f.ProductCode).ToDictionary(f => f.ProductCode, f => (f.IncidentQuantity, f.IncidentReason));
+    [RelayCommand]
+    public Task SaveDraft() => SaveDocumentAsync(false);
 
-        return loaded =>
+    /// <summary>
+    /// Writes the loaded run's reconciliation as its RP document (a new one in the default RP
+    /// series), in draft or finished, with the edits of each supply, and reads it back.
+    /// </summary>
+    private async Task SaveDocumentAsync(bool finalize)
+    {
+        if (_loadedKey is not { } key || _runId is not Guid runId || IsFinalized)
+            return;
+
+        try
         {
-            foreach (var component in loaded.AllComponents.Where(c => components.ContainsKey(c.Id)))
-                (component.AdjustmentQuantity, component.ReferenceAverageWeightGrams, component.AdjustmentReason) = components[component.Id];
-            foreach (var result in loaded.Results.Where(r => results.ContainsKey(r.Code)))
+            _document ??= new Document
             {
-                (result.QuantityAdjustment, result.MassAdjustmentKg, result.AdjustmentReason, var allocations) = results[result.Code];
-                foreach (var (allocation, (quantity, origin)) in result.BatchAllocations.Zip(allocations))
-                    allocation.SetClassifierQuantity(quantity ?? 0, origin);
-            }
-            foreach (var flow in loaded.IntermediateFlows.Where(f => flows.ContainsKey(f.ProductCode)))
-                (flow.IncidentQuantity, flow.IncidentReason) = flows[flow.ProductCode];
-        };
+                DocumentTypeId = DocumentType.RPId, Date = key.Date.ToDateTime(TimeOnly.MinValue), EggGraderId = key.EggGraderId, ProductionRunId = runId,
+                SeriesId = (await _backofficeConfigurationService.GetDefaultSeriesAsync(DocumentType.RPId)
+                    ?? throw new InvalidOperationException("Não existe série predefinida para o tipo de documento RP.")).Id
+            };
+            _document.DocumentStatusId = finalize ? DocumentStatus.FinishedId : DocumentStatus.DraftId;
+            _document.SupplierDocumentReference = JsonSerializer.Serialize(Supplies.ToDictionary(s => s.Id, TakeEdits), EditsJsonOptions);
+            _document = await _documentService.FindByIdAsync(await _documentService.SaveDocumentAsync(_document), DocumentUtil.DocumentRPIncludes);
+            ShowDocumentState();
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError(ex.Message, "Reconciliação da produção");
+        }
+    }
+
+    private static SupplyEdits TakeEdits(V22.SupplyReconciliationVM supply) => new(
+        supply.AllComponents.ToDictionary(c => c.Id, c => (c.AdjustmentQuantity, c.ReferenceAverageWeightGrams, c.AdjustmentReason)),
+        supply.Results.DistinctBy(r => r.Code).ToDictionary(r => r.Code, r => (r.QuantityAdjustment, r.MassAdjustmentKg, r.AdjustmentReason,
+            r.BatchAllocations.Select(a => (a.ClassifierQuantity, a.Origin)).ToList())),
+        supply.IntermediateFlows.DistinctBy(f => f.ProductCode).ToDictionary(f => f.ProductCode, f => (f.IncidentQuantity, f.IncidentReason)));
+
+    /// <summary>
+    /// Puts the saved edits back on the same supply built again from the run.
+    /// </summary>
+    private static void ApplyEdits(V22.SupplyReconciliationVM loaded, SupplyEdits edits)
+    {
+        var (components, results, flows) = edits;
+        foreach (var component in loaded.AllComponents.Where(c => components.ContainsKey(c.Id)))
+            (component.AdjustmentQuantity, component.ReferenceAverageWeightGrams, component.AdjustmentReason) = components[component.Id];
+        foreach (var result in loaded.Results.Where(r => results.ContainsKey(r.Code)))
+        {
+            (result.QuantityAdjustment, result.MassAdjustmentKg, result.AdjustmentReason, var allocations) = results[result.Code];
+            foreach (var (allocation, (quantity, origin)) in result.BatchAllocations.Zip(allocations))
+                allocation.SetClassifierQuantity(quantity ?? 0, origin);
+        }
+        foreach (var flow in loaded.IntermediateFlows.Where(f => flows.ContainsKey(f.ProductCode)))
+            (flow.IncidentQuantity, flow.IncidentReason) = flows[flow.ProductCode];
     }
 
     [RelayCommand]
-    public void FinalizeReconciliation()
+    public async Task FinalizeReconciliation()
     {
         var blocked = Supplies.FirstOrDefault(s => !s.CanFinalize);
         if (blocked is not null)
@@ -264,10 +307,7 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
             return;
         }
 
-        foreach (var supply in Supplies)
-            supply.SetDocumentFinalized(true);
-        IsFinalized = true;
-        SaveDraft();
+        await SaveDocumentAsync(true);
     }
 
     /// <summary>
