@@ -115,7 +115,11 @@ public partial class LowStockProductIndexVM : ObservableObject
         {
             IsBusy = true;
 
-            var items = await ProductUtil.GetProductsWithLowStock(_inventoryService, _productService);
+            var items = (await ProductUtil.GetProductsWithLowStock(_inventoryService, _productService))
+                .Where(x => (SelectedLocation is null || x.Location.Id == SelectedLocation.Id)
+                    && (SelectedProduct is null || x.Product.Id == SelectedProduct.Id)
+                    && (SelectedLowStockStatusCode is null || x.StatusCode == SelectedLowStockStatusCode))
+                .ToList();
 
             await Application.Current.Dispatcher.InvokeAsync(() =>
             {
@@ -165,4 +169,5 @@ public partial class LowStockProductIndexVM : ObservableObject
     /// </summary>
     partial void OnSelectedLocationChanged(Location? value) => _ = RefreshItemsAsync();
     partial void OnSelectedProductChanged(Product? value) => _ = RefreshItemsAsync();
+    partial void OnSelectedLowStockStatusCodeChanged(LowStockStatusCode? value) => _ = RefreshItemsAsync();
 }

@@ -4,7 +4,9 @@ using CommunityToolkit.Mvvm.Input;
 using Bralebex.Client.Wpf.BackofficeWindows;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Models;
 using Bralebex.Core.Registries;
 using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
@@ -24,6 +26,8 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
     private readonly ILocationService _locationService = ServiceLocator.GetRequiredService<ILocationService>();
     private readonly ITerminalTemplateService _terminalTemplateService = ServiceLocator.GetRequiredService<ITerminalTemplateService>();
     private readonly IEggGraderService _eggGraderService = ServiceLocator.GetRequiredService<IEggGraderService>();
+    private readonly IDocumentTypeService _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
+    private readonly ITerminalPrinterService _terminalPrinterService = ServiceLocator.GetRequiredService<ITerminalPrinterService>();
 
     private readonly Guid? _terminalId;
     private Task? _initializeTask;
@@ -43,11 +47,20 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
     [ObservableProperty]
     private List<EggGrader> eggGraders = [];
 
+    /// <summary>The printers the terminals report, each with its terminal.</summary>
+    [ObservableProperty]
+    private List<TerminalPrinter> terminalPrinters = [];
+
     public List<ITradeLotCodeAlgorithm> TradeLotCodeAlgorithms { get; } = new TradeLotCodeAlgorithmRegistry().GetAll();
 
     public BatchConfirmationPolicy[] BatchConfirmationPolicies { get; } = Enum.GetValues<BatchConfirmationPolicy>();
 
     public ObservableCollection<TerminalQuickLocation> QuickLocations { get; } = [];
+
+    /// <summary>
+    /// One print rule per document type a terminal works with: the stored rule, or a blank one.
+    /// </summary>
+    public ObservableCollection<TerminalDocumentTemplateRuleModel> DocumentTemplateRules { get; } = [];
 
     public TerminalDetailVM(Guid? terminalId = null)
     {
@@ -64,6 +77,7 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
 
     private async Task InitializeAsync()
     {
+        List<DocumentType> documentTypes = [];
         try
         {
             TerminalTypes = await _terminalTypeService.GetAllAsync();
@@ -71,6 +85,9 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
             Locations = await _locationService.GetAllAsync();
             TerminalTemplates = await _terminalTemplateService.GetAllAsync();
             EggGraders = await _eggGraderService.GetAllAsync();
+            documentTypes = (await _documentTypeService.GetAllAsync(null, new DocumentTypeFilter { IsActive = true }))
+                .Where(t => t.IsAvailableInMobileTerminal || t.IsAvailableInFixedTerminal).ToList();
+            TerminalPrinters = await _terminalPrinterService.GetAllAsync([nameof(TerminalPrinter.Terminal)]);
         }
         catch (Exception ex)
         {
@@ -80,6 +97,16 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
         await LoadAsync(_terminalId);
         foreach (var quickLocation in (Entity.TerminalQuickLocations ?? []).OrderBy(q => q.SortOrder))
             QuickLocations.Add(quickLocation);
+        foreach (var documentType in documentTypes)
+        {
+            var rule = new TerminalDocumentTemplateRuleModel((Entity.TerminalDocumentTemplateRules ?? []).FirstOrDefault(r => r.DocumentTypeId == documentType.Id)
+                ?? new TerminalDocumentTemplateRule()) { DocumentType = documentType };
+            if (FindPrinter(rule.PrinterTerminalId, rule.Printer) is { } printer)
+                rule.TerminalPrinter = printer;
+            DocumentTemplateRules.Add(rule);
+        }
+        foreach (var name in new[] { nameof(DocumentTerminalPrinter), nameof(PalletLabelTerminalPrinter), nameof(ExpPalletLabelTerminalPrinter), nameof(PackagingLabelTerminalPrinter) })
+            OnPropertyChanged(name);
         // Raises what the loaded terminal's type decides.
         TerminalTypeId = Entity.TerminalTypeId;
     }
@@ -94,6 +121,37 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
             OnPropertyChanged(nameof(IsFixed));
         }
     }
+
+    /// <summary>
+    /// Each printing of the terminal goes to a printer the terminals report: the pick sets the
+    /// printer's terminal and its name.
+    /// </summary>
+    public TerminalPrinter? DocumentTerminalPrinter
+    {
+        get => FindPrinter(Entity.DocumentPrinterTerminalId, Entity.DocumentPrinter);
+        set => (Entity.DocumentPrinterTerminalId, Entity.DocumentPrinter) = (value?.TerminalId, value?.Name ?? string.Empty);
+    }
+
+    public TerminalPrinter? PalletLabelTerminalPrinter
+    {
+        get => FindPrinter(Entity.PalletLabelPrinterTerminalId, Entity.PalletLabelPrinter);
+        set => (Entity.PalletLabelPrinterTerminalId, Entity.PalletLabelPrinter) = (value?.TerminalId, value?.Name ?? string.Empty);
+    }
+
+    public TerminalPrinter? ExpPalletLabelTerminalPrinter
+    {
+        get => FindPrinter(Entity.ExpPalletLabelPrinterTerminalId, Entity.ExpPalletLabelPrinter);
+        set => (Entity.ExpPalletLabelPrinterTerminalId, Entity.ExpPalletLabelPrinter) = (value?.TerminalId, value?.Name ?? string.Empty);
+    }
+
+    public TerminalPrinter? PackagingLabelTerminalPrinter
+    {
+        get => FindPrinter(Entity.PackagingLabelPrinterTerminalId, Entity.PackagingLabelPrinter);
+        set => (Entity.PackagingLabelPrinterTerminalId, Entity.PackagingLabelPrinter) = (value?.TerminalId, value?.Name ?? string.Empty);
+    }
+
+    private TerminalPrinter? FindPrinter(Guid? terminalId, string? name) =>
+        terminalId is null ? null : TerminalPrinters.FirstOrDefault(p => p.TerminalId == terminalId && p.Name == name);
 
     /// <summary>
     /// A fixed terminal works at an egg grader and has production settings.
@@ -127,6 +185,7 @@ public partial class TerminalDetailVM : EntityDetailVM<Terminal>
     protected override Task<Guid> SaveEntityAsync(Terminal entity)
     {
         entity.TerminalQuickLocations = [.. QuickLocations];
+        entity.TerminalDocumentTemplateRules = [.. DocumentTemplateRules.Select(r => r.GetEntity())];
         // The references are picked by id; a loaded one would win over the pick on save.
         entity.TerminalType = null;
         entity.Location = entity.ComponentLocation = entity.FinishedProductLocation = null;

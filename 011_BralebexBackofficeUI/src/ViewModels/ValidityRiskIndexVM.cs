@@ -139,10 +139,14 @@ namespace Bralebex.Backoffice.UI.ViewModels
         {
             try
             {
-                var result = await InventoryUtil.GetLotValidityRisksAsync(
-                    _inventoryService);
-                // The counts come from the full result, before the status filter, so the summary
-                // tiles keep showing every risk level while the grid is filtered.
+                var result = await InventoryUtil.GetLotValidityRisksAsync(_inventoryService, new InventoryFilter
+                {
+                    LocationIds = SelectedLocation?.Id is Guid locationId ? [locationId] : null,
+                    ProductIds = SelectedProduct?.Id is Guid productId ? [productId] : null,
+                    LotCodeSearch = LotCode
+                });
+                // The counts come from the result before the status filter, so the summary tiles
+                // keep showing every risk level while the grid is filtered by status.
                 var expiredCount = result.Count(x => x.Status == ValidityRiskStatus.Expired);
                 var criticalCount = result.Count(x => x.Status == ValidityRiskStatus.Critical);
                 var warningCount = result.Count(x => x.Status == ValidityRiskStatus.Warning);

@@ -125,15 +125,13 @@ public static class InventoryUtil
 
     /// <summary>
     /// Lots in stock with a best-before date, grouped per lot with their total quantity and the days
-    /// remaining until that date. Returns only lots whose validity status is set. The caller is
-    /// responsible for the date-range and product-type filtering.
+    /// remaining until that date. Returns only lots whose validity status is set. The stock read is
+    /// narrowed by the filter (location, product, lot code); a null filter reads all stock.
     /// </summary>
     public static async Task<List<LotValidityRisk>> GetLotValidityRisksAsync(
-        IInventoryService inventoryService)
+        IInventoryService inventoryService, InventoryFilter? filter = null)
     {
-        // A null filter requests stock at every location and for every product type, and narrowing
-        // it is left to the caller.
-        var stockLevels = await inventoryService.GetStockLevelsAsync(null);
+        var stockLevels = await inventoryService.GetStockLevelsAsync(filter);
 
         var today = DateTime.Today;
         return stockLevels
