@@ -3,7 +3,9 @@ using Bralebex.BarnEntry.Configuration;
 using Bralebex.BarnEntry.Infrastructure;
 using Bralebex.BarnEntry.Managers;
 using Bralebex.Client.Interfaces;
+using Bralebex.Client.Lib;
 using Bralebex.Client.Managers;
+using Bralebex.Client.Processors;
 using Bralebex.Client.Services;
 using Bralebex.Client.Wpf.ViewModels;
 using Bralebex.Core.Entities;
@@ -130,7 +132,7 @@ public class BarnEntrySyncTests(ServerFixture server)
     /// A farm building with an egg house of an internal producer site, its production system and
     /// a raw egg product of it, a series and the terminal placed in the building.
     /// </summary>
-    private async Task<Farm> CreateFarmAsync(TestClient admin)
+    internal async Task<Farm> CreateFarmAsync(TestClient admin)
     {
         var key = Key();
         var productionSystem = new EggProductionSystem { Id = Guid.NewGuid(), Code = 2, Name = "Solo " + key };
@@ -168,15 +170,15 @@ public class BarnEntrySyncTests(ServerFixture server)
         ExpPalletLabelReport = "", PackagingLabelPrinter = "", PackagingLabelReport = "", FreedotFolder = ""
     };
 
-    private sealed record Farm(Location Building, EggProducerSite ProducerSite, EggProductionSystem ProductionSystem, Product Product, Series Series, Guid TerminalId);
+    internal sealed record Farm(Location Building, EggProducerSite ProducerSite, EggProductionSystem ProductionSystem, Product Product, Series Series, Guid TerminalId);
 
     /// <summary>
     /// A BarnEntry terminal as its App starts one: the services of its ServiceConfiguration with
-    /// its data directory, settings and local database (migrated, holding the server's production
-    /// systems as a shared seed would), connected to the server or to an address where none
-    /// listens, and its sync manager set up.
+    /// those of App's that the screens here use, its data directory, settings and local database
+    /// (migrated, holding the server's production systems as a shared seed would), connected to
+    /// the server or to an address where none listens, and its sync manager set up.
     /// </summary>
-    private sealed class BarnEntryTerminal : IAsyncDisposable
+    internal sealed class BarnEntryTerminal : IAsyncDisposable
     {
         private readonly string _dataDirectory = Path.Combine(Path.GetTempPath(), $"bralebex-barnentry-{Guid.NewGuid():N}");
         private readonly ServiceProvider _services;
@@ -196,6 +198,11 @@ public class BarnEntrySyncTests(ServerFixture server)
             services.AddSingleton<IMessageDialogService>(UI);
             services.AddSingleton<IToastManager>(UI);
             services.AddSingleton<DocumentPrintingService>();
+            services.AddSingleton<IGS1Encoder, WinGs1Enconder>();
+            services.AddTransient<BarcodeProcessor>();
+            services.AddTransient<IDocumentLeaseStore, ApiDocumentLeaseStore>();
+            services.AddTransient<ISupplierService, ApiSupplierService>();
+            services.AddTransient<EggReceiptViewModel>();
             _services = services.BuildServiceProvider();
         }
 
@@ -253,9 +260,10 @@ public class BarnEntrySyncTests(ServerFixture server)
     /// <summary>
     /// The terminal's UI thread as WPF's dispatcher gives it: one thread that runs what is posted to
     /// it in order, under its own synchronization context, and at once what it asks of itself; and
-    /// the messages and toasts the screens show there, of which the errors are kept.
+    /// the messages and toasts the screens show there, of which the errors are kept; a question is
+    /// answered yes.
     /// </summary>
-    private sealed class TerminalUI : SynchronizationContext, IUIThreadHelper, IMessageDialogService, IToastManager, IDisposable
+    internal sealed class TerminalUI : SynchronizationContext, IUIThreadHelper, IMessageDialogService, IToastManager, IDisposable
     {
         private readonly BlockingCollection<(SendOrPostCallback Callback, object? State)> _queue = new();
         private readonly Thread _thread;
@@ -273,6 +281,19 @@ public class BarnEntrySyncTests(ServerFixture server)
         }
 
         public override void Post(SendOrPostCallback d, object? state) => _queue.Add((d, state));
+
+        /// <summary>
+        /// On the UI thread, runs what is posted to it until the condition holds, as WPF's
+        /// dispatcher goes on while a modal dialog is open.
+        /// </summary>
+        public void RunUntil(Func<bool> condition)
+        {
+            while (!condition())
+            {
+                Assert.True(_queue.TryTake(out var posted, TimeSpan.FromSeconds(10)), "The dialog did not load: " + string.Join("; ", Errors));
+                posted.Callback(posted.State);
+            }
+        }
 
         public Task<T> RunOnUIThreadAsync<T>(Func<T> func)
         {
@@ -295,7 +316,7 @@ public class BarnEntrySyncTests(ServerFixture server)
         MessageDialogResult IMessageDialogService.Show(string messageBoxText, string caption, MessageDialogButton button, MessageDialogIcon icon)
         {
             if (icon == MessageDialogIcon.Error) Errors.Enqueue(messageBoxText);
-            return MessageDialogResult.OK;
+            return button == MessageDialogButton.YesNo ? MessageDialogResult.Yes : MessageDialogResult.OK;
         }
 
         void IToastManager.Show(string message, string title, string area) { }

@@ -21,8 +21,12 @@ public class ApiHubClient(IEntityEventStore entityEventStore, IServiceProvider s
     }
 
     public override Task Company_Updated(Guid id) => SyncThenRaise(m => m.SyncCompany(), () => base.Company_Updated(id));
-    public override Task Document_Created(Guid id) => SyncThenRaise(m => m.SyncRemoteDocuments(), () => base.Document_Created(id));
-    public override Task Document_Updated(Guid id) => SyncThenRaise(m => m.SyncRemoteDocuments(), () => base.Document_Updated(id));
+    public override Task Customer_Created(Guid id) => SyncThenRaise(m => m.SyncCustomers(), () => base.Customer_Created(id));
+    public override Task Customer_Deleted(Guid id) => SyncThenRaise(m => m.SyncCustomers(), () => base.Customer_Deleted(id));
+    public override Task Customer_Updated(Guid id) => SyncThenRaise(m => m.SyncCustomers(), () => base.Customer_Updated(id));
+    public override Task Customers_Changed(List<Guid> c, List<Guid> u, List<Guid> d) => SyncThenRaise(m => m.SyncCustomers(), () => base.Customers_Changed(c, u, d));
+    public override Task Document_Created(Guid id) => SyncThenRaise(SyncRemoteDocumentsAndOrders, () => base.Document_Created(id));
+    public override Task Document_Updated(Guid id) => SyncThenRaise(SyncRemoteDocumentsAndOrders, () => base.Document_Updated(id));
     public override Task Driver_Created(Guid id) => SyncThenRaise(m => m.SyncDrivers(), () => base.Driver_Created(id));
     public override Task Driver_Deleted(Guid id) => SyncThenRaise(m => m.SyncDrivers(), () => base.Driver_Deleted(id));
     public override Task Driver_Updated(Guid id) => SyncThenRaise(m => m.SyncDrivers(), () => base.Driver_Updated(id));
@@ -64,6 +68,10 @@ public class ApiHubClient(IEntityEventStore entityEventStore, IServiceProvider s
     public override Task Series_Created(Guid id) => SyncThenRaise(m => m.SyncSeries(), () => base.Series_Created(id));
     public override Task Series_Deleted(Guid id) => SyncThenRaise(m => m.SyncSeries(), () => base.Series_Deleted(id));
     public override Task Series_Updated(Guid id) => SyncThenRaise(m => m.SyncSeries(), () => base.Series_Updated(id));
+    public override Task Supplier_Created(Guid id) => SyncThenRaise(m => m.SyncSuppliers(), () => base.Supplier_Created(id));
+    public override Task Supplier_Deleted(Guid id) => SyncThenRaise(m => m.SyncSuppliers(), () => base.Supplier_Deleted(id));
+    public override Task Supplier_Updated(Guid id) => SyncThenRaise(m => m.SyncSuppliers(), () => base.Supplier_Updated(id));
+    public override Task Suppliers_Changed(List<Guid> c, List<Guid> u, List<Guid> d) => SyncThenRaise(m => m.SyncSuppliers(), () => base.Suppliers_Changed(c, u, d));
     public override Task Terminal_Created(Guid id) => SyncThenRaise(m => m.SyncTerminals(), () => base.Terminal_Created(id));
     public override Task Terminal_Deleted(Guid id) => SyncThenRaise(m => m.SyncTerminals(), () => base.Terminal_Deleted(id));
     public override Task Terminal_Updated(Guid id) => SyncThenRaise(m => m.SyncTerminals(), () => base.Terminal_Updated(id));
@@ -83,6 +91,13 @@ public class ApiHubClient(IEntityEventStore entityEventStore, IServiceProvider s
     public override Task Vehicle_Deleted(Guid id) => SyncThenRaise(m => m.SyncVehicles(), () => base.Vehicle_Deleted(id));
     public override Task Vehicle_Updated(Guid id) => SyncThenRaise(m => m.SyncVehicles(), () => base.Vehicle_Updated(id));
     public override Task Vehicles_Changed(List<Guid> c, List<Guid> u, List<Guid> d) => SyncThenRaise(m => m.SyncVehicles(), () => base.Vehicles_Changed(c, u, d));
+
+    // The customer orders are kept apart from the documents of the building's locations.
+    private static async Task SyncRemoteDocumentsAndOrders(DBSyncManager m)
+    {
+        await m.SyncRemoteDocuments();
+        await m.SyncOrders();
+    }
 
     // A product's packagings are stored apart from it.
     private static async Task SyncProducts(DBSyncManager m)

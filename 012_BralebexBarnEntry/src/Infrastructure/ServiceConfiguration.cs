@@ -144,6 +144,7 @@ public static class ServiceConfiguration
             .AddTransient<IDocumentEggGradingResultRepository, DBDocumentEggGradingResultRepository>()
             .AddTransient<IDriverRepository, DBDriverRepository>()
             .AddTransient<ICustomerRepository, DBCustomerRepository>()
+            .AddTransient<ICustomerShippingAddressRepository, DBCustomerShippingAddressRepository>()
             .AddTransient<ICountryRepository, DBCountryRepository>()
             .AddTransient<ICompanyRepository, DBCompanyRepository>()
             .AddTransient<ICarrierRepository, DBCarrierRepository>()

@@ -23,6 +23,8 @@ namespace Bralebex.BarnEntry.Managers
         private readonly IApiClient _apiClient;
         private readonly SessionManager _sessionManager;
         private readonly ICompanyRepository _companyRepository;
+        private readonly ICustomerRepository _customerRepository;
+        private readonly ICustomerShippingAddressRepository _customerAddressRepository;
         private readonly IDocumentService _apiDocumentService;
         private readonly IDocumentService _dbDocumentService;
         private readonly IDriverRepository _driverRepository;
@@ -45,6 +47,7 @@ namespace Bralebex.BarnEntry.Managers
         private readonly IProductHandlingUnitTypeMappingRepository _productHandlingUnitTypeMappingRepository;
         private readonly ISeriesRepository _seriesRepository;
         private readonly SettingsManager _settingsManager;
+        private readonly ISupplierRepository _supplierRepository;
         private readonly ITerminalRepository _terminalRepository;
         private readonly ITerminalTemplateRepository _terminalTemplateRepository;
         private readonly ITerminalTemplateScreenRepository _terminalTemplateScreenRepository;
@@ -74,6 +77,8 @@ namespace Bralebex.BarnEntry.Managers
             IApiClient apiClient,
             SessionManager sessionManager,
             ICompanyRepository companyRepository,
+            ICustomerRepository customerRepository,
+            ICustomerShippingAddressRepository customerAddressRepository,
             [FromKeyedServices("Api")] IDocumentService apiDocumentService,
             [FromKeyedServices("DB")] IDocumentService dbDocumentService,
             IDocumentLineRepository documentLineRepository,
@@ -97,6 +102,7 @@ namespace Bralebex.BarnEntry.Managers
             IProductPackagingRepository productPackagingRepository,
             ISeriesRepository seriesRepository,
             SettingsManager settingsManager,
+            ISupplierRepository supplierRepository,
             ITerminalRepository terminalRepository,
             ITerminalTemplateRepository terminalTemplateRepository,
             ITerminalTemplateScreenRepository terminalTemplateScreenRepository,
@@ -113,6 +119,8 @@ namespace Bralebex.BarnEntry.Managers
             _apiClient = apiClient;
             _sessionManager = sessionManager;
             _companyRepository = companyRepository;
+            _customerRepository = customerRepository;
+            _customerAddressRepository = customerAddressRepository;
             _apiDocumentService = apiDocumentService;
             _dbDocumentService = dbDocumentService;
             _driverRepository = driverRepository;
@@ -135,6 +143,7 @@ namespace Bralebex.BarnEntry.Managers
             _productPackagingRepository = productPackagingRepository;
             _seriesRepository = seriesRepository;
             _settingsManager = settingsManager;
+            _supplierRepository = supplierRepository;
             _terminalRepository = terminalRepository;
             _terminalTemplateRepository = terminalTemplateRepository;
             _terminalTemplateScreenRepository = terminalTemplateScreenRepository;
@@ -216,11 +225,13 @@ namespace Bralebex.BarnEntry.Managers
 
             await Task.WhenAll(
                 SyncCompany(),
+                SyncCustomers(),
                 SyncEggSizes(),
                 SyncEmployees(),
                 SyncHandlingUnitTypes(),
                 SyncLocationTypes(),
                 SyncSeries(),
+                SyncSuppliers(),
                 SyncTradeLots(),
                 SyncTerminalTemplates(),
                 SyncUOMCategories(),
@@ -267,6 +278,8 @@ namespace Bralebex.BarnEntry.Managers
             // Documents go last because their allocations reference handling units and lots.
             // SyncRemoteDocuments also needs _terminal set above.
             await Task.WhenAll(SyncDocuments());
+            // The customer orders name the customers, products and locations synced above.
+            await SyncOrders();
             progress?.Report(100);
         }
 
@@ -274,6 +287,27 @@ namespace Bralebex.BarnEntry.Managers
         {
             var company = await _apiHub.Company_GetAsync();
             await _companyRepository.SyncManyAsync([company]);
+        }
+
+        /// <summary>
+        /// Customers come with their addresses, which the orders and the shipments name. The hub
+        /// offers no changes since a time for them, so all are fetched each time.
+        /// </summary>
+        public async Task SyncCustomers()
+        {
+            var customers = await _apiHub.Customer_GetAllAsync(includes: [nameof(Customer.CustomerAddresses)]);
+            await _customerRepository.SyncManyAsync(customers);
+            await _customerAddressRepository.SyncManyAsync(customers.SelectMany(c => c.CustomerAddresses ?? []));
+        }
+
+        public async Task SyncSuppliers()
+        {
+            var lastUpdatedAt = await _supplierRepository.GetLastUpdatedAtAsync();
+            var suppliers = lastUpdatedAt == null
+                ? await _apiHub.Supplier_GetAllAsync()
+                : await _apiHub.Supplier_GetUpdatedSinceAsync(lastUpdatedAt.Value);
+
+            await _supplierRepository.SyncManyAsync(suppliers);
         }
 
         public async Task SyncInternalEggProducerSites()
@@ -730,6 +764,24 @@ namespace Bralebex.BarnEntry.Managers
                             await _dbDocumentService.SyncManyAsync(documents);
                     }
                 }
+        }
+
+        /// <summary>
+        /// The confirmed customer orders (EC), which the terminal ships (EX), are kept with their
+        /// lines, so the order search, the preview and the shipping read them here. An order kept
+        /// here that is no longer confirmed on the server is brought again, so it leaves the list.
+        /// </summary>
+        public async Task SyncOrders()
+        {
+            string[] includes = ["DocumentLines"];
+            var filter = new DocumentFilter { DocumentTypeId = DocumentType.ECId, DocumentStatusIds = [DocumentStatus.ConfirmedId] };
+            var orders = await _apiDocumentService.GetAllAsync(filter: filter, includes: includes);
+            var endedIds = (await _dbDocumentService.GetAllAsync(filter: filter)).Select(d => d.Id!.Value).Except(orders.Select(o => o.Id!.Value)).ToList();
+            if (endedIds.Count > 0)
+                orders.AddRange(await _apiDocumentService.GetAllAsync(filter: new DocumentFilter { Ids = endedIds }, includes: includes));
+
+            if (orders.Count > 0)
+                await _dbDocumentService.SyncManyAsync(orders);
         }
 
         /// <summary>

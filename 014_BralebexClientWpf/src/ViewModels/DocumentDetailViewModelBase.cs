@@ -9,6 +9,7 @@ using Bralebex.Client.Services;
 using Bralebex.Client.ViewModels;
 using Bralebex.Client.Wpf.TerminalDialogs;
 using Bralebex.Core.Entities;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Models;
 using Bralebex.Core.Util;
@@ -38,10 +39,12 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
     protected readonly DocumentPrintingService _documentPrintingService;
     protected readonly IDocumentLeaseStore _documentLeaseStore;
     protected readonly IDocumentService _documentService;
+    protected readonly IDocumentSynchronizer _documentSynchronizer;
     protected readonly IDocumentStatusService _documentStatusService;
     protected readonly IDocumentTypeService _documentTypeService;
     protected readonly IEntityEventStore _entityEventStore;
     protected readonly IHandlingUnitService _handlingUnitService;
+    protected readonly IInventoryService _inventoryService;
     protected readonly ILogger _logger;
     protected readonly IMessageDialogService _messageDialogService;
     protected readonly IProductService _productService;
@@ -112,10 +115,12 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
         _documentPrintingService = ServiceLocator.GetRequiredService<DocumentPrintingService>();
         _documentLeaseStore = ServiceLocator.GetRequiredService<IDocumentLeaseStore>();
         _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+        _documentSynchronizer = ServiceLocator.GetRequiredService<IDocumentSynchronizer>();
         _documentStatusService = ServiceLocator.GetRequiredService<IDocumentStatusService>();
         _documentTypeService = ServiceLocator.GetRequiredService<IDocumentTypeService>();
         _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
         _handlingUnitService = ServiceLocator.GetRequiredService<IHandlingUnitService>();
+        _inventoryService = ServiceLocator.GetRequiredService<IInventoryService>();
         _logger = ServiceLocator.GetRequiredService<ILogger<DocumentDetailViewModelBase>>();
         _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
         _productService = ServiceLocator.GetRequiredService<IProductService>();
@@ -399,13 +404,34 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
             ? await _barcodeProcessor.ProcessIncoming(barcode, DocumentModel!.SupplierId)
             : await _barcodeProcessor.ProcessOutgoing(barcode);
 
-        HandlingUnit? originHandlingUnit = null;
-        if (result.HandlingUnitId.HasValue)
+        // A GS1 pallet label (AI 00) names its pallet by the SSCC, as a plain SSCC does.
+        var handlingUnitId = result.HandlingUnitId;
+        if (!IsIncoming && handlingUnitId == null && result.Gs1Data?.Sscc != null)
         {
-            originHandlingUnit = await _handlingUnitService.FindByIdAsync(result.HandlingUnitId.Value);
+            handlingUnitId = (await _handlingUnitService.FindByLabelCodeAsync(result.Gs1Data.Sscc))?.Id;
         }
 
-        if (result.ProductId is not { } productId)
+        HandlingUnit? originHandlingUnit = null;
+        StockLevel? palletStock = null;
+        if (handlingUnitId.HasValue)
+        {
+            originHandlingUnit = await _handlingUnitService.FindByIdAsync(handlingUnitId.Value);
+
+            // A pallet taken out of stock gives its product, lot and quantity, as the scan
+            // terminal reads one: its one stock under the document's origin (a building's houses
+            // included), taken from where it is.
+            if (!IsIncoming)
+            {
+                var stockLevels = await _inventoryService.GetStockLevelsAsync(new InventoryFilter
+                {
+                    HandlingUnitIds = [handlingUnitId.Value],
+                    BuildingId = DocumentModel!.OriginLocationId,
+                }, false);
+                palletStock = stockLevels.Count == 1 ? stockLevels[0] : null;
+            }
+        }
+
+        if ((palletStock?.Product.Id ?? result.ProductId) is not { } productId)
         {
             _toastManager.ShowWarning($"Código não reconhecido: {barcode}", "Leitura");
             return;
@@ -418,26 +444,27 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
             return;
         }
 
-        var quantity = (decimal?)(result.Gs1Data?.VariableCount ?? result.Gs1Data?.TradeItemCount ?? result.DraralixBoxQrData?.Quantity) ?? 1m;
+        var quantity = palletStock?.Available ?? (decimal?)(result.Gs1Data?.VariableCount ?? result.Gs1Data?.TradeItemCount ?? result.DraralixBoxQrData?.Quantity) ?? 1m;
         var line = FindOrCreateLine(product, out var isNewLine);
 
         var allocation = new DocumentLineAllocation
         {
             ProductId = product.Id,
             Product = product,
-            ProductPackagingId = result.ProductPackagingId,
+            ProductPackagingId = palletStock != null ? palletStock.ProductPackaging?.Id : result.ProductPackagingId,
             Quantity = line.OrderedQuantity > 0 ? Math.Min(quantity, line.OrderedQuantity) : quantity,
             UOMId = line.UOM?.Id ?? product.UOMId,
             UOM = line.UOM ?? product.UOM,
-            OriginLocationId = DocumentModel!.OriginLocationId,
-            OriginLocation = DocumentModel.OriginLocation,
+            OriginLocationId = palletStock?.Location.Id ?? DocumentModel!.OriginLocationId,
+            OriginLocation = palletStock?.Location ?? DocumentModel!.OriginLocation,
             DestinationLocationId = DocumentModel.DestinationLocationId,
             DestinationLocation = DocumentModel.DestinationLocation,
             OriginHandlingUnitId = originHandlingUnit?.Id,
             OriginHandlingUnit = originHandlingUnit,
             DestinationHandlingUnitId = originHandlingUnit?.Id,
             DestinationHandlingUnit = originHandlingUnit,
-            Lot = CreateLotFromBarcode(result, product),
+            LotId = palletStock?.Lot?.Id,
+            Lot = palletStock?.Lot ?? CreateLotFromBarcode(result, product),
         };
 
         var confirmed = ShowAllocationDialog(line, allocation);
@@ -635,6 +662,13 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
             }
 
             var id = await _documentService.SaveDocumentAsync(document);
+            // A terminal that works offline sends the document to the server at once when
+            // connected, as the egg entry does.
+            if (_sessionManager.HasOfflineSupport)
+            {
+                await _documentSynchronizer.TrySyncDocument(id);
+            }
+
             await LoadDocumentAsync(id);
             if (_documentLease == null && !IsClosed)
             {
@@ -701,6 +735,11 @@ public abstract partial class DocumentDetailViewModelBase : ViewModelBase, IText
         try
         {
             await _documentService.SetDocumentStatusAsync(DocumentModel!.Id!.Value, "canceled");
+            if (_sessionManager.HasOfflineSupport)
+            {
+                await _documentSynchronizer.TrySyncDocument(DocumentModel.Id.Value);
+            }
+
             RequestClose?.Invoke();
         }
         catch (Exception ex)

@@ -17,8 +17,9 @@ public partial class DocumentECSearchViewModel : SearchViewModelBase<Document>
 
     public DocumentECSearchViewModel(Customer? customer = null)
     {
-        // No sync brings the customer orders to the terminal, so they are read from the server.
-        _documentService = ServiceLocator.GetRequiredKeyedService<IDocumentService>(ServiceKeys.Api);
+        // The sync keeps the confirmed orders in the terminal's database, where the preview and
+        // the shipping read them too.
+        _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
 
         _customer = customer;
 

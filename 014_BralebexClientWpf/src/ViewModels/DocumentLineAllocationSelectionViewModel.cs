@@ -16,8 +16,9 @@ namespace Bralebex.Client.Wpf.ViewModels;
 
 /// <summary>
 /// Chooses the stock a document line takes: the stock of the line's product at the document's
-/// origin location is listed, and a scanned pallet selects its stock. The allocation is confirmed
-/// with the chosen stock's lot, pallet and packaging, for at most what is available.
+/// origin location and the locations under it (a building's egg houses) is listed, and a scanned
+/// pallet selects its stock. The allocation is confirmed with the chosen stock's location, lot,
+/// pallet and packaging, for at most what is available.
 /// </summary>
 public partial class DocumentLineAllocationSelectionViewModel : ObservableObject, ITextInputHandler
 {
@@ -94,7 +95,7 @@ public partial class DocumentLineAllocationSelectionViewModel : ObservableObject
         var filter = new InventoryFilter
         {
             ProductIds = [productId.Value],
-            LocationIds = [locationId.Value],
+            BuildingId = locationId.Value,
         };
 
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>

@@ -7,11 +7,13 @@ using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
+using Bralebex.Client.Interfaces;
 using Bralebex.Client.Managers;
 using Bralebex.Client.Wpf.TerminalDialogs;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
+using Bralebex.Core.Models;
 using Bralebex.Events.Interfaces;
 using Bralebex.UI.Enums;
 using Bralebex.UI.Interfaces;
@@ -22,6 +24,7 @@ public partial class EggReceiptViewModel : ObservableObject
 {
     // injected services
     private readonly IDocumentService _documentService;
+    private readonly IDocumentSynchronizer _documentSynchronizer;
     private readonly IDocumentStatusService _documentStatusService;
     private readonly IDocumentTypeService _documentTypeService;
     private readonly ILocationService _locationService;
@@ -71,6 +74,7 @@ public partial class EggReceiptViewModel : ObservableObject
 
     public EggReceiptViewModel(
         IDocumentService documentService,
+        IDocumentSynchronizer documentSynchronizer,
         IDocumentStatusService documentStatusService,
         IDocumentTypeService documentTypeService,
         ILocationService locationService,
@@ -85,6 +89,7 @@ public partial class EggReceiptViewModel : ObservableObject
         IUIThreadHelper uiThreadHelper)
     {
         _documentService = documentService;
+        _documentSynchronizer = documentSynchronizer;
         _documentStatusService = documentStatusService;
         _documentTypeService = documentTypeService;
         _locationService = locationService;
@@ -200,15 +205,41 @@ public partial class EggReceiptViewModel : ObservableObject
         });
     }
 
-    [RelayCommand]
-    public static async Task AddLine()
+    /// <summary>
+    /// The line dialog sees the receipt as its document: incoming goods of the supplier, put into
+    /// the destination location.
+    /// </summary>
+    private DocumentModel CreateDocumentModel() => new(new Document
     {
+        DocumentType = _documentType,
+        DocumentTypeId = _documentType.Id,
+        Supplier = SelectedSupplier,
+        SupplierId = SelectedSupplier?.Id,
+        DestinationLocation = SelectedLocation,
+        DestinationLocationId = SelectedLocation?.Id,
+        DocumentLines = [.. Items],
+    });
+
+    [RelayCommand]
+    public void AddLine()
+    {
+        var dialog = new DocumentLineDetailDialog(false, CreateDocumentModel(), null, []);
+        if (dialog.ShowDialog() != true || dialog.Result == null) return;
+
+        Items.Add(dialog.Result);
+        SelectedItem = dialog.Result;
     }
 
     [RelayCommand(CanExecute = nameof(CanEditLine))]
-    public async Task EditLine()
+    public void EditLine()
     {
-        var line = SelectedItem;
+        // The dialog edits a copy, so cancelling leaves the line as it was.
+        var index = Items.IndexOf(SelectedItem);
+        var dialog = new DocumentLineDetailDialog(false, CreateDocumentModel(), SelectedItem, []);
+        if (dialog.ShowDialog() != true || dialog.Result == null || index < 0) return;
+
+        Items[index] = dialog.Result;
+        SelectedItem = dialog.Result;
     }
 
     public bool CanEditLine() => SelectedItem != null;
@@ -289,6 +320,7 @@ public partial class EggReceiptViewModel : ObservableObject
             SeriesId = _series.Id,
             Date = DateTime.Now,
             SupplierId = SelectedSupplier?.Id,
+            SupplierDocumentReference = SupplierDocumentReference,
             DestinationLocationId = SelectedLocation.Id,
             DocumentLines = [],
         };
@@ -304,12 +336,27 @@ public partial class EggReceiptViewModel : ObservableObject
                 ProductId = line.Product.Id,
                 UOMId = line.UOM.Id,
                 Quantity = line.Quantity,
+                DocumentLineAllocations = line.DocumentLineAllocations,
             };
+
+            // The goods the line dialog received go into the location chosen here.
+            foreach (var allocation in newLine.DocumentLineAllocations ?? [])
+            {
+                allocation.DestinationLocation = SelectedLocation;
+                allocation.DestinationLocationId = SelectedLocation.Id;
+            }
+
             document.DocumentLines.Add(newLine);
             lineNumber++;
         }
 
-        await _documentService.SaveDocumentAsync(document);
+        var documentId = await _documentService.SaveDocumentAsync(document);
+
+        // A terminal that works offline sends the receipt to the server at once when connected.
+        if (_sessionManager.HasOfflineSupport)
+        {
+            await _documentSynchronizer.TrySyncDocument(documentId);
+        }
 
         // Shown only after the save completes; an exception from the save skips this message.
         _messageDialogService.Show("Sucesso", "Documento criado", MessageDialogButton.OK);
