@@ -620,20 +620,8 @@ public partial class DocumentRPDetailVM : ObservableObject
                 return;
             }
 
-            var existingDocuments = await _documentService.GetAllAsync(
-                filter: new DocumentFilter
-                {
-                    DocumentTypeId = Bralebex.Core.Entities.DocumentType.RPId,
-                    ProductionRunId = productionRun.Id
-                },
-                includes: DocumentUtil.DocumentRPIncludes);
-
-            // One production run may hold at most one RP reconciliation; more than one is treated
-            // as inconsistent data rather than picking one.
-            if (existingDocuments.Count > 1)
-            {
-                throw new Exception("Existe mais de uma reconciliação RP para a produção selecionada.");
-            }
+            // One production run may hold at most one RP reconciliation.
+            var existingDocuments = await DocumentUtil.GetProductionReconciliationsAsync(_documentService, productionRun.Id.Value);
 
             if (existingDocuments.Count == 0)
             {

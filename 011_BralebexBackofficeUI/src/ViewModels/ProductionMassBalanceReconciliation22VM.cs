@@ -4,7 +4,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using V22 = Bralebex.Backoffice.UI.ViewModels.ProductionReconciliationV22;
 using Bralebex.Core.Entities;
-using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
@@ -114,11 +113,7 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
                 Supplies.Add(BuildSupply(run!, supply));
 
             // One production run has at most one RP reconciliation.
-            var documents = run?.Id is Guid runId
-                ? await _documentService.GetAllAsync(filter: new DocumentFilter { DocumentTypeId = DocumentType.RPId, ProductionRunId = runId }, includes: DocumentUtil.DocumentRPIncludes)
-                : [];
-            if (documents.Count > 1)
-                throw new Exception("Existe mais de uma reconciliação RP para a produção selecionada.");
+            var documents = run?.Id is Guid runId ? await DocumentUtil.GetProductionReconciliationsAsync(_documentService, runId) : [];
 
             (_loadedKey, _runId, _document) = (key, run?.Id, documents.FirstOrDefault());
             var edits = string.IsNullOrEmpty(_document?.SupplierDocumentReference)

@@ -225,6 +225,21 @@ public static class DocumentUtil
     }
 
     /// <summary>
+    /// The production run's RP reconciliations, with the RP includes. One production run may hold
+    /// at most one; more than one is treated as inconsistent data rather than picking one.
+    /// </summary>
+    public static async Task<List<Document>> GetProductionReconciliationsAsync(IDocumentService documentService, Guid productionRunId)
+    {
+        var documents = await documentService.GetAllAsync(
+            filter: new DocumentFilter { DocumentTypeId = DocumentType.RPId, ProductionRunId = productionRunId },
+            includes: DocumentRPIncludes);
+        if (documents.Count > 1)
+            throw new Exception("Existe mais de uma reconciliação RP para a produção selecionada.");
+
+        return documents;
+    }
+
+    /// <summary>
     /// Creates a new handling unit for the document and loads it: an SSCC when the company has a
     /// GS1 prefix, otherwise a license plate number of the document's series, date and destination
     /// (or, lacking one, origin) location. Failures come back as the result's error.
