@@ -122,6 +122,34 @@ namespace Bralebex.Tests
                 new DocumentFilter { DocumentTypeId = DocumentType.RMId, SupplierId = supplierId }, ["DocumentLines"]));
             Assert.Equal([(farm.Product.Id, 180m), (otherProductId, 180m)], document.DocumentLines!.OrderBy(l => l.LineNumber).Select(l => (l.ProductId, l.Quantity)));
         }
+
+        [Fact]
+        public async Task SupplierReceiptSearchAtTheTerminal_ListsTheConfirmedRFOfTheSupplier_AndNotItsDraft()
+        {
+            await using var admin = await server.ConnectClientAsync();
+            var farm = await new BarnEntrySyncTests(server).CreateFarmAsync(admin);
+            var key = Key();
+            var supplier = new Supplier { Code = "F" + key, Name = "Fornecedor " + key, VatNumber = key, IsActive = true };
+            supplier.Id = await new ApiSupplierService(admin.Get<IApiClient>()).SaveAsync(supplier);
+            // The RFs go to the farm's egg house, so the terminal's document sync brings them.
+            var house = Assert.Single(await admin.Get<ILocationService>().GetAllAsync(null, new LocationFilter { ParentId = farm.Building.Id }));
+            var documents = admin.Get<IDocumentService>();
+            var ids = new List<Guid>();
+            foreach (var statusId in new[] { DocumentStatus.ConfirmedId, DocumentStatus.DraftId })
+                ids.Add(await documents.SaveDocumentAsync(new Document
+                {
+                    DocumentTypeId = DocumentType.RFId, SeriesId = farm.Series.Id, DocumentStatusId = statusId, Date = DateTime.Today,
+                    SupplierId = supplier.Id, DestinationLocationId = house.Id
+                }));
+            await using var terminal = await BarnEntryTerminal.StartAsync(server, farm);
+            await terminal.UI.RunOnUIThreadAsync(() => terminal.Sync.SyncAll());
+            Assert.Equal(2, terminal.Local(db => db.Documents.Count(d => d.SupplierId == supplier.Id)));
+
+            var search = await terminal.UI.RunOnUIThreadAsync(() => new DocumentRFSearchViewModel(supplier));
+            await terminal.UntilAsync(() => search.Items.Count > 0);
+
+            Assert.Equal(ids[0], Assert.Single(search.Items).Id);
+        }
     }
 }
 

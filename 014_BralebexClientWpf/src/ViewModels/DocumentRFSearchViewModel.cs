@@ -6,8 +6,8 @@ using Bralebex.DependencyInjection.Infrastructure;
 namespace Bralebex.Client.Wpf.ViewModels;
 
 /// <summary>
-/// Lists the physical receipts of finished product (RF), newest first, of one supplier or of all
-/// suppliers, and closes with the chosen receipt.
+/// Lists the confirmed physical receipts of finished product (RF), newest first, of one supplier or
+/// of all suppliers, as the scan terminal's RM search does, and closes with the chosen receipt.
 /// </summary>
 public partial class DocumentRFSearchViewModel : SearchViewModelBase<Document>
 {
@@ -33,6 +33,7 @@ public partial class DocumentRFSearchViewModel : SearchViewModelBase<Document>
         var filter = new DocumentFilter
         {
             DocumentTypeId = DocumentType.RFId,
+            DocumentStatusIds = [DocumentStatus.ConfirmedId],
             SupplierId = _supplier?.Id,
         };
 
