@@ -48,4 +48,33 @@ public class BackofficeDocumentIssueTests(ServerFixture server)
         var level = Assert.Single(await client.Get<IInventoryService>().GetStockLevelsAsync(new InventoryFilter { ProductIds = [product.Id!.Value] }));
         Assert.Equal((destination.Id, 24m), (level.Location.Id, level.Quantity));
     }
+
+    /// <summary>
+    /// As the RP window's "Anular" does: once cancelled, the run's RP is no longer the one its
+    /// reconciliation windows load, so they prepare a new one.
+    /// </summary>
+    [Fact]
+    public async Task CancelledRP_IsLeftOutOfItsRunsReconciliations()
+    {
+        await using var client = await server.ConnectClientAsync();
+        var centre = await client.CreatePackingCentreAsync("PCBORP");
+        var series = await client.CreateSeriesAsync("BORP");
+        var run = new ProductionRun
+        {
+            Date = DateTime.Today, StartDateTime = DateTime.Now, EggGraderId = (await client.CreateEggGraderAsync("GBORP", centre)).Id,
+            PackingCenterLocationId = centre.Id, OriginLocationId = centre.Id, DestinationLocationId = centre.Id, ProductionRunStatusId = ProductionRunStatus.InProgressId
+        };
+        run.Id = await client.Get<IProductionRunService>().SaveAsync(run);
+        var documents = client.Get<IDocumentService>();
+        var id = await documents.SaveDocumentAsync(new Document
+        {
+            DocumentTypeId = DocumentType.RPId, SeriesId = series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Today, ProductionRunId = run.Id
+        });
+        var draft = Assert.Single(await DocumentUtil.GetProductionReconciliationsAsync(documents, run.Id.Value));
+
+        await documents.SetDocumentStatusAsync(id, DocumentStatus.CanceledCode);
+
+        Assert.Equal(id, draft.Id);
+        Assert.Empty(await DocumentUtil.GetProductionReconciliationsAsync(documents, run.Id.Value));
+    }
 }

@@ -37,6 +37,8 @@ public partial class DocumentDFIndexVM : EntityIndexVM<Document>
             [nameof(Document.DocumentStatus), nameof(Document.Series)]);
     }
 
+    public override bool CanAdd => false;
+
     /// <summary>
     /// A DF document moves stock from one location to others, so it is shown and posted in the
     /// stock movement window; DF documents are not created here.

@@ -22,6 +22,8 @@ public partial class EggSizeIndexVM : EntityIndexVM<EggSize>
     protected override Task<PaginatedResult<EggSize>> GetPageAsync(int pageNumber, int pageSize, string search) =>
         _service.GetPaginatedAsync(pageNumber, pageSize, search);
 
+    public override bool CanAdd => false;
+
     protected override Window? CreateDetailWindow(EggSize? item) => item?.Id is Guid id ? new EggSizeDetailWindow(id) : null;
 
     /// <summary>

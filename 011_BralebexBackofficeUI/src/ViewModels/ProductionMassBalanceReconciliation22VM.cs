@@ -50,6 +50,7 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
     private readonly IEggGraderService _eggGraderService = ServiceLocator.GetRequiredService<IEggGraderService>();
     private readonly IProductionRunService _productionRunService = ServiceLocator.GetRequiredService<IProductionRunService>();
     private readonly IDocumentService _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
+    private readonly IDocumentStatusService _documentStatusService = ServiceLocator.GetRequiredService<IDocumentStatusService>();
     private readonly IBackofficeConfigurationService _backofficeConfigurationService = ServiceLocator.GetRequiredService<IBackofficeConfigurationService>();
     private readonly IMessageDialogService _messageDialogService = ServiceLocator.GetRequiredService<IMessageDialogService>();
     private bool _isLoading;
@@ -257,7 +258,9 @@ public partial class ProductionMassBalanceReconciliation22VM : ObservableObject
                 SeriesId = (await _backofficeConfigurationService.GetDefaultSeriesAsync(DocumentType.RPId)
                     ?? throw new InvalidOperationException("Não existe série predefinida para o tipo de documento RP.")).Id
             };
-            _document.DocumentStatusId = finalize ? DocumentStatus.FinishedId : DocumentStatus.DraftId;
+            _document.DocumentStatus = await _documentStatusService.FindByCodeAsync(finalize ? DocumentStatus.FinishedCode : DocumentStatus.DraftCode)
+                ?? throw new InvalidOperationException("Estado de documento não configurado.");
+            _document.DocumentStatusId = _document.DocumentStatus.Id;
             _document.SupplierDocumentReference = JsonSerializer.Serialize(Supplies.ToDictionary(s => s.Id, TakeEdits), EditsJsonOptions);
             _document = await _documentService.FindByIdAsync(await _documentService.SaveDocumentAsync(_document), DocumentUtil.DocumentRPIncludes);
             ShowDocumentState();
