@@ -182,9 +182,6 @@ public partial class DocumentRPDetailVM
 
             var requested = await _documentService.FindByIdAsync(id, DocumentUtil.DocumentRPIncludes)
                 ?? throw new InvalidOperationException("Documento RP não encontrado.");
-            // A cancelled RP is no longer its run's reconciliation, which the load below looks up.
-            if (requested.DocumentStatusId == DocumentStatus.CanceledId)
-                throw new InvalidOperationException("O documento RP está anulado.");
 
             // The day and grader are set without starting a selection load; the load below opens
             // the requested document itself.
