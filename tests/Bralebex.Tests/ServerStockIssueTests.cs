@@ -47,6 +47,40 @@ public class ServerStockIssueTests(ServerFixture server)
         Assert.Equal((store.Id, packaging.Id, pallet.Id, 30m), (returned.Location.Id, returned.ProductPackaging?.Id, returned.HandlingUnit?.Id, returned.Quantity));
     }
 
+    /// <summary>
+    /// Issue 27: as the scan terminal and the terminal's replenishment screen do, the newest
+    /// movement of the pallet's history is its arrival at the run, and the return goes to the last
+    /// location it left: the second store, where an MS had taken it the same day. Each document's
+    /// movements read out, then in, after those of the documents created before it.
+    /// </summary>
+    [Fact]
+    public async Task PalletFedByAnMS_IsReturnedToTheLocationItsHistoryNames()
+    {
+        await using var client = await server.ConnectClientAsync();
+        var key = Key();
+        var (run, series) = await CreateRunAsync(client, key, "V" + key[..2]);
+        var store = await client.CreatePackingCentreAsync("VS" + key);
+        var second = await client.CreatePackingCentreAsync("VT" + key);
+        var product = await client.CreateProductAsync("VP" + key, Gtin("0573" + key + "111"));
+        var pallet = await client.CreatePalletAsync("3" + Random.Shared.NextInt64(10_000_000_000_000_000, 99_999_999_999_999_999), series, store);
+        await PostReceiptAsync(client, series, store, Line(1, product, new DocumentLineAllocation { Quantity = 30, DestinationLocationId = store.Id, DestinationHandlingUnitId = pallet.Id }));
+        await client.Get<IDocumentService>().MoveHandlingUnitsAsync(series.Id!.Value, second.Id!.Value, [pallet.Id!.Value]);
+        var runs = client.Get<IProductionRunService>();
+        var inventory = client.Get<IInventoryService>();
+        var filter = new InventoryFilter { ProductIds = [product.Id!.Value] };
+
+        await runs.AddReplenishmentAsync(run.Id!.Value, StockLevelReference.FromStockLevel(Assert.Single(await inventory.GetStockLevelsAsync(filter))), 30);
+        var atRun = Assert.Single(await inventory.GetStockLevelsAsync(filter));
+        var history = await inventory.GetStockHistoryAsync(new InventoryFilter { ProductIds = filter.ProductIds, HandlingUnitIds = [pallet.Id.Value] });
+        var origin = history.Last(m => m.LocationId != atRun.Location.Id && m.Direction == StockMovementDirection.Out);
+        await runs.ReturnReplenishmentAsync(run.Id.Value, StockLevelReference.FromStockLevel(atRun), 30, origin.LocationId);
+        var returned = Assert.Single(await inventory.GetStockLevelsAsync(filter));
+
+        Assert.Equal((run.OriginLocationId, StockMovementDirection.In), (history.Last().LocationId, history.Last().Direction));
+        Assert.Equal([30m, 0, 30, 0, 30], history.Select(m => m.Total));
+        Assert.Equal((second.Id, pallet.Id, 30m), (returned.Location.Id, returned.HandlingUnit?.Id, returned.Quantity));
+    }
+
     [Fact]
     public async Task PostedDocument_SavedWithoutOneOfItsLines_NoLongerCountsThatLinesStock()
     {

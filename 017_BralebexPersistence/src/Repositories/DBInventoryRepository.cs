@@ -155,8 +155,9 @@ public class DBInventoryRepository(AppDbContext dbContext, IEggProductionSystemR
         var rawQuery = InventoryQueryUtil
             .BuildMovementQuery(_dbContext, filter)
             .OrderBy(movement => movement.Date)
+            .ThenBy(movement => movement.DocumentCreatedAt)
             .ThenBy(movement =>
-                (movement.LocationId != Location.InTransitId && movement.Direction == StockMovementDirection.In) ? 0 :
+                (movement.LocationId != Location.InTransitId && movement.Direction == StockMovementDirection.Out) ? 0 :
                 (movement.LocationId == Location.InTransitId && movement.Direction == StockMovementDirection.Out) ? 1 :
                 (movement.LocationId == Location.InTransitId && movement.Direction == StockMovementDirection.In) ? 2 : 3);
 

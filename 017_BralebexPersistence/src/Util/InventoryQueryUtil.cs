@@ -35,6 +35,11 @@ public class StockMovementRow
     public DateTime Date { get; set; }
 
     /// <summary>
+    /// When the document was created; orders the documents of one date.
+    /// </summary>
+    public DateTime DocumentCreatedAt { get; set; }
+
+    /// <summary>
     /// Signed: positive into the location, negative out of it.
     /// </summary>
     public decimal ProductUOMQuantity { get; set; }
@@ -100,6 +105,7 @@ public static class InventoryQueryUtil
                 ProductionBatchId = a.ProductionBatchId,
                 ProductUOMId = a.Product!.UOMId!.Value,
                 Date = a.Document!.Date,
+                DocumentCreatedAt = a.Document.CreatedAt,
                 ProductUOMQuantity = -(a.MainUOMQuantity * a.MainUOM!.Factor / a.Product.UOM!.Factor),
                 StockStatusCode = StockStatusCode.Available,
                 Direction = StockMovementDirection.Out
@@ -123,6 +129,7 @@ public static class InventoryQueryUtil
                 ProductionBatchId = a.ProductionBatchId,
                 ProductUOMId = a.Product!.UOMId!.Value,
                 Date = a.Document!.Date,
+                DocumentCreatedAt = a.Document.CreatedAt,
                 ProductUOMQuantity = a.MainUOMQuantity * a.MainUOM!.Factor / a.Product.UOM!.Factor,
                 StockStatusCode = StockStatusCode.Available,
                 Direction = StockMovementDirection.In
@@ -146,6 +153,7 @@ public static class InventoryQueryUtil
                 ProductionBatchId = a.ProductionBatchId,
                 ProductUOMId = a.Product!.UOMId!.Value,
                 Date = a.Document!.Date,
+                DocumentCreatedAt = a.Document.CreatedAt,
                 ProductUOMQuantity = a.MainUOMQuantity * a.MainUOM!.Factor / a.Product.UOM!.Factor,
                 StockStatusCode = StockStatusCode.Available,
                 Direction = StockMovementDirection.In
