@@ -1,7 +1,9 @@
 using Bralebex.Client.Hubs;
 using Bralebex.Client.Interfaces;
+using Bralebex.Client.Services;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
+using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.ValueObjects;
 using Bralebex.Events.Interfaces;
@@ -17,8 +19,9 @@ using TerminalData = Bralebex.Tests.ScanTerminalPageTests.TerminalData;
 namespace Bralebex.Tests;
 
 /// <summary>
-/// The scan terminal's faults of issue 13 (and the offline shipment save of issue 12), each
-/// followed through its page in the app's layout against the in-process server.
+/// The scan terminal's faults of issue 13 (and the offline shipment save of issue 12, the production
+/// run's returns of issue 27), each followed through its page in the app's layout against the
+/// in-process server.
 /// </summary>
 [Collection(ServerCollection.Name)]
 public sealed class ScanTerminalIssueTests(ServerFixture server)
@@ -216,6 +219,81 @@ public sealed class ScanTerminalIssueTests(ServerFixture server)
         var saved = await documents.FindByIdAsync(document.Id!.Value, ["DocumentLines.DocumentLineAllocations"]);
         var allocation = Assert.Single(Assert.Single(saved.DocumentLines!).DocumentLineAllocations!);
         Assert.Equal((pallet.Id, 36m), (allocation.OriginHandlingUnitId, allocation.Quantity));
+    }
+
+    /// <summary>
+    /// Issue 27: two pallets of boxes scanned in on a production run are scanned again; the one
+    /// behind in the queue goes back whole, the head of the queue after its quantity dialog, each
+    /// to the store it came from as one stock level.
+    /// </summary>
+    [Fact]
+    public async Task ProductionRun_PalletsScannedAgain_GoBackToTheirStore()
+    {
+        await using var data = await TerminalData.CreateAsync(server);
+        var grader = await data.Client.CreateEggGraderAsync("G" + data.Key, data.PackingCentre);
+        // The handheld is also the grader's production terminal, whose series numbers the run's MS.
+        var terminal = (await data.Client.Hub.Terminal_FindByIdAsync(data.Terminal.Id!.Value))!;
+        (terminal.EggGraderId, terminal.TerminalTemplateId) = (grader.Id, await new ApiTerminalTemplateService(data.Client.Get<IApiClient>(), data.Client.Events).AddAsync(new TerminalTemplate
+        {
+            Name = "Produção " + data.Key, TerminalTemplateScreens = [new TerminalTemplateScreen { TerminalScreenId = TerminalScreen.ProductionId, SortOrder = 1 }]
+        }));
+        await data.Client.Hub.Terminal_UpdateAsync(terminal);
+        var boxes = await data.Client.CreateProductAsync("CX" + data.Key, data.Gtin);
+        var eggs = await data.Client.CreateProductAsync("PO" + data.Key, CheckDigit("0561" + data.Key + "123"));
+        var bomId = await new ApiBOMService(data.Client.Get<IApiClient>()).AddAsync(new BOM
+        {
+            Name = "Embalar " + data.Key, BaseQuantity = 1, ProductId = eggs.Id!.Value,
+            Lines = [new BOMLine { LineNumber = 1, ProductId = boxes.Id, ProductQuantity = 1, UOMId = UOM.BaseUnitId }]
+        });
+        var runs = data.Client.Get<IProductionRunService>();
+        var runId = await runs.SaveAsync(new ProductionRun
+        {
+            Date = DateTime.Today, StartDateTime = DateTime.Now, EggGraderId = grader.Id, PackingCenterLocationId = data.PackingCentre.Id,
+            OriginLocationId = data.WarehouseB.Id, DestinationLocationId = data.PackingCentre.Id, ProductionRunStatusId = ProductionRunStatus.InProgressId
+        });
+        await runs.AddProductAsync(runId, new ProductionRunProduct { ProductId = eggs.Id, BOMId = bomId, PlannedQuantity = 360 });
+        // The pallet of the older lot is the head of the queue.
+        var pallets = new List<HandlingUnit>();
+        var allocations = new List<DocumentLineAllocation>();
+        foreach (var layDate in new[] { DateTime.Today.AddDays(-1), DateTime.Today })
+        {
+            var pallet = await data.Client.CreatePalletAsync(CheckDigit("35600" + data.Key + "00000" + pallets.Count), data.Series, data.WarehouseA);
+            var lot = new Lot { Code = "L" + pallet.HandlingUnitIdentifier, LotTypeId = LotType.CustomId, ProductId = boxes.Id, SeriesId = data.Series.Id, LayDate = layDate };
+            lot.Id = await data.Client.Get<ILotService>().SaveAsync(lot);
+            pallets.Add(pallet);
+            allocations.Add(new DocumentLineAllocation
+            {
+                ProductId = boxes.Id, UOMId = UOM.BaseUnitId, Quantity = 30, DestinationLocationId = data.WarehouseA.Id, LotId = lot.Id,
+                ProductPackagingId = boxes.ProductPackagings![0].Id, DestinationHandlingUnitId = pallet.Id
+            });
+        }
+        var documents = data.Client.Get<IDocumentService>();
+        await documents.SetDocumentStatusAsync(await documents.SaveDocumentAsync(new Document
+        {
+            DocumentTypeId = DocumentType.SIId, SeriesId = data.Series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Today, DestinationLocationId = data.WarehouseA.Id,
+            DocumentLines = [new DocumentLine { LineNumber = 1, DocumentLineType = DocumentLineType.Item, ProductId = boxes.Id, UOMId = UOM.BaseUnitId, Quantity = 60, DocumentLineAllocations = allocations }]
+        }), DocumentStatus.FinishedCode);
+        await using var scanTerminal = new ScanTerminal(server, data.Terminal.Id);
+        var cut = scanTerminal.RenderPage<ProductionRunPage>(("Id", runId));
+        cut.WaitForAssertion(() => Assert.Contains(grader.Name!, cut.Markup), Wait);
+        foreach (var (pallet, stock) in new[] { (pallets[0], "30/"), (pallets[1], "60/") })
+        {
+            await cut.InvokeAsync(() => cut.Instance.OnGlobalEnter(pallet.HandlingUnitIdentifier));
+            cut.WaitForAssertion(() => Assert.StartsWith(stock, cut.Find(".qty-status").TextContent), Wait);
+        }
+
+        var snackbar = scanTerminal.Services.GetRequiredService<ISnackbar>();
+        foreach (var pallet in new[] { pallets[1], pallets[0] })
+        {
+            await cut.InvokeAsync(snackbar.Clear);
+            await cut.InvokeAsync(() => cut.Instance.OnGlobalEnter(pallet.HandlingUnitIdentifier));
+            if (pallet == pallets[0])
+                Click(cut, ".mud-dialog button", b => b.TextContent.Trim() == "Confirmar");
+
+            cut.WaitForAssertion(() => Assert.Contains("Movimento de saida realizado com sucesso.", cut.Markup), Wait);
+            var level = Assert.Single(await data.Client.Get<IInventoryService>().GetStockLevelsAsync(new InventoryFilter { HandlingUnitIds = [pallet.Id!.Value] }));
+            Assert.Equal((data.WarehouseA.Id, 30m), (level.Location.Id, level.Quantity));
+        }
     }
 
     private static async Task<Guid?> AddCustomerAsync(TerminalData data) =>
