@@ -360,7 +360,7 @@ public sealed class ScanTerminalPageTests(ServerFixture server)
             }
             var warehouseA = await WarehouseAsync("A");
             var warehouseB = await WarehouseAsync("B");
-            var series = await client.CreateSeriesAsync("S" + key[..3]);
+            var series = await client.CreateSeriesAsync("S" + key);
             var terminal = new Terminal
             {
                 Code = "T" + key, Name = "Portátil " + key, TerminalTypeId = TerminalType.HandheldId, LocationId = packingCentre.Id, SeriesId = series.Id,
