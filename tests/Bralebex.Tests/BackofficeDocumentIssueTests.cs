@@ -1,4 +1,5 @@
 using Bralebex.Client.Services;
+using Bralebex.Core.Caching;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
@@ -50,13 +51,17 @@ public class BackofficeDocumentIssueTests(ServerFixture server)
     }
 
     /// <summary>
-    /// As the RP window's "Anular" does: once cancelled, the run's RP is no longer the one its
-    /// reconciliation windows load, so they prepare a new one.
+    /// As the RP window's "Anular" and then its "Finalizar" do: the cancelled RP is still the run's
+    /// reconciliation, which its windows load editable and save back with the status they set.
     /// </summary>
     [Fact]
-    public async Task CancelledRP_IsLeftOutOfItsRunsReconciliations()
+    public async Task CancelledRP_IsFoundAgainAndSavedBackFinished()
     {
-        await using var client = await server.ConnectClientAsync();
+        await using var client = await server.ConnectClientAsync(configure: s =>
+        {
+            s.AddSingleton<IServiceCache, MemoryServiceCache>();
+            s.AddTransient<IDocumentStatusService, ApiDocumentStatusService>();
+        });
         var centre = await client.CreatePackingCentreAsync("PCBORP");
         var series = await client.CreateSeriesAsync("BORP");
         var run = new ProductionRun
@@ -70,11 +75,14 @@ public class BackofficeDocumentIssueTests(ServerFixture server)
         {
             DocumentTypeId = DocumentType.RPId, SeriesId = series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Today, ProductionRunId = run.Id
         });
-        var draft = Assert.Single(await DocumentUtil.GetProductionReconciliationsAsync(documents, run.Id.Value));
-
         await documents.SetDocumentStatusAsync(id, DocumentStatus.CanceledCode);
 
-        Assert.Equal(id, draft.Id);
-        Assert.Empty(await DocumentUtil.GetProductionReconciliationsAsync(documents, run.Id.Value));
+        var cancelled = Assert.Single(await DocumentUtil.GetProductionReconciliationsAsync(documents, run.Id.Value));
+        Assert.Equal((id, DocumentStatus.CanceledId), (cancelled.Id, cancelled.DocumentStatusId));
+        cancelled.DocumentStatus = await client.Get<IDocumentStatusService>().FindByCodeAsync(DocumentStatus.FinishedCode);
+        cancelled.DocumentStatusId = cancelled.DocumentStatus!.Id;
+        await documents.SaveDocumentAsync(cancelled);
+
+        Assert.Equal(DocumentStatus.FinishedId, (await documents.FindByIdAsync(id))!.DocumentStatusId);
     }
 }

@@ -225,14 +225,13 @@ public static class DocumentUtil
     }
 
     /// <summary>
-    /// The production run's RP reconciliations that are not cancelled, with the RP includes. One
-    /// production run may hold at most one; more than one is treated as inconsistent data rather
-    /// than picking one.
+    /// The production run's RP reconciliations, with the RP includes. One production run may hold
+    /// at most one; more than one is treated as inconsistent data rather than picking one.
     /// </summary>
     public static async Task<List<Document>> GetProductionReconciliationsAsync(IDocumentService documentService, Guid productionRunId)
     {
         var documents = await documentService.GetAllAsync(
-            filter: new DocumentFilter { DocumentTypeId = DocumentType.RPId, ProductionRunId = productionRunId, ExcludedDocumentStatusIds = [DocumentStatus.CanceledId] },
+            filter: new DocumentFilter { DocumentTypeId = DocumentType.RPId, ProductionRunId = productionRunId },
             includes: DocumentRPIncludes);
         if (documents.Count > 1)
             throw new Exception("Existe mais de uma reconciliação RP para a produção selecionada.");
