@@ -270,7 +270,7 @@ public sealed class ScanTerminalIssueTests(ServerFixture server)
         var documents = data.Client.Get<IDocumentService>();
         await documents.SetDocumentStatusAsync(await documents.SaveDocumentAsync(new Document
         {
-            DocumentTypeId = DocumentType.SIId, SeriesId = data.Series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Today, DestinationLocationId = data.WarehouseA.Id,
+            DocumentTypeId = DocumentType.SIId, SeriesId = data.Series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Now, DestinationLocationId = data.WarehouseA.Id,
             DocumentLines = [new DocumentLine { LineNumber = 1, DocumentLineType = DocumentLineType.Item, ProductId = boxes.Id, UOMId = UOM.BaseUnitId, Quantity = 60, DocumentLineAllocations = allocations }]
         }), DocumentStatus.FinishedCode);
         await using var scanTerminal = new ScanTerminal(server, data.Terminal.Id);

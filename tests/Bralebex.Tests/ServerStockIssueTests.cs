@@ -51,7 +51,8 @@ public class ServerStockIssueTests(ServerFixture server)
     /// Issue 27: as the scan terminal and the terminal's replenishment screen do, the newest
     /// movement of the pallet's history is its arrival at the run, and the return goes to the last
     /// location it left: the second store, where an MS had taken it the same day. Each document's
-    /// movements read out, then in, after those of the documents created before it.
+    /// movements read out, then in, after those of the documents of its day created before it,
+    /// whether it is dated with its time of day (the receipt) or not (the run's MS).
     /// </summary>
     [Fact]
     public async Task PalletFedByAnMS_IsReturnedToTheLocationItsHistoryNames()
@@ -202,7 +203,8 @@ public class ServerStockIssueTests(ServerFixture server)
     }
 
     /// <summary>
-    /// An RM of the lines into the location from a new supplier, posted. Returns its id.
+    /// An RM of the lines into the location from a new supplier, dated with its time of day as the
+    /// terminals date theirs, posted. Returns its id.
     /// </summary>
     private static async Task<Guid> PostReceiptAsync(TestClient client, Series series, Location location, params DocumentLine[] lines)
     {
@@ -211,7 +213,7 @@ public class ServerStockIssueTests(ServerFixture server)
         var documents = client.Get<IDocumentService>();
         var id = await documents.SaveDocumentAsync(new Document
         {
-            DocumentTypeId = DocumentType.RMId, SeriesId = series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Today,
+            DocumentTypeId = DocumentType.RMId, SeriesId = series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Now,
             SupplierId = supplier.Id, DestinationLocationId = location.Id, DocumentLines = [.. lines]
         });
         await documents.SetDocumentStatusAsync(id, DocumentStatus.FinishedCode);

@@ -154,7 +154,7 @@ public class DBInventoryRepository(AppDbContext dbContext, IEggProductionSystemR
 
         var rawQuery = InventoryQueryUtil
             .BuildMovementQuery(_dbContext, filter)
-            .OrderBy(movement => movement.Date)
+            .OrderBy(movement => movement.Date.Date)
             .ThenBy(movement => movement.DocumentCreatedAt)
             .ThenBy(movement =>
                 (movement.LocationId != Location.InTransitId && movement.Direction == StockMovementDirection.Out) ? 0 :
@@ -233,8 +233,8 @@ public class DBInventoryRepository(AppDbContext dbContext, IEggProductionSystemR
 
     /// <summary>
     /// This is a binary search for the first movement whose calendar date is on or after startDate.
-    /// It relies on the list being sorted by Date, which the query's OrderBy guarantees. The time
-    /// of day is ignored on both sides. If every movement is earlier, the search returns
+    /// It relies on the list being sorted by the day of Date, which the query's OrderBy guarantees.
+    /// The time of day is ignored on both sides. If every movement is earlier, the search returns
     /// list.Count, and GetRange then yields an empty list.
     /// </summary>
     private static int FindStartIndex(List<StockMovement> list, DateTime startDate)
