@@ -252,16 +252,16 @@ public sealed class DateAvailabilityBehavior : Behavior<DatePicker>
 
     private void OnAvailabilityChanged(object? sender, DateAvailabilityChangedEventArgs e)
     {
-        if (AssociatedObject is not { } dateTimePicker)
+        // Invalidation sources may raise the event from any thread, so the handling is re-posted
+        // to the behavior's dispatcher before it touches AssociatedObject or BlackoutDates.
+        if (!Dispatcher.CheckAccess())
         {
+            _ = Dispatcher.InvokeAsync(() => OnAvailabilityChanged(sender, e));
             return;
         }
 
-        // Invalidation sources may raise the event from any thread, so the handling is re-posted
-        // to the picker's dispatcher before it touches BlackoutDates.
-        if (!dateTimePicker.Dispatcher.CheckAccess())
+        if (AssociatedObject is null)
         {
-            _ = dateTimePicker.Dispatcher.InvokeAsync(() => OnAvailabilityChanged(sender, e));
             return;
         }
 
@@ -435,7 +435,7 @@ public sealed class DateAvailabilityBehavior : Behavior<DatePicker>
         {
             // Start from the synchronous rule.  For an existing value, leave it selected until
             // the latest authoritative correction completes.
-            RemoveGeneratedBlackouts();
+            ApplyWeeklyRuleState(requestedRange);
         }
 
         try
@@ -467,7 +467,7 @@ public sealed class DateAvailabilityBehavior : Behavior<DatePicker>
 
             SetValue(LastAvailabilityErrorPropertyKey, exception);
             AvailabilityLoadFailed?.Invoke(this, new AvailabilityLoadFailedEventArgs(requestedRange, exception));
-            RemoveGeneratedBlackouts();
+            ApplyAvailability(requestedRange, DateAvailability.AllowAll);
         }
         finally
         {
@@ -524,6 +524,28 @@ public sealed class DateAvailabilityBehavior : Behavior<DatePicker>
         // A DatePicker selection cannot be changed during SelectedDateChanged.  When focus
         // returns and invalidates an already-loaded date, replacing BlackoutDates is enough
         // to make that date selectable again while the authoritative span is reloading.
+        if (AssociatedObject.SelectedDate is { } selectedDateTime)
+        {
+            var selected = DateOnly.FromDateTime(selectedDateTime);
+            if (requestedRange.Contains(selected))
+            {
+                blockedRanges = DateRangeMath.ExcludeDate(blockedRanges, selected, requestedRange);
+            }
+        }
+
+        ReplaceGeneratedBlackouts(blockedRanges, requestedRange);
+    }
+
+    private void ApplyWeeklyRuleState(DateRange requestedRange)
+    {
+        if (IsDateEnabled is not { } isDateEnabled)
+        {
+            RemoveGeneratedBlackouts();
+            return;
+        }
+
+        IReadOnlyList<DateRange> blockedRanges =
+            DateRangeMath.Merge([], DateRangeMath.FromPredicate(requestedRange, isDateEnabled), requestedRange);
         if (AssociatedObject.SelectedDate is { } selectedDateTime)
         {
             var selected = DateOnly.FromDateTime(selectedDateTime);
