@@ -95,7 +95,9 @@ public static class TabControlHelper
         if (ItemsControl.ItemsControlFromItemContainer(tab) is not TabControl tabControl) return;
 
         // Only act if the currently selected tab is missing or not visible
-        if (tabControl.SelectedItem is TabItem selected && selected.Visibility == Visibility.Visible)
+        if (tabControl.SelectedItem is { } selectedItem &&
+            tabControl.ItemContainerGenerator.ContainerFromItem(selectedItem) is TabItem selected &&
+            selected.Visibility == Visibility.Visible)
             return;
 
         // Reached only when nothing is selected or the selected tab is not Visible.
@@ -113,7 +115,7 @@ public static class TabControlHelper
             if (tabControl.ItemContainerGenerator.ContainerFromItem(item) is TabItem tab &&
                 tab.Visibility == Visibility.Visible)
             {
-                tabControl.SelectedItem = tab;
+                tabControl.SelectedItem = item;
                 return;
             }
         }
