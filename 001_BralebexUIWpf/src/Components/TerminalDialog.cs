@@ -158,7 +158,7 @@ public class TerminalDialog : BaseTerminalWindow
     {
         // The natural size is recorded before switching to Manual, so the explicit Width and
         // Height below are not replaced by content sizing.
-        _originalWidth = Width;
+        _originalWidth = ActualWidth;
         _originalHeight = ActualHeight; // height is movable but it is the best guess to use the current height
         SizeToContent = SizeToContent.Manual;
 
