@@ -193,7 +193,14 @@ public class ReportManager : IReportManager
             // Content is replaced before the callback, so the callback gets the edited template
             // bytes.
             reportFile.Content = m.ToArray();
-            await callback(reportFile);
+            try
+            {
+                await callback(reportFile);
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+            }
         }
 
         // The handler is attached only while the blocking Design call runs, so other sessions
