@@ -124,7 +124,7 @@ public class ImportService
                 // fails on non-nullable value types and is reported below.
                 var convertedValue = prop.PropertyType == typeof(string)
                     ? cellValue
-                    : string.IsNullOrWhiteSpace(cellValue) ? null : Convert.ChangeType(value, prop.PropertyType);
+                    : string.IsNullOrWhiteSpace(cellValue) ? null : Convert.ChangeType(value, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
 
                 prop.SetValue(entity, convertedValue);
             }
