@@ -2,6 +2,7 @@ using BCrypt.Net;
 using Bralebex.Core.Auth;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Interfaces;
+using Bralebex.Server.Services;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Microsoft.IdentityModel.Tokens;
@@ -24,7 +25,7 @@ public class AuthController : ControllerBase
         _configuration = configuration;
         _userService = userService;
 
-        _jwtSecret = "your_secure_base64_encoded_key_hereyour_secure_base64_encoded_key_hereyour_secure_base64_encoded_key_hereyour_secure_base64_encoded_key_here";
+        _jwtSecret = _configuration["Jwt:Secret"] ?? JwtTokenService.JwtSecret;
     }
 
     [HttpPost("login")]
@@ -34,7 +35,7 @@ public class AuthController : ControllerBase
 
         if (isValidUser)
         {
-            string token = GenerateJwtToken();
+            string token = GenerateJwtToken(login.Username);
             return Ok(token);
         }
 
@@ -59,13 +60,13 @@ public class AuthController : ControllerBase
         return BCrypt.Net.BCrypt.Verify(login.Password, user.Password);
     }
 
-    private string GenerateJwtToken()
+    private string GenerateJwtToken(string username)
     {
         var key = new SymmetricSecurityKey(Encoding.UTF8.GetBytes(_jwtSecret));
         var creds = new SigningCredentials(key, SecurityAlgorithms.HmacSha256);
         var claims = new[]
         {
-            new Claim(JwtRegisteredClaimNames.Sub, "user"),
+            new Claim(JwtRegisteredClaimNames.Sub, username),
             new Claim(JwtRegisteredClaimNames.Jti, Guid.NewGuid().ToString()) // Identificador único da sessão
         };
 
