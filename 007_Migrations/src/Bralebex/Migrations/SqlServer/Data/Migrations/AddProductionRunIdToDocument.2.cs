@@ -16,14 +16,13 @@ public partial class AddProductionRunIdToDocument : Migration
     /// <inheritdoc />
     protected override void Up(MigrationBuilder migrationBuilder)
     {
-        // Existing rows need a value for this non-nullable column, so the default fills them until
-        // the backfill below sets real run ids.
+        // Existing rows start with no value in this nullable column until the backfill below sets
+        // real run ids; rows without a matching run stay null.
         migrationBuilder.AddColumn<Guid>(
             name: "ProductionRunId",
             table: "Documents",
             type: "uniqueidentifier",
-            nullable: false,
-            defaultValue: new Guid("00000000-0000-0000-0000-000000000000"));
+            nullable: true);
 
         migrationBuilder.CreateIndex(
             name: "IX_Documents_ProductionRunId",
