@@ -36,11 +36,10 @@ namespace Evtevel.Reply.Parsers.Gs1Ai.Descriptors
             // The regex runs on a string, so the span is copied once here.
             Match match = PositiveOfferFileCouponCodeRegex().Match(valueString);
 
-            // A match returns true even when the base validation failed, and any base errors
-            // remain in the list.
+            // A match returns the base validation result, and any base errors remain in the list.
             if (match.Success)
             {
-                return true;
+                return isValid;
             }
 
             validationErrors ??= new List<ParserException>();
@@ -66,7 +65,7 @@ namespace Evtevel.Reply.Parsers.Gs1Ai.Descriptors
 
             if (match.Success)
             {
-                return true;
+                return isValid;
             }
 
             validationErrors ??= new List<ParserException>();
