@@ -283,8 +283,7 @@ namespace Bralebex.Persistence.EFCore.Configurations
 
             builder.Property(e => e.TerminalTypeId).IsRequired();
 
-            // The nullable converter keeps a missing policy as NULL instead of mapping it to a
-            // default enum value.
+            // The nullable converter stores a missing policy as NULL and reads NULL back as None.
             builder.Property(c => c.BatchConfirmationPolicy)
                 .HasConversion(new NullableEnumStringConverter<BatchConfirmationPolicy>(BatchConfirmationPolicy.None));
 

@@ -14,6 +14,7 @@ public sealed class NullableEnumStringConverter<TEnum>
     /// </summary>
     public NullableEnumStringConverter(TEnum readDefault) : base(
         v => v.HasValue ? v.Value.ToString().ToLowerInvariant() : null,
-        v => string.IsNullOrWhiteSpace(v) ? readDefault : Enum.Parse<TEnum>(v, true))
+        v => string.IsNullOrWhiteSpace(v) ? readDefault : Enum.Parse<TEnum>(v, true),
+        convertsNulls: true)
     { }
 }
