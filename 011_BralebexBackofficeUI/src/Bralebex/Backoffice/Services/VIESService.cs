@@ -54,8 +54,7 @@ namespace Bralebex.Backoffice.Services
             if(addressInfo.Length > 1)address2 = addressInfo[1];
             if(addressInfo.Length > 2)address3 = addressInfo[2];
 
-            // Valid is always false here whatever the service answered, and VatNumber echoes the
-            // input rather than the response.
+            // VatNumber echoes the input rather than the response.
             return new CheckVatResponse
             {
                 CountryCode = response.countryCode.ToUpper(),
@@ -64,7 +63,7 @@ namespace Bralebex.Backoffice.Services
                 Address =address1,
                 City = address2,
                 PostalCode = address3,
-                Valid = false,
+                Valid = response.valid,
             };
         }
     }
