@@ -31,6 +31,9 @@ public partial class ProductStockLevels : UserControl
 	[ObservableProperty]
 	private bool _isProductPackagingColumnVisible;
 
+	private int _refreshListVersion;
+	private int _refreshBalanceVersion;
+
 	public ProductStockLevels()
 	{
 		InitializeComponent();
@@ -81,6 +84,7 @@ public partial class ProductStockLevels : UserControl
 
 	private async Task RefreshBalance()
 	{
+		var version = ++_refreshBalanceVersion;
 		if (ProductId == null)
 		{
 			// Resets so a null id shows no stale balance.
@@ -89,6 +93,8 @@ public partial class ProductStockLevels : UserControl
 		}
 
 		var result = await _inventoryService.GetStockBalanceAsync(ProductId.Value);
+		if (version != _refreshBalanceVersion)
+			return;
 
 		StockBalance = result;
 	}
@@ -97,6 +103,7 @@ public partial class ProductStockLevels : UserControl
 	{
 		// Cleared before the null check, so a null id leaves an empty list instead of the previous
 		// product's rows.
+		var version = ++_refreshListVersion;
 		StockLevels.Clear();
 
 		if (ProductId == null)
@@ -105,6 +112,8 @@ public partial class ProductStockLevels : UserControl
 		try
 		{
 			var product = await _productService.FindByIdAsync(ProductId.Value, ProductUtil.MinimalIncludes);
+			if (version != _refreshListVersion)
+				return;
 
 			// A missing product, unit or type leaves the list empty without a message.
 			if (product == null
@@ -122,6 +131,8 @@ public partial class ProductStockLevels : UserControl
 			};
 
 			var data = await _inventoryService.GetStockLevelsAsync(filter, true, true);
+			if (version != _refreshListVersion)
+				return;
 			// Rows sharing a product and location collapse into one row, so two entries with
 			// Available 3 and 5 show as 8. The originals stay in Children, and Product and
 			// Location come from the first entry.
