@@ -40,6 +40,7 @@ public partial class DocumentRPDetailVM : ObservableObject
     private const decimal QuantityTolerance = 0.0001m;
 
     private DispatcherTimer? _resourceRefreshDebounce;
+    private bool _prodRunAllocationSucceeded;
 
     public void SubscribeToResourceEvents()
     {
@@ -180,26 +181,27 @@ public partial class DocumentRPDetailVM : ObservableObject
         if (!HasPendingAllocationChanges)
             return;
 
-        // Reservations are applied to supplies before the allocations are persisted. Deleted
-        // allocations then return their quantity before they are removed remotely.
-        foreach (var r in _reservedAllocationsToCreate)
-            DeallocationService.ApplyReservation(r.Supply, r.Quantity, r.Originals);
-
+        // Reservations are applied to supplies after the allocations are persisted. Deleted
+        // allocations return their quantity after they are removed remotely.
         var createdIds = await _documentManager.CreateAllocationsAsync(
             _reservedAllocationsToCreate, cancellationToken);
 
-        // Created ids are paired with the pending list, which is cleared only after both steps
-        // succeed. If an exception occurs, the lists stay pending.
+        foreach (var r in _reservedAllocationsToCreate)
+            DeallocationService.ApplyReservation(r.Supply, r.Quantity, r.Originals);
+
+        // Created ids are paired with the pending list, which is cleared once its step
+        // succeeds. If an exception occurs, the remaining list stays pending.
         if (_reservedAllocationsToCreate.Count > 0)
             _allocs.SaveNewAllocations(createdIds, _reservedAllocationsToCreate);
 
-        foreach (var r in _reservedAllocationsToDelete)
-            DeallocationService.IncreaseSuppliesQuantityFromDeletedAllocation(r);
+        _reservedAllocationsToCreate.Clear();
 
         await _documentManager.DeleteAllocationsAsync(
             _reservedAllocationsToDelete, cancellationToken);
 
-        _reservedAllocationsToCreate.Clear();
+        foreach (var r in _reservedAllocationsToDelete)
+            DeallocationService.IncreaseSuppliesQuantityFromDeletedAllocation(r);
+
         _reservedAllocationsToDelete.Clear();
     }
 
@@ -582,14 +584,15 @@ public partial class DocumentRPDetailVM : ObservableObject
                             // item of its owning group must be fully paired. The group lead must
                             // have a different resource code from the child and a time window that
                             // overlaps it by more than zero hours. Its quantity, rounded to 4
-                            // places, must be exactly 1. The evaluation order matters: bl is
-                            // dereferenced with ! when p lacks pairings, and both EndDateTime
-                            // values are forced with !.Value.
+                            // places, must be exactly 1. Items without a group lead or without
+                            // an end time do not qualify.
                             return sys is { Type: EggProductionSystemType.Apoio } &&
-                                   (p.HasAllPairings || (bl!.HasAllPairings)) &&
-                                   bl?.Resource?.Code != rChild.Code &&
-                                   OverlapHours(p.StartDateTime, p.EndDateTime!.Value,
-                                       bl.StartDateTime, bl.EndDateTime!.Value) > 0m &&
+                                   bl != null &&
+                                   (p.HasAllPairings || (bl.HasAllPairings)) &&
+                                   bl.Resource?.Code != rChild.Code &&
+                                   p.EndDateTime.HasValue && bl.EndDateTime.HasValue &&
+                                   OverlapHours(p.StartDateTime, p.EndDateTime.Value,
+                                       bl.StartDateTime, bl.EndDateTime.Value) > 0m &&
                                    Math.Round(bl?.Quantity ?? 0m, 4) == 1.0m &&
                                    resSrc != null &&
                                    (resSrc.Code.Trim().ToUpperInvariant().StartsWith("CG-20250213") ||
@@ -875,6 +878,8 @@ public partial class DocumentRPDetailVM : ObservableObject
                 // before allocating. The report is printed only after the update is saved.
                 var productionRunRemainder = BuildProductionRunRemainderSnapshot();
                 Document = await AllocateProdRunDocumentAsync(_document);
+                if (!_prodRunAllocationSucceeded)
+                    return;
 
                 if (productionRunRemainder.HasAnyRemainder)
                 {
@@ -985,6 +990,7 @@ public partial class DocumentRPDetailVM : ObservableObject
 #nullable enable
     private async Task<Document> AllocateProdRunDocumentAsync(Document document)
     {
+        _prodRunAllocationSucceeded = false;
         try
         {
             // Groups are processed in target reference-date order; targets without a date sort
@@ -1060,6 +1066,7 @@ public partial class DocumentRPDetailVM : ObservableObject
             var document2 = DocumentSerializationHelper.ToPrintSafeDocument(document);
             await _documentManager.UpdateAutomaticProductionRunAllocation(document2);
 
+            _prodRunAllocationSucceeded = true;
             return _document = document2;
         }
         catch (ArgumentNullException exnn)
