@@ -2,6 +2,7 @@
 
 using System.Collections.ObjectModel;
 using System.Data;
+using System.Threading;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -39,6 +40,8 @@ public partial class OrderFulfillmentInquiryViewModel : ObservableObject
 
     private readonly IEntityEventStore _entityEventStore;
 
+    private int _refreshVersion;
+
     public OrderFulfillmentInquiryViewModel(IDocumentService documentService, IMessageDialogService messageDialogService,
         IUIThreadHelper uiThreadHelper, IEntityEventStore entityEventStore)
     {
@@ -71,8 +74,21 @@ public partial class OrderFulfillmentInquiryViewModel : ObservableObject
     {
     }
 
+    private async Task RefreshItemsSafeAsync()
+    {
+        try
+        {
+            await RefreshItemsAsync();
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError("Erro: " + ex.Message, "Erro");
+        }
+    }
+
     private async Task RefreshItemsAsync()
     {
+        var version = Interlocked.Increment(ref _refreshVersion);
         var filter = new DocumentFilter
                      {
                          DocumentTypeId = DocumentType.ECId,
@@ -103,6 +119,9 @@ public partial class OrderFulfillmentInquiryViewModel : ObservableObject
         // the UI thread.
         await _uiThreadHelper.RunOnUIThreadAsync(async () =>
                                                  {
+                                                     if (version != Volatile.Read(ref _refreshVersion))
+                                                         return;
+
                                                      Items.Clear();
 
                                                      foreach (var order in pendingOrders)
@@ -118,9 +137,9 @@ public partial class OrderFulfillmentInquiryViewModel : ObservableObject
                                                  });
     }
 
-    partial void OnSelectedFulfillmentStateCodeChanged(FulfillmentStateCode? oldValue, FulfillmentStateCode? newValue) { RefreshItemsAsync(); }
+    partial void OnSelectedFulfillmentStateCodeChanged(FulfillmentStateCode? oldValue, FulfillmentStateCode? newValue) { _ = RefreshItemsSafeAsync(); }
 
-    partial void OnSelectedDueDateChanged(DateTime? oldValue, DateTime? newValue) { RefreshItemsAsync(); }
+    partial void OnSelectedDueDateChanged(DateTime? oldValue, DateTime? newValue) { _ = RefreshItemsSafeAsync(); }
 
-    private void OnDeliveryNoteChanged(EntityChangedEvent<Document, Guid> evt) { RefreshItemsAsync(); }
+    private void OnDeliveryNoteChanged(EntityChangedEvent<Document, Guid> evt) { _ = RefreshItemsSafeAsync(); }
 }
