@@ -46,7 +46,12 @@ namespace Bralebex.Backoffice.UI.ViewModels {
 			_ = InitializeAsync();
 		}
 		private async Task InitializeAsync() {
-			await RefreshDataAsync();
+			try {
+				await RefreshDataAsync();
+			} catch (Exception ex) {
+				_messageDialogService.ShowError(ex.Message, "Erro");
+				return;
+			}
 
 			// An existing entry rebinds PackSpec and both UOMs by id to loaded instances. This
 			// must follow RefreshDataAsync, since PackSpecs is empty until then.
