@@ -286,6 +286,18 @@ public class SupplyReconciliationVM : ObservableObject
     public IReadOnlyList<ReconciliationIssueVM> BuildIssues()
     {
         var issues = new List<ReconciliationIssueVM>();
+        if (!AllComponents.Any() || !Results.Any() || !IntermediateFlows.Any())
+            issues.Add(new ReconciliationIssueVM
+            {
+                SupplyId = Id,
+                WorkspaceTabIndex = 2,
+                Severity = ReconciliationIssueSeverity.Blocking,
+                Code = "SUPPLY_EMPTY",
+                Area = "Fornecimento",
+                Title = "Dados de conciliação em falta",
+                Detail = "É necessário pelo menos um componente, um resultado e um fluxo intermédio."
+            });
+
         // One blocking issue is raised per invalid component, so a single batch can contribute
         // several entries.
         foreach (var batch in ProductionBatches)
