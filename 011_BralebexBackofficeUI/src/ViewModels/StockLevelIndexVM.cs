@@ -134,7 +134,14 @@ public partial class StockLevelIndexVM : ObservableObject
 
 	private async Task InitializeAsync()
 	{
-		await RefreshAllAsync();
+		try
+		{
+			await RefreshAllAsync();
+		}
+		catch (Exception ex)
+		{
+			ErrorMessage = $"Erro ao carregar locais: {ex.Message}";
+		}
 	}
 
 	[RelayCommand]
