@@ -54,7 +54,14 @@ namespace Bralebex.Backoffice.UI.ViewModels
 
 		private async Task LoadDataAsync()
 		{
-			await RefreshStockLevels();
+			try
+			{
+				await RefreshStockLevels();
+			}
+			catch (Exception ex)
+			{
+				System.Windows.MessageBox.Show(ex.Message);
+			}
 		}
 		
 		private async Task RefreshStockLevels()
