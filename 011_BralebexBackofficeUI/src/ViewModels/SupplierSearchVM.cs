@@ -64,6 +64,7 @@ public partial class SupplierSearchVM : ViewModelBase
 
     private List<ProductType> _productTypes = [];
     private readonly string[] _includes = [];
+    private int _refreshVersion;
 
     [ObservableProperty]
     private int currentPage = 1;
@@ -130,6 +131,7 @@ public partial class SupplierSearchVM : ViewModelBase
         // Country is always included; Union drops duplicates, so { "Country", "X" } stays two
         // entries.
         var includes = new[] { "Country" }.Union(_includes).ToArray();
+        var version = ++_refreshVersion;
 
         var result = await _supplierService.GetPaginatedAsync(
             CurrentPage,
@@ -138,6 +140,9 @@ public partial class SupplierSearchVM : ViewModelBase
             filter,
             includes
         );
+
+        if (version != _refreshVersion)
+            return;
 
         Items.Clear();
 
