@@ -37,7 +37,7 @@ namespace Bralebex.Backoffice.UI.Views
             }
 
             // Only Tab and Enter are intercepted. Other keys keep their normal behaviour.
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (e.Key == Key.Tab || e.Key == Key.Enter)
             {
                 e.Handled = true; // Suppress the default sequential flow
 
