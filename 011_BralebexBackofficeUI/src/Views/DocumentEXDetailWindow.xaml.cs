@@ -40,7 +40,7 @@ namespace Bralebex.Backoffice.UI.Views
             }
 
             // Check if the key pressed is Tab or Enter
-            if (e.Key.ToString() is "Tab" or "Enter")
+            if (e.Key is Key.Tab or Key.Enter)
             {
                 // This is set before the check starts. The handler returns at the first await, so
                 // WPF's own Tab or Enter action would otherwise run before the result is known.
