@@ -10,6 +10,7 @@ namespace Bralebex.Backoffice.UI.Views
     public partial class DocumentLPDetailWindow : BackofficeWindow
     {
         private readonly DocumentLPDetailVM _viewModel;
+        private bool _byproductFocusAccepted;
 
         public DocumentLPDetailWindow(Guid? documentId = null)
         {
@@ -40,18 +41,24 @@ namespace Bralebex.Backoffice.UI.Views
             // Check if the key pressed is Tab or Enter
             if (e.Key.ToString() is "Tab" or "Enter")
             {
-                // The key is marked handled only when the view model reports the reference
-                // invalid. Focus is never moved by this handler.
-                if (!await _viewModel.OnReferenceLostFocus())
+                // The key is marked handled before the view model checks the reference.
+                // A Tab on a valid reference then moves focus from this handler.
+                e.Handled = true;
+                var textBox = (TextBox)sender;
+                var isTab = e.Key == Key.Tab;
+                var direction = (Keyboard.Modifiers & ModifierKeys.Shift) != 0
+                    ? FocusNavigationDirection.Previous
+                    : FocusNavigationDirection.Next;
+                if (await _viewModel.OnReferenceLostFocus() && isTab)
                 {
-                    e.Handled = true;
+                    textBox.MoveFocus(new TraversalRequest(direction));
                 }
             }
         }
 
         /// <summary>
         /// Runs whenever the byproduct reference is about to lose keyboard focus, by mouse as well
-        /// as keyboard. The change is marked handled only on a false result.
+        /// as keyboard. The change is held back until the check returns and is then carried out on a true result.
         /// </summary>
         private async void ByproductReference_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
@@ -65,9 +72,31 @@ namespace Bralebex.Backoffice.UI.Views
                 return;
             }
 
-            if (!await _viewModel.OnByproductReferenceLostFocus())
+            if (_byproductFocusAccepted)
             {
-                e.Handled = true;
+                return;
+            }
+
+            e.Handled = true;
+            var newFocus = e.NewFocus;
+            if (await _viewModel.OnByproductReferenceLostFocus())
+            {
+                _byproductFocusAccepted = true;
+                try
+                {
+                    if (newFocus != null)
+                    {
+                        newFocus.Focus();
+                    }
+                    else
+                    {
+                        Keyboard.ClearFocus();
+                    }
+                }
+                finally
+                {
+                    _byproductFocusAccepted = false;
+                }
             }
         }
 
