@@ -7,6 +7,8 @@ namespace Bralebex.Backoffice.UI.Views
     public partial class DocumentOPDetailWindow : BackofficeWindow
     {
         private readonly DocumentOPDetailVM _viewModel;
+        private bool _replayingKey;
+        private bool _byproductFocusChecked;
 
         /// <summary>
         /// The view model raises RequestClose to close this window.
@@ -32,11 +34,20 @@ namespace Bralebex.Backoffice.UI.Views
             var tb = sender as System.Windows.Controls.TextBox;
             if (tb == null) return;
 
-            if (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter")
+            if (!_replayingKey && (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter"))
             {
                 // Tab and Enter both run the reference check in the view model.
+                e.Handled = true;
                 bool canProceed = await _viewModel.OnReferenceLostFocus();
-                if (!canProceed) e.Handled = true;
+                if (canProceed && e.InputSource != null)
+                {
+                    _replayingKey = true;
+                    try
+                    {
+                        InputManager.Current.ProcessInput(new System.Windows.Input.KeyEventArgs(e.KeyboardDevice, e.InputSource, e.Timestamp, e.Key) { RoutedEvent = Keyboard.PreviewKeyDownEvent });
+                    }
+                    finally { _replayingKey = false; }
+                }
             }
         }
 
@@ -49,8 +60,20 @@ namespace Bralebex.Backoffice.UI.Views
 
             // This fires on any focus loss, by mouse or keyboard, so every exit from the box
             // checks the byproduct reference.
+            if (_byproductFocusChecked) return;
+            e.Handled = true;
+            var target = e.NewFocus;
             bool canProceed = await _viewModel.OnByproductReferenceLostFocus();
-            if (!canProceed) e.Handled = true;
+            if (canProceed)
+            {
+                _byproductFocusChecked = true;
+                try
+                {
+                    if (target != null) target.Focus();
+                    else Keyboard.ClearFocus();
+                }
+                finally { _byproductFocusChecked = false; }
+            }
         }
 
         private async Task<bool> DataGrid_EndOfLineReachedAsync()
