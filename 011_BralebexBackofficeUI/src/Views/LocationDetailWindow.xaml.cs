@@ -29,6 +29,23 @@ public partial class LocationDetailWindow : BackofficeWindow
 		// Tab watching starts on Loaded, so visibility changes made before the window is shown do
 		// not move the selection.
 		Loaded += Window_Loaded;
+		Closed += Window_Closed;
+	}
+
+	private void Window_Closed(object sender, EventArgs e)
+	{
+		var dpd = System.ComponentModel.DependencyPropertyDescriptor
+				  .FromProperty(TabItem.VisibilityProperty, typeof(TabItem));
+		foreach (var item in TabControl.Items)
+		{
+			if (item is TabItem tabItem)
+				dpd.RemoveValueChanged(tabItem, TabItem_VisibilityChanged);
+		}
+	}
+
+	private void TabItem_VisibilityChanged(object sender, EventArgs e)
+	{
+		OnTabVisibilityChanged();
 	}
 
 	private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -53,10 +70,7 @@ public partial class LocationDetailWindow : BackofficeWindow
 
 				// A change on any tab re-checks the current selection, not only the tab that
 				// changed.
-				dpd.AddValueChanged(tabItem, (s, e) =>
-				{
-					OnTabVisibilityChanged();
-				});
+				dpd.AddValueChanged(tabItem, TabItem_VisibilityChanged);
 			}
 		}
 	}
