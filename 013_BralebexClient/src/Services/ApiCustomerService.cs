@@ -141,7 +141,8 @@ public class ApiCustomerService : ICustomerService
     // the hub call has already run.
     var success = await _apiClient.Hub.Customer_DeleteAsync(customer);
 
-    _entityEventStore.Raise<EntityDeletedEvent<Customer, Guid>>(new EntityDeletedEvent<Customer, Guid>((Guid)customer.Id!));
+    if (success)
+      _entityEventStore.Raise<EntityDeletedEvent<Customer, Guid>>(new EntityDeletedEvent<Customer, Guid>((Guid)customer.Id!));
 
     return success;
   }
