@@ -88,13 +88,14 @@ namespace Bralebex.Client.Services
             packSpec.Id.HasValue ? await UpdateAsync(packSpec) : await AddAsync(packSpec);
 
         /// <summary>
-        /// The delete event is raised even when the server returns false, and Id must be set or the
+        /// The delete event is raised only when the server returns true, and Id must be set or the
         /// Value access throws after the server call.
         /// </summary>
         public async Task<bool> DeleteAsync(PackSpec packSpec)
         {
             var response = await _apiClient.Hub.PackSpec_DeleteAsync(packSpec);
-            _entityEventStore.Raise(new EntityDeletedEvent<PackSpec, Guid>(packSpec.Id!.Value));
+            if (response)
+                _entityEventStore.Raise(new EntityDeletedEvent<PackSpec, Guid>(packSpec.Id!.Value));
             return response;
         }
     }
