@@ -114,14 +114,14 @@ public class ApiUserService : IUserService
     public async Task<Guid> AddAsync(User user)
     {
         var id = await _apiClient.Hub.User_AddAsync(user);
-        _entityEventStore.Raise(new EntityCreatedEvent<User, Guid>(id));
+        await _entityEventStore.Raise(new EntityCreatedEvent<User, Guid>(id));
         return id;
     }
 
     public async Task<Guid> UpdateAsync(User user)
     {
         var id = await _apiClient.Hub.User_UpdateAsync(user);
-        _entityEventStore.Raise(new EntityUpdatedEvent<User, Guid>(id));
+        await _entityEventStore.Raise(new EntityUpdatedEvent<User, Guid>(id));
         return id;
     }
 
@@ -143,7 +143,7 @@ public class ApiUserService : IUserService
         var result = await _apiClient.Hub.User_DeleteAsync(user);
         // Id is read after the server call, so an unsaved user throws here only once the delete
         // request has already been sent.
-        _entityEventStore.Raise(new EntityDeletedEvent<User, Guid>(user.Id!.Value));
+        await _entityEventStore.Raise(new EntityDeletedEvent<User, Guid>(user.Id!.Value));
         return result;
     }
 }
