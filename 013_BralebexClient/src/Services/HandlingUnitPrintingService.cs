@@ -243,6 +243,7 @@ public class HandlingUnitPrintingService(
 
         // Constrói os dtos para imprime
         var dtos = stockLevelsByHandlingUnit
+            .Where(kvp => originDocumentMap.ContainsKey(kvp.Key.Id!.Value))
             .Select(kvp => MakeHandlingUnitPrintDto(kvp.Key, kvp.Value, originDocumentMap[kvp.Key.Id!.Value]))
             .ToList();
 
