@@ -38,6 +38,8 @@ public partial class ReprintLabelsViewModel : ObservableObject
 
     public event Action<bool> RequestClose;
 
+    int _refreshVersion;
+
     public ReprintLabelsViewModel(DocumentType documentType, string printer, string reportFile, List<Location> warehouses, Location defaultWarehouse)
     {
         _documentService = ServiceLocator.GetRequiredService<IDocumentService>();
@@ -64,6 +66,7 @@ public partial class ReprintLabelsViewModel : ObservableObject
 
     public async Task RefreshHandlingUnits()
     {
+        var version = ++_refreshVersion;
         HandlingUnits.Clear();
 
         var handlingUnitPairs = new List<KeyValuePair<DocumentModel, HandlingUnit>>();
@@ -76,6 +79,7 @@ public partial class ReprintLabelsViewModel : ObservableObject
             Date = this.SelectedDate,
         };
         var documents = await _documentService.GetAllAsync(filter: documentFilter, includes: DocumentUtil.DocumentIncludes);
+        if (version != _refreshVersion) return;
         foreach (var itemDocument in documents)
         {
             // One DocumentModel is shared by all pairs from the same document, so a document with
