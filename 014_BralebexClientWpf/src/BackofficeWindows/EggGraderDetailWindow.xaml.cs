@@ -39,6 +39,7 @@ public partial class EggGraderDetailWindow : BackofficeWindow
     private readonly EggGraderValidator _eggGraderValidator = new();
     private readonly IEggProductionSystemService _eggProductionSystemService;
     private readonly IUIThreadHelper _uiThreadHelper;
+    private Task _productMappingsLoadTask = Task.CompletedTask;
 
     [ObservableProperty]
     private ObservableCollection<EggGraderType> _eggGraderTypes = new();
@@ -175,7 +176,7 @@ public partial class EggGraderDetailWindow : BackofficeWindow
 
         OnPropertyChanged(nameof(IsMachineNumberVisible));
         _ = RefreshEggGraderProductionSystemMappingsAsync();
-        _ = RefreshEggGraderProductMappingsAsync();
+        _productMappingsLoadTask = RefreshEggGraderProductMappingsAsync();
         // Lanes are rebuilt from the model's stored selection, not the current grid, because the
         // grid still belongs to the previous model.
         RefreshTrackGroupLaneMappings(EggGraderModel.ZoneLaneMappingsTemp);
@@ -545,6 +546,17 @@ public partial class EggGraderDetailWindow : BackofficeWindow
     [RelayCommand]
     private async Task Save()
     {
+        try
+        {
+            await _productMappingsLoadTask;
+        }
+        catch (Exception e)
+        {
+            _logger.LogError(e, "Erro ao carregar produtos");
+            _messageDialogService.ShowError("Erro ao carregar produtos: " + e.Message, "Erro");
+            _productMappingsLoadTask = RefreshEggGraderProductMappingsAsync();
+            return;
+        }
         // The grid selection is copied into the model before GetEntity so the saved entity carries
         // the current lane mappings.
         EggGraderModel.ZoneLaneMappingsTemp = GetSelectedTrackGroupLaneMappings();
@@ -556,8 +568,17 @@ public partial class EggGraderDetailWindow : BackofficeWindow
             return;
         }
 
-        if (!await ValidateDatabase(eggGrader))
+        try
         {
+            if (!await ValidateDatabase(eggGrader))
+            {
+                return;
+            }
+        }
+        catch (Exception e)
+        {
+            _logger.LogError(e, "Erro ao validar classificadora");
+            _messageDialogService.ShowError("Erro: " + e.Message, "Erro");
             return;
         }
 
