@@ -147,6 +147,8 @@ namespace Bralebex.Client.ViewModels
 			// Assigning the property last runs OnProductionRunProductModelChanged, which
 			// subscribes to the model and refreshes the dependent flags.
 			ProductionRunProductModel = productionRunProductModel;
+			// The lanes are refreshed again now that the model, and its product, are assigned.
+			RefreshEnabledLanes();
 		}
 
 		private void RefreshEnabledLanes()
