@@ -85,10 +85,10 @@ public partial class ProductionBatchWaitingForConfirmationDialog : TerminalDialo
 
             // The handler is registered only after the first load succeeds, so a failed load never
             // subscribes. Every production run update triggers a reload of this run.
-            _entityEventStore.RegisterHandler<EntityUpdatedEvent<ProductionRun, Guid>>(evt =>
+            _disposables.Add(_entityEventStore.RegisterHandler<EntityUpdatedEvent<ProductionRun, Guid>>(evt =>
             {
                 RefreshProductionBatchAsync();
-            });
+            }));
         }
         catch (Exception ex)
         {
