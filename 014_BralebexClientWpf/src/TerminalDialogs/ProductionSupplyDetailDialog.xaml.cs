@@ -336,7 +336,7 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
             }
 
             // Validate Zones
-            if (!Zones.Any(zg => zg.IsSelected == true))
+            if (!Zones.Any(zg => zg.IsSelected == true && zg.IsVisible == true))
             {
                 _messageDialogService.Show("Necessário selecionar pelo menos uma zona", "Erro Validação", MessageDialogButton.OK, MessageDialogIcon.Error);
                 return false;
@@ -354,7 +354,7 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
             }
 
             // Setup zone ids
-            var zones = Zones.Where(z => z.IsSelected == true);
+            var zones = Zones.Where(z => z.IsSelected == true && z.IsVisible == true);
             // Cleared and refilled, so zones that were deselected are removed from the supply.
             // This happens only after validation passes.
             ProductionRunSupplyModel.ZoneIds.Clear();
