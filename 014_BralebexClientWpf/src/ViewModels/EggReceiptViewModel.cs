@@ -318,7 +318,7 @@ public partial class EggReceiptViewModel : ObservableObject
             DocumentTypeId = _documentType.Id,
             DocumentStatusId = _closedDocumentStatus.Id,
             SeriesId = _series.Id,
-            Date = DateTime.Now,
+            Date = this.Date,
             SupplierId = SelectedSupplier?.Id,
             SupplierDocumentReference = SupplierDocumentReference,
             DestinationLocationId = SelectedLocation.Id,
