@@ -317,10 +317,13 @@ public partial class InternalMovementViewModel : ObservableObject
                     OriginLocations.Add(l);
                 }
 
-                SelectedOriginLocation = null;
                 if (selectedOriginLocationId != null)
                 {
                     SelectedOriginLocation = OriginLocations.FirstOrDefault(l => l.Id == selectedOriginLocationId);
+                }
+                else
+                {
+                    SelectedOriginLocation = null;
                 }
 
                 tcs.SetResult(true);
@@ -506,6 +509,7 @@ public partial class InternalMovementViewModel : ObservableObject
         if (!printOptions.IsValid())
         {
             _messageDialogService.ShowError("Configuração inválida ou incompleta", "");
+            return;
         }
         
         var viewModel = new ReprintDocumentViewModel(
@@ -607,7 +611,10 @@ public partial class InternalMovementViewModel : ObservableObject
     {
         // A new origin discards lines picked from the previous one before available lines and
         // destinations are reloaded.
-        SelectedLines.Clear();
+        if (oldValue?.Id != newValue?.Id)
+        {
+            SelectedLines.Clear();
+        }
         RefreshAvailableLines();
         RefreshDestinationLocations();
     }
