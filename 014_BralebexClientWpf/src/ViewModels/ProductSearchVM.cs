@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using CloneExtensions;
 using System.Reactive.Linq;
@@ -33,6 +34,7 @@ namespace Bralebex.Client.Wpf.ViewModels
         private readonly IUIThreadHelper _uiThreadHelper;
         private readonly ProductFilter? _filter;
         private readonly Location? _stockLocation;
+        private int _refreshVersion;
 
         /// <summary>
         /// Receives (true, product) on confirm, and (false, null) on cancel or when the initial
@@ -141,6 +143,7 @@ namespace Bralebex.Client.Wpf.ViewModels
 
         private async Task RefreshItemsAsync()
         {
+            int version = Interlocked.Increment(ref _refreshVersion);
             string[] includes = { nameof(Product.ProductType), nameof(Product.UOM) };
             // The caller's filter is cloned so that adding the selected product type never changes
             // _filter, which every later reload starts from. The selected type is applied only
@@ -163,6 +166,8 @@ namespace Bralebex.Client.Wpf.ViewModels
             // to them.
             await _uiThreadHelper.RunOnUIThreadAsync(async () =>
             {
+                if (version != Volatile.Read(ref _refreshVersion))
+                    return;
                 Items.Clear();
                 // The page number the service returns replaces the requested one. Values set by
                 // GoLast (-1), GoNext or GoPage therefore do not stay after a load.
@@ -259,12 +264,25 @@ namespace Bralebex.Client.Wpf.ViewModels
 
         partial void OnSelectedProductTypeIdChanged(Guid? value)
         {
-            _ = RefreshItemsAsync();
+            _ = RefreshItemsWithErrorHandlingAsync();
         }
 
         partial void OnSearchQueryChanged(string? oldValue, string? newValue)
         {
-            _ = RefreshItemsAsync();
+            _ = RefreshItemsWithErrorHandlingAsync();
+        }
+
+        private async Task RefreshItemsWithErrorHandlingAsync()
+        {
+            try
+            {
+                await RefreshItemsAsync();
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, nameof(RefreshItemsAsync));
+                _messageDialogService.Show(ex.Message, "Erro interno", MessageDialogButton.OK, MessageDialogIcon.Error);
+            }
         }
     }
 }
