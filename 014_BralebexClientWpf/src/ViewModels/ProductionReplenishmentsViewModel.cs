@@ -334,57 +334,65 @@ namespace Bralebex.Client.Wpf.ViewModels
 			if (SelectedReplenishment == null) return;
 			if (!SelectedReplenishment.Parent.IsRequired) return;
 
-			// The search is limited to stock in handling units in the origin location's parent
-			// building, excluding the origin location itself.
-			var inventoryFilter = new InventoryFilter
+			try
 			{
-				ProductIds = [SelectedReplenishment.Parent.Product.Id!.Value],
-				ExcludedLocationIds = [ProductionRunModel.OriginLocationId!.Value],
-				BuildingId = ProductionRunModel.OriginLocation!.ParentId,
-				HasHandlingUnit = true,
-			};
+				// The search is limited to stock in handling units in the origin location's parent
+				// building, excluding the origin location itself.
+				var inventoryFilter = new InventoryFilter
+				{
+					ProductIds = [SelectedReplenishment.Parent.Product.Id!.Value],
+					ExcludedLocationIds = [ProductionRunModel.OriginLocationId!.Value],
+					BuildingId = ProductionRunModel.OriginLocation!.ParentId,
+					HasHandlingUnit = true,
+				};
 
-			// Ovo em bruto: filtra pelo produtor e pela data de postura dos fornecimentos relevantes
-			if (SelectedReplenishment.Parent.Product.ProductType!.Code == "rawegg")
-			{
-				var relevantSupplyIds = SelectedReplenishment.Parent.ProductionRunSupplyIds;
-				if (relevantSupplyIds.Count == 0) throw new Exception("Erro interno - relevantSupplyIds.Count == 0");
+				// Ovo em bruto: filtra pelo produtor e pela data de postura dos fornecimentos relevantes
+				if (SelectedReplenishment.Parent.Product.ProductType!.Code == "rawegg")
+				{
+					var relevantSupplyIds = SelectedReplenishment.Parent.ProductionRunSupplyIds;
+					if (relevantSupplyIds.Count == 0) throw new Exception("Erro interno - relevantSupplyIds.Count == 0");
 
-				var relevantSupplies = ProductionRunModel.ProductionRunSupplies
-					.Where(x => relevantSupplyIds.Contains(x.Id!.Value))
-					.ToList();
-				if (relevantSupplies.Count == 0) throw new Exception("Erro interno - relevantSupplies.Count == 0");
+					var relevantSupplies = ProductionRunModel.ProductionRunSupplies
+						.Where(x => relevantSupplyIds.Contains(x.Id!.Value))
+						.ToList();
+					if (relevantSupplies.Count == 0) throw new Exception("Erro interno - relevantSupplies.Count == 0");
 
-				// Raw egg for one replenishment must come from exactly one producer. No producer
-				// or several producers raise an error.
-				var eggProducerCodes = relevantSupplies.Select(s => s.EggProducerSite!.Code).Distinct().ToList();
-				if (eggProducerCodes.Count == 0) throw new Exception("Erro interno - eggProducerCodes.Count == 0");
-				if (eggProducerCodes.Count > 1) throw new Exception("Erro interno - eggProducerCodes.Count > 0");
-				var eggProducerCode = eggProducerCodes.First();
+					// Raw egg for one replenishment must come from exactly one producer. No producer
+					// or several producers raise an error.
+					var eggProducerCodes = relevantSupplies.Select(s => s.EggProducerSite!.Code).Distinct().ToList();
+					if (eggProducerCodes.Count == 0) throw new Exception("Erro interno - eggProducerCodes.Count == 0");
+					if (eggProducerCodes.Count > 1) throw new Exception("Erro interno - eggProducerCodes.Count > 0");
+					var eggProducerCode = eggProducerCodes.First();
 
-				// The search starts at the earliest lay date among the linked supplies. Example:
-				// supplies laid on day 3 and day 5 give a minimum laying date of day 3.
-				var minLayDate = relevantSupplies.Min(s => s.LayDate);
+					// The search starts at the earliest lay date among the linked supplies. Example:
+					// supplies laid on day 3 and day 5 give a minimum laying date of day 3.
+					var minLayDate = relevantSupplies.Min(s => s.LayDate);
 
-				inventoryFilter.MinLayingDate = minLayDate;
-				inventoryFilter.EggProducerCode = eggProducerCode;
+					inventoryFilter.MinLayingDate = minLayDate;
+					inventoryFilter.EggProducerCode = eggProducerCode;
+				}
+
+				var dialog = new StockLevelSearchDialog(inventoryFilter);
+				// A closed dialog or no selection adds nothing.
+				if (dialog.ShowDialog() == null || dialog.Result == null) return;
+
+				StockLevel stockLevel = dialog.Result;
+
+				// The whole quantity of the chosen stock level is added.
+				await _productionRunService.AddReplenishmentAsync(
+					ProductionRunModel.Id!.Value,
+					StockLevelReference.FromStockLevel(stockLevel),
+					stockLevel.Quantity);
+
+				// Reloading the run also triggers the debounced recalculation of the lines.
+				await LoadProductionRunAsync(ProductionRunModel.Id!.Value);
+				_toastManager.Show("Movimento de entrada realizado com sucesso.", "Successo");
 			}
-
-			var dialog = new StockLevelSearchDialog(inventoryFilter);
-			// A closed dialog or no selection adds nothing.
-			if (dialog.ShowDialog() == null || dialog.Result == null) return;
-
-			StockLevel stockLevel = dialog.Result;
-
-			// The whole quantity of the chosen stock level is added.
-			await _productionRunService.AddReplenishmentAsync(
-				ProductionRunModel.Id!.Value,
-				StockLevelReference.FromStockLevel(stockLevel),
-				stockLevel.Quantity);
-
-			// Reloading the run also triggers the debounced recalculation of the lines.
-			await LoadProductionRunAsync(ProductionRunModel.Id!.Value);
-			_toastManager.Show("Movimento de entrada realizado com sucesso.", "Successo");
+			catch (Exception ex)
+			{
+				_logger.LogError(ex, "Erro ao adicionar abastecimento");
+				_messageDialogService.ShowError("Erro: " + ex.Message, "Erro Interno");
+			}
 		}
 
 		private bool CanAddReplenishment()
@@ -659,9 +667,9 @@ namespace Bralebex.Client.Wpf.ViewModels
 					return false;
 				}
 
-				// The producer check runs only when the replenishment already has more than one
+				// The producer check runs only when the replenishment already has at least one
 				// line, and it compares against the first line's lot.
-				if (replenishment.Lines.Count > 1)
+				if (replenishment.Lines.Count > 0)
 				{
 					var line = replenishment.Lines.First();
 					if (stockLevel.Lot.EggProducerCode != line.StockLevel!.Lot!.EggProducerCode)
