@@ -32,6 +32,7 @@ namespace Bralebex.Client.Wpf.ViewModels
         // Ctor
         private readonly Guid _finishedProductLocationId;
         private readonly Guid? _initialEggProductionSystemId;
+        private int _refreshVersion;
         public ProductionRequirementsOverviewViewModel(
             Guid finishedProductLocationId,
             Guid? initialEggProductionSystemId = default) : base()
@@ -156,7 +157,10 @@ namespace Bralebex.Client.Wpf.ViewModels
 
         private async Task RefreshDocumentsAsync()
         {
+            var version = Interlocked.Increment(ref _refreshVersion);
             var items = await GetItems();
+            if (version != Volatile.Read(ref _refreshVersion))
+                return;
 
             // El total se cuenta antes del filtro seleccionado en el combo
             var orderedQuantityByEggProductionSystem = items.GroupBy(x => x.Product.EggProductionSystemId!.Value).ToDictionary(g => g.Key, g => g.Sum(x => x.QuantityToProduce));
@@ -172,6 +176,8 @@ namespace Bralebex.Client.Wpf.ViewModels
             // thread after the awaited query.
             _uiThreadHelper.RunOnUIThread(() =>
             {
+                if (version != Volatile.Read(ref _refreshVersion))
+                    return;
                 // Repopulate
                 foreach (var option in EggProductionSystemOptions)
                 {
