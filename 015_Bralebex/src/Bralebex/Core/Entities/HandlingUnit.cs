@@ -96,6 +96,5 @@ public class HandlingUnitDao : HandlingUnit
     /// <summary>
     /// Gets or sets the unique identifier of the pack spec.
     /// </summary>
-    [ExplicitKey]
     public new Guid? PackSpecId { get; set; }
 }
