@@ -8,7 +8,7 @@ namespace Bralebex.Core.Entities;
 /// indicating that the pack spec can be used with the specified operation type.
 /// </summary>
 [GenerateShape]
-public class PackSpecOperationType
+public partial class PackSpecOperationType
 {
     /// <summary>
     /// Foreign key to the parent pack spec.
