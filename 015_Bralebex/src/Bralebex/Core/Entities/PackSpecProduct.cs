@@ -8,7 +8,7 @@ namespace Bralebex.Core.Entities;
 /// mapping to the Glossary_PackSpec_Product junction table.
 /// </summary>
 [GenerateShape]
-public class PackSpecProduct
+public partial class PackSpecProduct
 {
     /// <summary>
     /// Foreign key to the parent pack spec.
