@@ -5,7 +5,7 @@ namespace Bralebex.Core.Entities;
 /// <summary>
 /// A workstation with its print settings, default locations, series and grader.
 /// </summary>
-public class Terminal : BaseDbEntity
+public partial class Terminal : BaseDbEntity
 {
     public string Name { get; set; } = string.Empty;
     public string Code { get; set; } = string.Empty;
