@@ -16,7 +16,7 @@ public class UOM : ObservableObject
     /// <summary>
     /// The UOM category - determines how reference units and conversions work.
     /// </summary>
-    public UomType UomType { get; set; } = UomType.Count;
+    public UomType UomType { get; set; } = UomType.Global;
 
     /// <summary>
     /// Human readable name, e.g. "Kilogram", "Litre".
