@@ -10,7 +10,7 @@ namespace Bralebex.Core.Filters
     /// MaxDate, and MinPromisedDeliveryDate and PromisedDeliveryDate, are separate members, and
     /// whatever reads the filter decides how each pair combines.
     /// </summary>
-    public class DocumentFilter : BaseEntityFilter
+    public partial class DocumentFilter : BaseEntityFilter
     {
         public List<Guid>? Ids { get; set; }
 
