@@ -8,7 +8,7 @@ namespace Bralebex.Core.Filters
     /// <summary>
     /// Criteria for product to egg size mappings. Both ids start as null.
     /// </summary>
-    public class ProductEggSizeMappingFilter : BaseEntityFilter
+    public partial class ProductEggSizeMappingFilter : BaseEntityFilter
     {
         public Guid? ProductId { get; set; }
 
