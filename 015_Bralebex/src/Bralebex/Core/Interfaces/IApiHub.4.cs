@@ -7,7 +7,7 @@ using Bralebex.Core.Entities;
 
 namespace Bralebex.Core.Interfaces;
 
-public interface IApiHub
+public partial interface IApiHub
 {
 
     ValueTask<string[]> GetWellKnownRoleCodesAsync();
