@@ -58,6 +58,7 @@ public class TerminalDocumentTemplateRuleModel : BaseEntityModel<TerminalDocumen
 			// name; a null choice clears the terminal and leaves an empty printer name rather than
 			// null.
 			SetProperty(_entity.PrinterTerminal, value?.Terminal, _entity, (u, n) => u.PrinterTerminal = n);
+			PrinterTerminalId = value?.Terminal?.Id;
 			SetProperty(_entity.Printer, value?.Name ?? string.Empty, _entity, (u, n) => u.Printer = n);
 		}
 	}
