@@ -75,7 +75,15 @@ public sealed class RefreshCoordinator : IDisposable
             Interlocked.Exchange(ref _refreshPending, 1);
             return;
         }
-        _ = RequestRefreshAsync();
+        _ = RequestRefreshDetachedAsync();
+    }
+
+    // Runs the refresh as its own flow: the depth is cleared inside this async method only, so
+    // a request made from within an action waits on the gate instead of running inline.
+    private async Task RequestRefreshDetachedAsync()
+    {
+        _exclusiveDepth.Value = 0;
+        await RequestRefreshAsync();
     }
 
     /// <summary>
