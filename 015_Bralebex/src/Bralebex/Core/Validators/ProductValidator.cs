@@ -83,8 +83,8 @@ public class ProductValidator
         var productUoms = product.ProductUoms ?? new List<ProductUom>();
 
         // Compares distinct unit ids with the entry count, e.g. ids 1,2,1 give 2 against 3 and
-        // fail; UOMId.Value throws if an entry has no id.
-        if (productUoms.Select(x => x.UOMId.Value).Distinct().Count() != productUoms.Count)
+        // fail; entries with no id are left to the per-unit checks.
+        if (productUoms.Where(x => x.UOMId != null).Select(x => x.UOMId.Value).Distinct().Count() != productUoms.Count(x => x.UOMId != null))
         {
             return ValidationResult.Fail("Unidades de Medida repetidas");
         }
