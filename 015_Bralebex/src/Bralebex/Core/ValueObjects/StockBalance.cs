@@ -3,7 +3,7 @@ namespace Bralebex.Core.ValueObjects;
 /// <summary>
 /// Represents stock balance quantities for a specific stock level.
 /// </summary>
-public record class StockBalance
+public partial record class StockBalance
 {
     /// <summary>
     /// Gets the stock on hand quantity.
