@@ -175,14 +175,14 @@ namespace PolyType.SourceGenerator
         {
             var result = new global::PolyType.SourceGenModel.SourceGenObjectTypeShape<global::Bralebex.Core.Entities.TerminalTemplateScreen>
             {
+                // The shape must point back to this provider so that nested types reached through it
+                // (such as the screen list's element type) resolve through the same provider and reuse
+                // its cached shapes instead of getting new ones.
+                Provider = this,
                 PropertiesFactory = __CreateProperties_TerminalTemplateScreen,
                 ConstructorFactory = __CreateConstructor_TerminalTemplateScreen,
             };
 
-            // The shape must point back to this provider so that nested types reached through it
-            // (such as the screen list's element type) resolve through the same provider and reuse
-            // its cached shapes instead of getting new ones.
-            result.Provider = this;
             return result;
         }
     }
