@@ -241,7 +241,7 @@ namespace PolyType.SourceGenerator
                     Getter = global::PolyType.SourceGenerator.TypeShapeProvider_Bralebex_Core.Functions.get__BomPatch_JalmeRelPackagingTemplateCode ?? (global::PolyType.SourceGenerator.TypeShapeProvider_Bralebex_Core.Functions.get__BomPatch_JalmeRelPackagingTemplateCode = new global::PolyType.Abstractions.Getter<global::Bralebex.Core.Interfaces.JalmeRelPackagingPrintSettingsUpdateRequest.BomPatch, global::System.String?>(global::PolyType.SourceGenerator.TypeShapeProvider_Bralebex_Core.Functions.Get__BomPatch_JalmeRelPackagingTemplateCode)),
                     MemberInfoFactory = static () => typeof(global::Bralebex.Core.Interfaces.JalmeRelPackagingPrintSettingsUpdateRequest.BomPatch).GetProperty("JalmeRelPackagingTemplateCode", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(global::System.String), global::System.Type.EmptyTypes, null),
                     IsGetterPublic = true,
-                    IsGetterNonNullable = true,
+                    IsGetterNonNullable = false,
                 },
                 new global::PolyType.SourceGenModel.SourceGenPropertyShape<global::Bralebex.Core.Interfaces.JalmeRelPackagingPrintSettingsUpdateRequest.BomPatch, global::System.Boolean>
                 {
