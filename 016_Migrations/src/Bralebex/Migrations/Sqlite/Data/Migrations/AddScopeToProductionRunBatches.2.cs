@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Bralebex.Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20260908090417_AddScopeToProductionRunBatches")]
 public partial class AddScopeToProductionRunBatches : Migration
 {
     /// <summary>
