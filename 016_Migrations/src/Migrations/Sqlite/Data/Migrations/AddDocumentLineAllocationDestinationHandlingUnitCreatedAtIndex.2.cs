@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 #nullable disable
 namespace Migrations.Sqlite.Data.Migrations;
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20260610120706_AddDocumentLineAllocationDestinationHandlingUnitCreatedAtIndex")]
 public partial class AddDocumentLineAllocationDestinationHandlingUnitCreatedAtIndex : Migration
 {
     /// <inheritdoc />
