@@ -358,11 +358,18 @@ namespace Bralebex.Persistence.Repositories
             // Only the document numbered exactly one above the current one counts as next, so a
             // gap in the numbering returns null rather than skipping ahead. The current document
             // comes from the ID alone, while the type and series come from the arguments.
-            return await _dbSet.AsNoTracking()
+            var entity = await _dbSet.AsNoTracking()
                 .Where(d => d.DocumentTypeId == documentTypeId)
                 .Where(d => d.SeriesId == seriesId)
                 .Where(d => d.Number == currentEntity.Number + 1)
                 .FirstOrDefaultAsync();
+
+            if (entity is not null && includes is not null)
+            {
+                await LoadIncludes(entity, includes);
+            }
+
+            return entity;
         }
 
         public async Task<Document> GetPreviousAsync(Guid documentTypeId, Guid seriesId, Guid currentId, List<OrderCriterion<Document>> orderCriteria = null, string[] includes = null)
@@ -373,11 +380,18 @@ namespace Bralebex.Persistence.Repositories
 
             // Mirrors the next lookup: only the number exactly one below matches, so document 7
             // steps back to 6 and never to 5.
-            return await _dbSet.AsNoTracking()
+            var entity = await _dbSet.AsNoTracking()
                 .Where(d => d.DocumentTypeId == documentTypeId)
                 .Where(d => d.SeriesId == seriesId)
                 .Where(d => d.Number == currentEntity.Number - 1)
                 .FirstOrDefaultAsync();
+
+            if (entity is not null && includes is not null)
+            {
+                await LoadIncludes(entity, includes);
+            }
+
+            return entity;
         }
     }
 }
