@@ -351,7 +351,7 @@ namespace Bralebex.Persistence.Services
                 await transaction.CommitAsync();
                 // One event covers the whole batch and lists only the entities that were actually
                 // saved.
-                await _entityEventStore.Raise(new EntitiesChangedEvent<TEntity, Guid>(
+                await _entityEventStore.RaiseBestEffort(new EntitiesChangedEvent<TEntity, Guid>(
                     createdIds: createdIds,
                     updatedIds: updatedIds));
 
