@@ -280,7 +280,7 @@ public partial class DBDocumentService : DBBaseEntityService<Document, DocumentF
                 HandlingUnitIds = stockKey.HandlingUnitId is null ? null : new List<Guid> { stockKey.HandlingUnitId.Value },
                 LotId = stockKey.LotId
             }, true, true))
-            .Where(level => level.UOM?.Id == stockKey.UOMId)
+            .Where(level => level.UOM?.Id == stockKey.UOMId && level.ProductPackaging?.Id == stockKey.ProductPackagingId)
             .ToList();
 
             // Zero matches means no stock row for this key, and more than one means the key cannot
