@@ -60,7 +60,7 @@ namespace Bralebex.Persistence.Services
                 else
                 {
                     //USE LAST LAYER TO CALCULATE QUANTITY
-                    quantityToBuy = previousLayerQuantity * packSpecMaterial.Quantity;
+                    quantityToBuy = Math.Ceiling(previousLayerQuantity / packSpecMaterial.Quantity);
                 }
                 PackagingMaterialStockModel packagingMaterialStock = new PackagingMaterialStockModel()
                 {
