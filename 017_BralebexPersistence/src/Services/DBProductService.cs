@@ -181,14 +181,13 @@ public class DBProductService(IProductRepository productRepository,
             }
 
             // ✅ Sauvegarder les ProductPackagings
-            if (product.Packagings?.Any() == true)
+            if (product.Packagings != null)
             {
                 // Identifier les packagings qui ne sont plus dans l'objet (supprimés)
                 if (product.Id != null && product.Id != Guid.Empty)
                 {
-                    // Deletion of removed packagings only runs when the incoming product has at
-                    // least one packaging. Sending an empty list therefore leaves every stored
-                    // packaging in place.
+                    // Deletion of removed packagings also runs when the incoming list is empty.
+                    // Sending an empty list therefore deletes every stored packaging.
                     var productToUpdate = await productRepository.AsQueryable()
                         .Include(x => x.Packagings)
                         .FirstOrDefaultAsync(x => x.Id == product.Id);
@@ -258,23 +257,23 @@ public class DBProductService(IProductRepository productRepository,
             }
 
             // ✅ Sauvegarder PackSpecProducts pour les produits composés (specification packs / CSPS)
+            // Supprimer ceux qui ne sont plus dans l'objet
+            if (product.Id != null && product.Id != Guid.Empty)
+            {
+                var existingPackSpecLines = await packSpecProductRepository.AsQueryable()
+                    .Where(x => x.ProductId == product.Id)
+                    .ToListAsync();
+
+                var updatePackSpecIds = (product.IsComposed ? product.PackSpecProducts : null)?.Select(x => x.Id).Where(x => x != null).ToHashSet() ?? new HashSet<Guid?>();
+                var deletedPackSpecs = existingPackSpecLines.Where(cps => cps.Id != null && !updatePackSpecIds.Contains(cps.Id!.Value)).Select(m => m.Id!.Value).ToList();
+                foreach (var id in deletedPackSpecs)
+                {
+                    await packSpecProductRepository.ExecuteDeleteAsync(id);
+                }
+            }
+
             if (product.IsComposed && product.PackSpecProducts?.Any() == true)
             {
-                // Supprimer ceux qui ne sont plus dans l'objet
-                if (product.Id != null && product.Id != Guid.Empty)
-                {
-                    var existingPackSpecLines = await packSpecProductRepository.AsQueryable()
-                        .Where(x => x.ProductId == product.Id)
-                        .ToListAsync();
-
-                    var updatePackSpecIds = product.PackSpecProducts.Select(x => x.Id).Where(x => x != null).ToHashSet();
-                    var deletedPackSpecs = existingPackSpecLines.Where(cps => cps.Id != null && !updatePackSpecIds.Contains(cps.Id!.Value)).Select(m => m.Id!.Value).ToList();
-                    foreach (var id in deletedPackSpecs)
-                    {
-                        await packSpecProductRepository.ExecuteDeleteAsync(id);
-                    }
-                }
-
                 foreach (var line in product.PackSpecProducts)
                 {
                     line.ProductId = product.Id!.Value;
@@ -385,7 +384,7 @@ public class DBProductService(IProductRepository productRepository,
 
                 // This is one query per mapping carrying an Id, so the cost grows with the number
                 // of incoming entries.
-                var exists = await productHandlingUnitTypeMappingRepository.AsQueryable().AnyAsync(x => x.Id == mapping.Id);
+                var exists = await productHandlingUnitTypeMappingRepository.AsQueryable().AnyAsync(x => x.Id == mapping.Id && x.ProductId == product.Id);
                 if (!exists)
                 {
                     mapping.Id = null;
@@ -421,7 +420,7 @@ public class DBProductService(IProductRepository productRepository,
                     continue;
                 }
 
-                var exists = await productEggSizeMappingRepository.AsQueryable().AnyAsync(x => x.Id == mapping.Id);
+                var exists = await productEggSizeMappingRepository.AsQueryable().AnyAsync(x => x.Id == mapping.Id && x.ProductId == product.Id);
                 if (!exists)
                 {
                     mapping.Id = null;
@@ -458,7 +457,7 @@ public class DBProductService(IProductRepository productRepository,
                     continue;
                 }
 
-                var exists = await productPackagingRepository.AsQueryable().AnyAsync(x => x.Id == packaging.Id);
+                var exists = await productPackagingRepository.AsQueryable().AnyAsync(x => x.Id == packaging.Id && x.ProductId == product.Id);
                 if (!exists)
                 {
                     packaging.Id = null;
