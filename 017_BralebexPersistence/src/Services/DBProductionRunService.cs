@@ -620,7 +620,7 @@ namespace Bralebex.Persistence.Services
         /// </summary>
         private static bool matchesPartition(ProductionRunSupply supply, EggGraderPartition scope)
             => supply.ProductionRunSupplySources.Any(x => matchesPartition(x.Location!.Tenant!, scope)
-                    || matchesPartition(x.Location!.Tenant!.ParentTenant!, scope));
+                    || (x.Location!.Tenant!.ParentTenant is TenantEntity parentTenant && matchesPartition(parentTenant, scope)));
 
         /// <summary>
         /// A tenant with no grader list never matches.
