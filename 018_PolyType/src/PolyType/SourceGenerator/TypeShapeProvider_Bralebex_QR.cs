@@ -1490,6 +1490,76 @@ namespace PolyType.SourceGenerator
                             GetSetter = static () => static (ref Customer obj, global::System.Guid? value) => obj.Id = value,
                             HasJsonInclude = false,
                         },
+                        new SourceGenPropertyModel<global::Bralebex.Core.Entities.Customer, global::System.Guid?>()
+                        {
+                            Name = "CreatedByUserId",
+                            Location = new(@"../Bralebex.Core/Entities/BaseDbEntity.cs", 19, 26),
+                            PropertyType = new SourceGenNullableTypeModel<global::System.Guid>()
+                            {
+                                Type = typeof(global::System.Guid?),
+                                GetUnderlyingType = _ => typeof(global::System.Guid),
+                                UnderlyingType = new SourceGenValueTypeModel<global::System.Guid>()
+                                {
+                                    Type = typeof(global::System.Guid),
+                                },
+                            },
+                            GetGetter = static () => static (ref Customer obj) => obj.CreatedByUserId,
+                            GetSetter = static () => static (ref Customer obj, global::System.Guid? value) => obj.CreatedByUserId = value,
+                            HasJsonInclude = false,
+                        },
+                        new SourceGenPropertyModel<global::Bralebex.Core.Entities.Customer, global::System.Guid?>()
+                        {
+                            Name = "UpdatedByUserId",
+                            Location = new(@"../Bralebex.Core/Entities/BaseDbEntity.cs", 22, 26),
+                            PropertyType = new SourceGenNullableTypeModel<global::System.Guid>()
+                            {
+                                Type = typeof(global::System.Guid?),
+                                GetUnderlyingType = _ => typeof(global::System.Guid),
+                                UnderlyingType = new SourceGenValueTypeModel<global::System.Guid>()
+                                {
+                                    Type = typeof(global::System.Guid),
+                                },
+                            },
+                            GetGetter = static () => static (ref Customer obj) => obj.UpdatedByUserId,
+                            GetSetter = static () => static (ref Customer obj, global::System.Guid? value) => obj.UpdatedByUserId = value,
+                            HasJsonInclude = false,
+                        },
+                        new SourceGenPropertyModel<global::Bralebex.Core.Entities.Customer, global::System.DateTime>()
+                        {
+                            Name = "CreatedAt",
+                            Location = new(@"../Bralebex.Core/Entities/BaseDbEntity.cs", 25, 25),
+                            PropertyType = new SourceGenValueTypeModel<global::System.DateTime>()
+                            {
+                                Type = typeof(global::System.DateTime),
+                            },
+                            GetGetter = static () => static (ref Customer obj) => obj.CreatedAt,
+                            GetSetter = static () => static (ref Customer obj, global::System.DateTime value) => obj.CreatedAt = value,
+                            HasJsonInclude = false,
+                        },
+                        new SourceGenPropertyModel<global::Bralebex.Core.Entities.Customer, global::System.DateTime>()
+                        {
+                            Name = "UpdatedAt",
+                            Location = new(@"../Bralebex.Core/Entities/BaseDbEntity.cs", 28, 25),
+                            PropertyType = new SourceGenValueTypeModel<global::System.DateTime>()
+                            {
+                                Type = typeof(global::System.DateTime),
+                            },
+                            GetGetter = static () => static (ref Customer obj) => obj.UpdatedAt,
+                            GetSetter = static () => static (ref Customer obj, global::System.DateTime value) => obj.UpdatedAt = value,
+                            HasJsonInclude = false,
+                        },
+                        new SourceGenPropertyModel<global::Bralebex.Core.Entities.Customer, bool>()
+                        {
+                            Name = "IsDeleted",
+                            Location = new(@"../Bralebex.Core/Entities/BaseDbEntity.cs", 31, 24),
+                            PropertyType = new SourceGenValueTypeModel<bool>()
+                            {
+                                Type = typeof(bool),
+                            },
+                            GetGetter = static () => static (ref Customer obj) => obj.IsDeleted,
+                            GetSetter = static () => static (ref Customer obj, bool value) => obj.IsDeleted = value,
+                            HasJsonInclude = false,
+                        },
                     ],
                     Constructor = null,
                     ConstructorParameters = [],
