@@ -150,9 +150,8 @@ namespace Bralebex.Reporting.Services
                 return null;
             }
 
-            // Taken from the raw id rather than the normalized one, so a leading slash or
-            // backslashes give a different or empty type.
-            var typeId = GetTypeIdFromId(id);
+            // Taken from the normalized id, so a leading slash or backslashes give the same type.
+            var typeId = GetTypeIdFromId(NormalizeId(id));
 
             if (string.IsNullOrWhiteSpace(typeId))
             {
@@ -247,6 +246,7 @@ namespace Bralebex.Reporting.Services
             {
                 _logger.LogError(ex, "LocalReportFileService.GetByTypeIdAsync");
                 Console.WriteLine($"LocalReportFileService.GetByTypeIdAsync: {ex.Message}");
+                throw;
             }
 
             if (includeContent)
@@ -280,8 +280,7 @@ namespace Bralebex.Reporting.Services
 
             var id = NormalizeId(normalized);
 
-            // Errors while creating the file are only written to the console, so the lookup below
-            // may then return null despite the non-null assertion.
+            // Errors while creating the file are written to the console and then rethrown.
             CreateEmptyFile(filePath);
 
             return (await FindByIdAsync(id, false))!;
@@ -308,7 +307,7 @@ namespace Bralebex.Reporting.Services
 
                 // Create an empty file
 
-                using (File.Create(filePath))
+                using (new FileStream(filePath, FileMode.CreateNew))
                 {
                     // File created successfully
                 }
@@ -316,6 +315,7 @@ namespace Bralebex.Reporting.Services
             catch (Exception ex)
             {
                 Console.WriteLine("Error creating file: " + ex.Message);
+                throw;
             }
         }
 
@@ -512,9 +512,8 @@ namespace Bralebex.Reporting.Services
 
             foreach (var recordToAdd in recordsToAdd)
             {
-                // AddAsync writes an empty file and ignores the incoming Content and timestamps;
-                // only records already present get content through UpdateAsync.
-                await AddAsync(recordToAdd);
+                // SyncAsync writes the incoming Content and keeps its timestamps.
+                await SyncAsync(recordToAdd);
             }
 
             foreach (var recordToUpdate in recordsToUpdate)
