@@ -412,12 +412,12 @@ public class DocumentLineComponent : ComponentBase
     }
 
     /// <summary>
-    /// This sets the allocation's quantity to the full ordered quantity, then recalculates the line
+    /// This adds the line's remaining quantity to the allocation's quantity, then recalculates the line
     /// total from its allocations.
     /// </summary>
     protected void AddRemainingQuantity(DocumentLineAllocationModel documentLineAllocation)
     {
-        documentLineAllocation.Quantity = DocumentLine.OrderedQuantity;
+        documentLineAllocation.Quantity += RemainingQuantity;
         DocumentLine.RecalculateQuantity();
     }
 
