@@ -322,13 +322,13 @@ public class OfflineShipmentLineComponent : ComponentBase
     }
 
     /// <summary>
-    /// Set the allocation quantity to the order quantity.
+    /// Set the allocation quantity so that the line total matches the order quantity.
     /// </summary>
     protected void AddRemainingQuantity(OfflineShipmentLineAllocationModel offlineShipmentLineAllocation)
     {
-        // This sets the allocation to the whole ordered quantity, not to what is still missing;
-        // with 10 ordered and 4 already elsewhere, the line total becomes 14.
-        offlineShipmentLineAllocation.Quantity = this.OfflineShipmentLine.OrderedQuantity;
+        // This adds what is still missing to the allocation; with 10 ordered and 4 already
+        // elsewhere, the allocation becomes 6 and the line total 10.
+        offlineShipmentLineAllocation.Quantity += this.RemainingQuantity;
         // The line total must be recalculated after each allocation change or the header
         // quantities and colour go stale.
         OfflineShipmentLine.RecalculateQuantity();
