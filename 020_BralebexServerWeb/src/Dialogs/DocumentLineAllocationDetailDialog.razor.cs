@@ -249,10 +249,11 @@ public class DocumentLineAllocationDetailDialog : ComponentBase
         // initialize quantity to maximum that it can have
         if (DocumentLine.OrderedQuantity > 0 || DocumentLineAllocationModel.DestinationHandlingUnit is not null)
         {
-            // The quantity is capped at the ordered quantity and raised to at least 1. With an
-            // ordered quantity of 0 and a destination set, Min gives 0 and Max then makes it 1;
-            // with 40 ordered and 10 available it becomes 10.
-            quantityOfStockLevel = Math.Min(quantityOfStockLevel, DocumentLine.OrderedQuantity);
+            // The quantity is capped at the ordered quantity when one is set and raised to at
+            // least 1. With an ordered quantity of 0 and a destination set, the full quantity is
+            // kept; with 40 ordered and 10 available it becomes 10.
+            if (DocumentLine.OrderedQuantity > 0)
+                quantityOfStockLevel = Math.Min(quantityOfStockLevel, DocumentLine.OrderedQuantity);
             quantityOfStockLevel = Math.Max(quantityOfStockLevel, 1);
             DocumentLineAllocationModel.Quantity = quantityOfStockLevel;
         }
