@@ -31,7 +31,7 @@ namespace Bralebex.Server.Web.Dialogs
                 __builder2.AddComponentParameter(9, "ValueChanged", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<Bralebex.Core.Entities.PackSpec>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Bralebex.Core.Entities.PackSpec>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => selectedPackSpec = __value, selectedPackSpec))));
                 __builder2.AddAttribute(10, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     // This entry's value is null. Choosing it sets selectedPackSpec to null, which
-                    // Confirm treats as having no selection.
+                    // Confirm returns as the no-specification choice.
                     __Blazor.Bralebex.Server.Web.Dialogs.SelectPackSpecDialog.TypeInference.CreateMudSelectItem_0<Bralebex.Core.Entities.PackSpec>(__builder3, 11, 12, "color: white", 13, null, 14, (Microsoft.AspNetCore.Components.RenderFragment)((__builder4) => {
                         __builder4.AddMarkupContent(15, "[Sem Especificação]");
                     }
@@ -86,6 +86,7 @@ namespace Bralebex.Server.Web.Dialogs
             // 🔍 Verificação para evitar erro de referência nula
             if (selectedPackSpec is null)
             {
+                MudDialog.Close(DialogResult.Ok<PackSpec?>(null));
                 return;
             }
 
