@@ -400,10 +400,21 @@ namespace Bralebex.Server.Web.Dialogs
             // loading are not applied to PrintersByTerminal.
             EntityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>(evt =>
             {
-                // The returned task is discarded, so the handler does not wait for the reload, and
-                // any exception from it is not observed here. Any change to Terminal entities
-                // rebuilds the whole printer list and its connection states.
-                _ = RefreshTerminalPrinters();
+                // The reload runs on the renderer's context through InvokeAsync and re-renders when
+                // done; the handler does not wait for it, and a failure is written to the console.
+                // Any change to Terminal entities rebuilds the whole printer list and its
+                // connection states.
+                _ = InvokeAsync(async () =>
+                {
+                    try
+                    {
+                        await RefreshTerminalPrinters(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex);
+                    }
+                });
             });
 
             EntityEventStore.RegisterHandler<TerminalConnectedEvent>(evt =>
