@@ -1495,7 +1495,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 			EggProductionSystem = product.EggProductionSystem,
 			SupplierLotCode = supplierLotCode ?? string.Empty,
 
-			EggProductionSystemRequirement = lotType.Code == "custom" ? product.EggProducerCodeRequirement : lotType.EggProductionSystemRequirement,
+			EggProductionSystemRequirement = lotType.Code == "custom" ? product.EggProductionSystemRequirement : lotType.EggProductionSystemRequirement,
 			EggProducerCodeRequirement = lotType.Code == "custom" ? product.EggProducerCodeRequirement : lotType.EggProducerCodeRequirement,
 			LayDateRequirement = lotType.Code == "custom" ? product.LayDateRequirement : lotType.LayDateRequirement,
 			ProductionDateRequirement = lotType.Code == "custom" ? product.ProductionDateRequirement : lotType.ProductionDateRequirement,
