@@ -469,7 +469,7 @@ namespace Bralebex.Server.Web.Pages
         private void OnDocumentLeaseChanged(DocumentLeaseChangedEvent evt)
         {
             // A lease change refreshes both lists so the lock markers follow the current leases.
-            _ = RefreshDocuments(forceRefresh: true);
+            _ = InvokeAsync(() => RefreshDocuments(forceRefresh: true));
         }
     }
 }
