@@ -159,12 +159,17 @@ namespace Bralebex.Server.Web.Pages
             // ChangeLoaderVisibility is cascading and not checked for null; without a parent
             // supplying it this call throws.
             ChangeLoaderVisibility(true);
-            await RefreshDataAsync();
-            Console.WriteLine("Home.OnInitializedAsync - Setting IsLoading=false");
-            // If any count fails, RefreshDataAsync throws and these lines are skipped, leaving the
-            // loader visible and the cards hidden.
-            ChangeLoaderVisibility(false);
-            isLoading = false;
+            try
+            {
+                await RefreshDataAsync();
+            }
+            finally
+            {
+                Console.WriteLine("Home.OnInitializedAsync - Setting IsLoading=false");
+                // These lines run even if a count fails, so the loader is hidden and the cards show.
+                ChangeLoaderVisibility(false);
+                isLoading = false;
+            }
         }
 
         /// <summary>
