@@ -473,13 +473,12 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
             };
 
         // ShowAsync returns once the dialog is open, not when it closes, so the handler registered
-        // through RegisterTextInputHandler is cleared right away and scans keep going to
-        // TryProcessBarcodeAsync while the dialog stays up.
+        // through RegisterTextInputHandler is cleared only after the dialog result arrives.
         var dialog = await DialogService.ShowAsync<OfflineShipmentLineAllocationDetailDialog>(null, dialogParameters, options);
 
-        _dialogTextInputHandler = null;
-
         var result = await dialog.Result;
+
+        _dialogTextInputHandler = null;
         if (result != null && result.Data != null)
         {
             if (result.Data is OfflineShipmentLineAllocation selectedOfflineShipmentLineAllocation)
@@ -1150,8 +1149,8 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
 
         offlineShipmentLineAllocation.SelectedUomOption = offlineShipmentLine.SelectedUomOption;
 
-        // The dialog's returned allocation is used only as a confirm or cancel signal. The model
-        // built here is what gets added, so edits made inside the dialog are not copied back.
+        // The dialog's returned allocation is what gets added, so edits made inside the dialog are
+        // kept.
         var offlineShipmentLineAllocationResult = await ShowOfflineShipmentLineAllocationDetailDialog(offlineShipmentLineAllocation.GetEntity(), offlineShipmentLine.GetEntity());
         if (offlineShipmentLineAllocationResult == null)
         {
@@ -1160,7 +1159,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
 
         // The new line is added to the document only after the dialog is confirmed, so cancelling
         // leaves no empty line behind.
-        offlineShipmentLine.OfflineShipmentLineAllocations.Add(offlineShipmentLineAllocation);
+        offlineShipmentLine.OfflineShipmentLineAllocations.Add(new OfflineShipmentLineAllocationModel(offlineShipmentLineAllocationResult));
         offlineShipmentLine.RecalculateQuantity();
 
         if (insertLine)
