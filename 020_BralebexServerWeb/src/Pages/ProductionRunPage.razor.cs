@@ -226,12 +226,12 @@ namespace Bralebex.Server.Web.Pages
             EntityEventStore.RegisterHandler<EntityCreatedEvent<Document, Guid>>(evt =>
             {
                 Console.WriteLine("EntityCreatedEvent<Document, Guid>");
-                RefreshReplenishments();
+                _ = InvokeAsync(RefreshReplenishmentsSafeAsync);
             });
             EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
             {
                 Console.WriteLine("EntityUpdatedEvent<Document, Guid>");
-                RefreshReplenishments();
+                _ = InvokeAsync(RefreshReplenishmentsSafeAsync);
             });
 
             this.isLoading = false;
@@ -286,6 +286,18 @@ namespace Bralebex.Server.Web.Pages
             );
             this.replenishments = replenishments;
             StateHasChanged();
+        }
+
+        private async Task RefreshReplenishmentsSafeAsync()
+        {
+            try
+            {
+                await RefreshReplenishments();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine($"[Refresh Error] {ex}");
+            }
         }
 
 		/// <summary>
