@@ -18,9 +18,10 @@ using System.Net.Http;
 /// when any production run changes.
 /// </summary>
 [Route("/ProductionRuns")]
-public class ProductionRuns : ComponentBase
+public class ProductionRuns : ComponentBase, IDisposable
 {
     private bool isLoading;
+    private IDisposable? productionRunChangedHandler;
     private SettingsComponent? settingsComponent;
     private List<ProductionRun>? productionRuns;
     private bool isSettingsOpen;
@@ -171,7 +172,7 @@ public class ProductionRuns : ComponentBase
         // The handler is registered only after the first load, so a change that fires before that
         // point does not cause a second fetch. Each event for any production run reloads the whole
         // list.
-        EntityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>(evt =>
+        productionRunChangedHandler = EntityEventStore.RegisterHandler<EntityChangedEvent<ProductionRun, Guid>>(evt =>
         {
             // The event can arrive off the renderer's synchronization context, so the reload and
             // StateHasChanged are marshalled through InvokeAsync.
@@ -249,5 +250,10 @@ public class ProductionRuns : ComponentBase
             uri: "/scan-terminal",
             forceLoad: false,
             replace: false);
+    }
+
+    public void Dispose()
+    {
+        productionRunChangedHandler?.Dispose();
     }
 }
