@@ -119,9 +119,9 @@ namespace Bralebex.Persistence.Services
                 if (transaction != null) await transaction.CommitAsync();
 
                 if (isNew)
-                    await _entityEventStore.Raise(new EntityCreatedEvent<Document, Guid>(documentId));
+                    await _entityEventStore.RaiseBestEffort(new EntityCreatedEvent<Document, Guid>(documentId));
                 else
-                    await _entityEventStore.Raise(new EntityUpdatedEvent<Document, Guid>(documentId));
+                    await _entityEventStore.RaiseBestEffort(new EntityUpdatedEvent<Document, Guid>(documentId));
 
                 return documentId;
             }
