@@ -160,6 +160,82 @@ public class ServerStockIssueTests(ServerFixture server)
     }
 
     /// <summary>
+    /// The lot is held both in a packaging and loose; a manual component drawing on the loose
+    /// stock is checked against that stock alone, and the RP saves.
+    /// </summary>
+    [Fact]
+    public async Task Reconciliation_ManualComponentFromALotHeldInTwoPackagings_IsSaved()
+    {
+        await using var client = await server.ConnectClientAsync();
+        var key = Key();
+        var (run, series) = await CreateRunAsync(client, key, "U" + key[..2]);
+        var store = await client.CreatePackingCentreAsync("US" + key);
+        var system = (await client.Hub.EggProductionSystem_GetAllAsync()).First();
+        var producer = "1PT" + key;
+        var batchId = await client.Hub.ProductionBatch_SaveAsync(new ProductionBatch
+        {
+            ProductionRunId = run.Id, SeriesId = series.Id, BatchCode = "B" + key, ProductionDate = DateTime.Today, StartDateTime = DateTime.Now,
+            EggProductionSystemId = system.Id, EggProducerCode = producer, LayDate = DateTime.Today
+        });
+        var products = client.Get<IProductService>();
+        var eggs = (await products.FindByIdAsync(await products.AddAsync(new Product
+        {
+            Reference = "UA" + key, Name = "Ovos UA" + key, IsActive = true, ProductTypeId = ProductType.RawEggId, UOMId = UOM.BaseUnitId,
+            StockTrackingTypeId = server.LotStockTrackingTypeId, EggGradeId = EggGrade.AId, EggProductionSystemId = system.Id,
+            ProductPackagings = [new ProductPackaging { Name = "Caixa 12", GTIN = Gtin("0574" + key + "111"), Quantity = 12, UOMId = UOM.BaseUnitId }]
+        }), [nameof(Product.ProductPackagings)]))!;
+        var lot = new Lot
+        {
+            Code = "L" + key + eggs.Reference, LotTypeId = LotType.RawEggId, ProductId = eggs.Id, SeriesId = series.Id,
+            EggProductionSystemId = system.Id, EggProducerCode = producer, LayDate = DateTime.Today
+        };
+        lot.Id = await client.Get<ILotService>().SaveAsync(lot);
+        await PostReceiptAsync(client, series, store,
+            Line(1, eggs, new DocumentLineAllocation { LotId = lot.Id, Quantity = 30, DestinationLocationId = store.Id }),
+            Line(2, eggs, new DocumentLineAllocation { ProductPackagingId = eggs.ProductPackagings![0].Id, LotId = lot.Id, Quantity = 24, DestinationLocationId = store.Id }));
+        var cracked = new Product
+        {
+            Reference = "UC" + key, Name = "Ovos UC" + key, IsActive = true, ProductTypeId = ProductType.RawEggId, UOMId = UOM.BaseUnitId,
+            StockTrackingTypeId = server.LotStockTrackingTypeId, EggDefectId = EggDefect.CrackedId, EggProductionSystemId = system.Id
+        };
+        cracked.Id = await products.AddAsync(cracked);
+
+        var id = await client.Get<IDocumentService>().SaveDocumentAsync(new Document
+        {
+            DocumentTypeId = DocumentType.RPId, SeriesId = series.Id, DocumentStatusId = DocumentStatus.DraftId, Date = DateTime.Today, ProductionRunId = run.Id,
+            DocumentProductionBatches = [new DocumentProductionBatch { ProductionBatchId = batchId, Quantity = 30 }],
+            DocumentLines =
+            [
+                Line(1, eggs, new DocumentLineAllocation { ProductionBatchId = batchId, LotId = lot.Id, Quantity = 30, OriginLocationId = store.Id, DestinationLocationId = Location.ProductionId },
+                    DocumentLineType.IndependentProduction),
+                Line(2, cracked, new DocumentLineAllocation { ProductionBatchId = batchId, Quantity = 30, OriginLocationId = Location.ProductionId, DestinationLocationId = Location.BreakageLossId },
+                    DocumentLineType.EggProductionBalanceOutput),
+            ]
+        });
+
+        Assert.NotEqual(Guid.Empty, id);
+    }
+
+    /// <summary>
+    /// Stepping from a receipt to the next one of its series brings the lines asked for.
+    /// </summary>
+    [Fact]
+    public async Task NextDocumentOfTheSeries_ComesWithTheIncludedLines()
+    {
+        await using var client = await server.ConnectClientAsync();
+        var key = Key();
+        var series = await client.CreateSeriesAsync("N" + key[..2]);
+        var store = await client.CreatePackingCentreAsync("NS" + key);
+        var product = await client.CreateProductAsync("NP" + key, Gtin("0575" + key + "111"));
+        var first = await PostReceiptAsync(client, series, store, Line(1, product, new DocumentLineAllocation { Quantity = 12, DestinationLocationId = store.Id }));
+        await PostReceiptAsync(client, series, store, Line(1, product, new DocumentLineAllocation { Quantity = 24, DestinationLocationId = store.Id }));
+
+        var next = await client.Get<IDocumentService>().GetNextAsync(DocumentType.RMId, series.Id!.Value, first, includes: [nameof(Document.DocumentLines)]);
+
+        Assert.Equal(24m, Assert.Single(next!.DocumentLines!).Quantity);
+    }
+
+    /// <summary>
     /// The scan terminal's RM import (DocumentRMSearchDialog) lists the supplier's RF documents in
     /// status confirmed; RF's workflow has that status between draft and finished.
     /// </summary>
