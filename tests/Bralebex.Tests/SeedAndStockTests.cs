@@ -103,6 +103,29 @@ public class SeedAndStockTests(ServerFixture server)
         Assert.Equal((store.Id, 30m), (returned.Location.Id, returned.Quantity));
     }
 
+    /// <summary>
+    /// 360 eggs in boxes of 12, cases of 10 boxes and one pallet need 30 boxes, 3 cases and the
+    /// pallet.
+    /// </summary>
+    [Fact]
+    public async Task PackagingMaterials_OfAThreeLevelPackSpec_CountTheCasesTheBoxesFill()
+    {
+        await using var client = await server.ConnectClientAsync();
+        var key = Key();
+        var store = await client.CreatePackingCentreAsync("PK" + key);
+        var unit = new UOM { Id = UOM.BaseUnitId, Factor = 1 };
+        PackSpecLevel Level(int number, decimal quantity, string reference)
+        {
+            var material = new Product { Id = Guid.NewGuid(), Reference = reference + key, Name = reference + key };
+            return new PackSpecLevel { LevelNumber = number, PackSpecMaterials = [new PackSpecMaterial { ProductId = material.Id, Product = material, Quantity = quantity, UOM = unit }] };
+        }
+        var packSpecProduct = new PackSpecProduct { TotalQuantityUOM = unit, PackSpec = new PackSpec { PackSpecLevels = [Level(1, 12, "CX"), Level(2, 10, "CA"), Level(3, 1, "PL")] } };
+
+        var materials = await client.Hub.PackagingMaterial_GetPackagingMaterialStockAsync(packSpecProduct, 360, store.Id!.Value);
+
+        Assert.Equal([30m, 3m, 1m], materials.Select(m => m.RequiredQuantity));
+    }
+
     [Fact]
     public async Task SupplyOnATerminalWithAnUnknownAlgorithmKey_IsRefusedNamingTheKey()
     {
