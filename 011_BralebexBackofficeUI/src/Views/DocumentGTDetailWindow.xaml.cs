@@ -39,7 +39,7 @@ namespace Bralebex.Backoffice.UI.Views
             }
 
             // Check if the key pressed is Tab or Enter
-            if (e.Key.ToString() is "Tab" or "Enter")
+            if (e.Key is Key.Tab or Key.Enter)
             {
                 // This is set before the await, because the handler returns there. Otherwise WPF's
                 // own Tab or Enter handling would run before the result is known.

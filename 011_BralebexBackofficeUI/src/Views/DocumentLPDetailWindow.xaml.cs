@@ -39,7 +39,7 @@ namespace Bralebex.Backoffice.UI.Views
             }
 
             // Check if the key pressed is Tab or Enter
-            if (e.Key.ToString() is "Tab" or "Enter")
+            if (e.Key is Key.Tab or Key.Enter)
             {
                 // The key is marked handled before the view model checks the reference.
                 // A Tab on a valid reference then moves focus from this handler.

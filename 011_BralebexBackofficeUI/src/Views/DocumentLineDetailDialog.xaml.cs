@@ -55,7 +55,7 @@ namespace Bralebex.Backoffice.UI.Views
             }
 
             // Check if the key pressed is Tab or Enter
-            if (e.Key.ToString() is "Tab" or "Enter")
+            if (e.Key is Key.Tab or Key.Enter)
             {
                 e.Handled = true;
                 HandleAsyncFocusLogic(textBox);

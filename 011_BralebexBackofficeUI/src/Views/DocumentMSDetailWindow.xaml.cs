@@ -40,7 +40,7 @@ namespace Bralebex.Backoffice.UI.Views
                 return;
             }
 
-            if (e.Key.ToString() is "Tab" or "Enter")
+            if (e.Key is Key.Tab or Key.Enter)
             {
                 // This is set before the await, because the handler returns there. Otherwise the
                 // default Tab or Enter action would run before validation completes.

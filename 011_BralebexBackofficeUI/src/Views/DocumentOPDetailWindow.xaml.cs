@@ -34,7 +34,7 @@ namespace Bralebex.Backoffice.UI.Views
             var tb = sender as System.Windows.Controls.TextBox;
             if (tb == null) return;
 
-            if (!_replayingKey && (e.Key.ToString() == "Tab" || e.Key.ToString() == "Enter"))
+            if (!_replayingKey && (e.Key == Key.Tab || e.Key == Key.Enter))
             {
                 // Tab and Enter both run the reference check in the view model.
                 e.Handled = true;
