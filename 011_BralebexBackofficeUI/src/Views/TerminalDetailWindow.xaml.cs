@@ -22,6 +22,7 @@ namespace Bralebex.Backoffice.UI.Views
             DataContext = _viewModel;
 
             Loaded += Window_Loaded;
+            Closed += Window_Closed;
 
             _viewModel.RequestClose += _viewModel_RequestClose;
         }
@@ -53,10 +54,28 @@ namespace Bralebex.Backoffice.UI.Views
                 {
                     DependencyPropertyDescriptor
                         .FromProperty(TabItem.VisibilityProperty, typeof(TabItem))
-                        .AddValueChanged(tab, (s, e) => OnTabVisibilityChanged());
+                        .AddValueChanged(tab, Tab_VisibilityChanged);
                 }
             }
         }
+
+        /// <summary>
+        /// The descriptor holds its handlers strongly, so they are removed when the window closes.
+        /// </summary>
+        private void Window_Closed(object? sender, EventArgs e)
+        {
+            foreach (var item in tabControl.Items)
+            {
+                if (item is TabItem tab)
+                {
+                    DependencyPropertyDescriptor
+                        .FromProperty(TabItem.VisibilityProperty, typeof(TabItem))
+                        .RemoveValueChanged(tab, Tab_VisibilityChanged);
+                }
+            }
+        }
+
+        private void Tab_VisibilityChanged(object? sender, EventArgs e) => OnTabVisibilityChanged();
 
         /// <summary>
         /// Keeps a visible tab selected: picks one when nothing is selected or the selected tab was
