@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Data;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -23,10 +24,12 @@ public partial class ProductionRequirementsConsultVM : ObservableObject
     private readonly IEggProductionSystemService _eggProductionSystemService;
     private readonly IEntityEventStore _entityEventStore;
     private readonly IInventoryService _inventoryService;
+    private readonly IMessageDialogService _messageDialogService;
     private readonly IProductPackagingService _productPackagingService;
     private readonly IUIThreadHelper _uiThreadHelper;
 
     private readonly List<ProductionRequirement> _allItems = [];
+    private int _refreshVersion;
     
     public ObservableCollection<OptionType> EggProductionSystemOptions { get; } = [];
     
@@ -58,17 +61,25 @@ public partial class ProductionRequirementsConsultVM : ObservableObject
         _eggProductionSystemService = Bralebex.DependencyInjection.Infrastructure.ServiceLocator.GetRequiredService<IEggProductionSystemService>();
         _entityEventStore = Bralebex.DependencyInjection.Infrastructure.ServiceLocator.GetRequiredService<IEntityEventStore>();
         _inventoryService = Bralebex.DependencyInjection.Infrastructure.ServiceLocator.GetRequiredService<IInventoryService>();
+        _messageDialogService = Bralebex.DependencyInjection.Infrastructure.ServiceLocator.GetRequiredService<IMessageDialogService>();
         _productPackagingService = Bralebex.DependencyInjection.Infrastructure.ServiceLocator.GetRequiredService<IProductPackagingService>();
         _uiThreadHelper = Bralebex.DependencyInjection.Infrastructure.ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
-        InititalizeAsync();
+        _ = InititalizeAsync();
     }
 
     private async Task InititalizeAsync()
     {
-        // Options load first because the items query reads the selected system.
-        await RefreshDataAsync();
-        await RefreshItemsAsync();
+        try
+        {
+            // Options load first because the items query reads the selected system.
+            await RefreshDataAsync();
+            await RefreshItemsAsync();
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError("Erro: " + ex.Message, "Erro");
+        }
     }
 
     private async Task RefreshDataAsync()
@@ -101,8 +112,21 @@ public partial class ProductionRequirementsConsultVM : ObservableObject
         SelectedEggProductionSystemOption = EggProductionSystemOptions.FirstOrDefault(eps => eps.Item?.Id == selectedEggProductionSystemId);
     }
 
+    private async Task RefreshItemsSafeAsync()
+    {
+        try
+        {
+            await RefreshItemsAsync();
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError("Erro: " + ex.Message, "Erro");
+        }
+    }
+
     private async Task RefreshItemsAsync()
     {
+        var version = Interlocked.Increment(ref _refreshVersion);
         var productionRequirements = await InventoryUtil.GetProductionRequirementsAsync(
             finishedProductLocationId: null,
             minPromisedDeliveryDate: SelectedDate,
@@ -114,6 +138,9 @@ public partial class ProductionRequirementsConsultVM : ObservableObject
         // Items is bound to the view, so it and its default view are changed on the UI thread.
         await _uiThreadHelper.RunOnUIThreadAsync(() =>
         {
+            if (version != Volatile.Read(ref _refreshVersion))
+                return;
+
             Items.Clear();
             foreach (var item in productionRequirements)
             {
@@ -165,11 +192,11 @@ public partial class ProductionRequirementsConsultVM : ObservableObject
     /// </summary>
     partial void OnSelectedEggProductionSystemOptionChanged(OptionType? oldValue, OptionType? newValue)
     {
-        RefreshItemsAsync();
+        _ = RefreshItemsSafeAsync();
     }
 
     partial void OnSelectedDateChanged(DateTime oldValue, DateTime newValue)
     {
-        RefreshItemsAsync();
+        _ = RefreshItemsSafeAsync();
     }
 }
