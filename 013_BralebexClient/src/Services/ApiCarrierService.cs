@@ -130,7 +130,8 @@ public class ApiCarrierService : ICarrierService
   {
     var success = await _apiClient.Hub.Carrier_DeleteAsync(carrier);
 
-    await _entityEventStore.Raise(new EntityDeletedEvent<Carrier, Guid>(carrier.Id!.Value));
+    if (success)
+      await _entityEventStore.Raise(new EntityDeletedEvent<Carrier, Guid>(carrier.Id!.Value));
 
     return success;
   }

@@ -113,7 +113,8 @@ public class ApiDriverService : IDriverService
     public async Task<bool> DeleteAsync(Driver driver)
     {
         var result = await _apiClient.Hub.Driver_DeleteAsync(driver);
-        await _entityEventStore.Raise(new EntityDeletedEvent<Driver, Guid>(driver.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Driver, Guid>(driver.Id!.Value));
         return result;
     }
 

@@ -63,14 +63,14 @@ public class ApiEggGraderProductionSystemMappingService : IEggGraderProductionSy
     }
 
     /// <summary>
-    /// The deleted event is raised whatever the hub's boolean answer, once the call returns without
-    /// throwing.
+    /// The deleted event is raised only when the hub answers true.
     /// </summary>
     public async Task<bool> DeleteAsync(EggGraderProductionSystemMapping eggGraderProductionSystemMapping)
     {
         var result = await _apiClient.Hub.EggGraderProductionSystemMapping_DeleteAsync(eggGraderProductionSystemMapping);
         // The mapping must already have an id; a null id throws here after the hub call has run.
-        await _entityEventStore.Raise(new EntityDeletedEvent<EggGraderProductionSystemMapping, Guid>(eggGraderProductionSystemMapping.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<EggGraderProductionSystemMapping, Guid>(eggGraderProductionSystemMapping.Id!.Value));
         return result;
     }
 }

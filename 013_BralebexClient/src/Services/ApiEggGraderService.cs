@@ -78,13 +78,14 @@ public class ApiEggGraderService : IEggGraderService
     }
 
     /// <summary>
-    /// The deleted event follows even when the hub returns false, and needs a non-null id on the
+    /// The deleted event follows only when the hub returns true, and needs a non-null id on the
     /// grader.
     /// </summary>
     public async Task<bool> DeleteAsync(EggGrader eggGrader)
     {
         var result = await _apiClient.Hub.EggGrader_DeleteAsync(eggGrader);
-        await _entityEventStore.Raise(new EntityDeletedEvent<EggGrader, Guid>(eggGrader.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<EggGrader, Guid>(eggGrader.Id!.Value));
         return result;
     }
     

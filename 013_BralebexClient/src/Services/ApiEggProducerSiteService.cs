@@ -140,7 +140,8 @@ public class ApiEggProducerSiteService : IEggProducerSiteService
 
     // The cast requires Id to be set. A null Id throws only after the hub delete has already been
     // sent.
-    await _entityEventStore.Raise<EntityDeletedEvent<EggProducerSite, Guid>>(new EntityDeletedEvent<EggProducerSite, Guid>((Guid)eggProducerSite.Id!));
+    if (result)
+      await _entityEventStore.Raise<EntityDeletedEvent<EggProducerSite, Guid>>(new EntityDeletedEvent<EggProducerSite, Guid>((Guid)eggProducerSite.Id!));
 
     return result;
   }

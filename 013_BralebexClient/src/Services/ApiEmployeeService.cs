@@ -122,10 +122,11 @@ public class ApiEmployeeService : IEmployeeService
     
     public async Task<bool> DeleteAsync(Employee employee)
     {
-        // The event follows the server call even when the result is false; a null Id throws after
+        // The event follows the server call only when the result is true; a null Id throws after
         // the delete was already sent.
         var result = await _apiClient.Hub.Employee_DeleteAsync(employee);
-        _entityEventStore.Raise(new EntityDeletedEvent<Employee, Guid>(employee.Id!.Value));
+        if (result)
+            _entityEventStore.Raise(new EntityDeletedEvent<Employee, Guid>(employee.Id!.Value));
         return result;
     }
 

@@ -117,15 +117,16 @@ public class ApiHandlingUnitTypeService : IHandlingUnitTypeService
             : await UpdateAsync(handlingUnitType);
 
     /// <summary>
-    /// The deleted event is raised whatever the server returns, before the result reaches the
-    /// caller.
+    /// The deleted event is raised only when the server returns true, before the result reaches
+    /// the caller.
     /// </summary>
     public async Task<bool> DeleteAsync(HandlingUnitType handlingUnitType)
     {
         var result = await _apiClient.Hub.HandlingUnitType_DeleteAsync(handlingUnitType);
         // Reading Id after the call means an unsaved type throws only after the delete request was
         // sent.
-        _entityEventStore.Raise(new EntityDeletedEvent<HandlingUnitType, Guid>(handlingUnitType.Id!.Value));
+        if (result)
+            _entityEventStore.Raise(new EntityDeletedEvent<HandlingUnitType, Guid>(handlingUnitType.Id!.Value));
         return result;
     }
 }

@@ -102,7 +102,8 @@ public class ApiLocationService : ILocationService
     public async Task<bool> DeleteAsync(Location location)
     {
         var result = await _apiClient.Hub.Location_DeleteAsync(location);
-        await _entityEventStore.Raise(new EntityDeletedEvent<Location, Guid>(location.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Location, Guid>(location.Id!.Value));
         return result;
     }
 }

@@ -63,7 +63,8 @@ public class ApiProductEggSizeMappingService : IProductEggSizeMappingService
         var result = await _apiClient.Hub.ProductEggSizeMapping_DeleteAsync(ProductEggSizeMapping);
         // Delete uses the mapping's own id, which must be set; if it is null this throws after the
         // server has already processed the delete.
-        await _entityEventStore.Raise(new EntityDeletedEvent<ProductEggSizeMapping, Guid>(ProductEggSizeMapping.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductEggSizeMapping, Guid>(ProductEggSizeMapping.Id!.Value));
         return result;
     }
 }

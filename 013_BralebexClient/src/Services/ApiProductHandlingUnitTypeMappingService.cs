@@ -52,7 +52,8 @@ public class ApiProductHandlingUnitTypeMappingService : IProductHandlingUnitType
     public async Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping entity)
     {
         var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(entity);
-        await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping, Guid>(entity.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping, Guid>(entity.Id!.Value));
         return result;
     }
 }

@@ -127,7 +127,8 @@ public class ApiProductService : IProductService
         // The deleted event uses the id of the product passed in, not a server result, so this
         // assumes the product has an id; one without it throws here after the hub call has already
         // run.
-        await _entityEventStore.Raise(new EntityDeletedEvent<Product, Guid>(product.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Product, Guid>(product.Id!.Value));
         return result;
     }
 

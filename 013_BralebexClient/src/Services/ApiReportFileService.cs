@@ -95,13 +95,14 @@ namespace Bralebex.Client.Services
         }
 
         /// <summary>
-        /// This Raise is not awaited, unlike the other writes here, and it fires regardless of the
-        /// boolean the server returns.
+        /// This Raise is not awaited, unlike the other writes here, and it fires only when the server
+        /// returns true.
         /// </summary>
         public async Task<bool> DeleteAsync(ReportFile reportFile)
         {
             var response = await _apiClient.Hub.ReportFile_DeleteAsync(reportFile);
-            _entityEventStore.Raise(new EntityDeletedEvent<ReportFile, string>(reportFile.Id));
+            if (response)
+                _entityEventStore.Raise(new EntityDeletedEvent<ReportFile, string>(reportFile.Id));
             return response;
         }
 

@@ -126,11 +126,12 @@ namespace Bralebex.Client.Services
 
         public async Task<bool> DeleteAsync(Role rol)
         {
-            // The deleted event is raised even when success is false.
+            // The deleted event is raised only when success is true.
             var success = await _apiClient.Hub.Role_DeleteAsync(rol);
             // rol.Id must be non-null; an unsaved role throws here after the server call has
             // already run.
-            _entityEventStore.Raise(new EntityDeletedEvent<Role, Guid>(rol.Id!.Value));
+            if (success)
+                _entityEventStore.Raise(new EntityDeletedEvent<Role, Guid>(rol.Id!.Value));
             return success;
         }
     }

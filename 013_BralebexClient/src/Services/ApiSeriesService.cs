@@ -134,12 +134,12 @@ namespace Bralebex.Client.Services
 
         public async Task<bool> DeleteAsync(Series series)
         {
-            // The deleted event is raised whether success is true or false, so listeners must not
-            // assume the record is gone.
+            // The deleted event is raised only when success is true.
             var success = await _apiClient.Hub.Series_DeleteAsync(series);
             // series.Id must be non-null here; a series that was never saved throws after the
             // server call has already run.
-            _entityEventStore.Raise(new EntityDeletedEvent<Series, Guid>(series.Id!.Value));
+            if (success)
+                _entityEventStore.Raise(new EntityDeletedEvent<Series, Guid>(series.Id!.Value));
             return success;
         }
     }

@@ -119,13 +119,14 @@ public class ApiTerminalService : ITerminalService
     }
 
     /// <summary>
-    /// The deleted event is raised whatever the hub returns, even false; the terminal must have an
-    /// Id, or the Value access throws after the hub call.
+    /// The deleted event is raised only when the hub returns true; the terminal must have an Id,
+    /// or the Value access throws after the hub call.
     /// </summary>
     public async Task<bool> DeleteAsync(Terminal terminal)
     {
         var entityDeleted = await _apiClient.Hub.Terminal_DeleteAsync(terminal);
-        _entityEventStore.Raise(new EntityDeletedEvent<Terminal, Guid>(terminal.Id!.Value));
+        if (entityDeleted)
+            _entityEventStore.Raise(new EntityDeletedEvent<Terminal, Guid>(terminal.Id!.Value));
         return entityDeleted;
     }
 

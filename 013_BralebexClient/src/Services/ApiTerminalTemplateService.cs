@@ -106,7 +106,8 @@ public class ApiTerminalTemplateService : ITerminalTemplateService
     public async Task<bool> DeleteAsync(TerminalTemplate terminalTemplate)
     {
         var result = await _apiClient.Hub.TerminalTemplate_DeleteAsync(terminalTemplate);
-        _entityEventStore.Raise(new EntityDeletedEvent<TerminalTemplate, Guid>(terminalTemplate.Id!.Value));
+        if (result)
+            _entityEventStore.Raise(new EntityDeletedEvent<TerminalTemplate, Guid>(terminalTemplate.Id!.Value));
         return result;
     }
 

@@ -78,13 +78,14 @@ namespace Bralebex.Client.Services
         }
 
         /// <summary>
-        /// The event fires whatever the server answered; uom.Id must be set, or the forced Value
-        /// access throws after the delete has been sent.
+        /// The event fires only when the server answers true; uom.Id must be set, or the forced
+        /// Value access throws after the delete has been sent.
         /// </summary>
         public async Task<bool> DeleteAsync(UOM uom)
         {
             var response = await _apiClient.Hub.UOM_DeleteAsync(uom);
-            _entityEventStore.Raise(new EntityDeletedEvent<UOM, Guid>(uom.Id!.Value));
+            if (response)
+                _entityEventStore.Raise(new EntityDeletedEvent<UOM, Guid>(uom.Id!.Value));
             return response;
         }
         

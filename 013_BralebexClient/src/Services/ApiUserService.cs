@@ -135,7 +135,7 @@ public class ApiUserService : IUserService
             : await UpdateAsync(user);
 
     /// <summary>
-    /// The deleted event is raised even when the server returns false, and listeners receive it
+    /// The deleted event is raised only when the server returns true, and listeners receive it
     /// before the caller sees the result.
     /// </summary>
     public async Task<bool> DeleteAsync(User user)
@@ -143,7 +143,8 @@ public class ApiUserService : IUserService
         var result = await _apiClient.Hub.User_DeleteAsync(user);
         // Id is read after the server call, so an unsaved user throws here only once the delete
         // request has already been sent.
-        await _entityEventStore.Raise(new EntityDeletedEvent<User, Guid>(user.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<User, Guid>(user.Id!.Value));
         return result;
     }
 }

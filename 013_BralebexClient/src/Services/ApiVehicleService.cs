@@ -119,11 +119,11 @@ public class ApiVehicleService : IVehicleService
     
     public async Task<bool> DeleteAsync(Vehicle vehicle)
     {
-        // The delete event is raised even when the server returns false, so listeners may refresh
-        // for a row that still exists.
+        // The delete event is raised only when the server returns true.
         var result = await _apiClient.Hub.Vehicle_DeleteAsync(vehicle);
         // Requires a stored vehicle: a null Id throws after the server call has already run.
-        await _entityEventStore.Raise(new EntityDeletedEvent<Vehicle, Guid>(vehicle.Id!.Value));
+        if (result)
+            await _entityEventStore.Raise(new EntityDeletedEvent<Vehicle, Guid>(vehicle.Id!.Value));
         return result;
     }
 
