@@ -1,10 +1,15 @@
 using Bralebex.Client.Processors;
+using Bralebex.Client.Services;
+using Bralebex.Client.ViewModels;
 using Bralebex.Core.Entities;
 using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.Util;
+using Bralebex.DependencyInjection.Infrastructure;
+using Bralebex.Reporting.Interfaces;
 using Microsoft.AspNetCore.SignalR;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Bralebex.Tests;
 
@@ -121,6 +126,33 @@ public class ClientServiceTests(ServerFixture server)
         Assert.Equal((BarcodeType.DraralixBoxQR, product.Id, packagingId), (boxQr.BarcodeType, boxQr.ProductId, boxQr.ProductPackagingId));
         Assert.Equal(lot.Id, await FindLotIdAsync(client, product, boxQr.DraralixBoxQrData!.LotCode));
         Assert.Equal(BarcodeType.Unknown, unknown.BarcodeType);
+    }
+
+    /// <summary>
+    /// The label reprint dialog opens on the day's documents received at the warehouse and lists
+    /// each of their pallets once.
+    /// </summary>
+    [Fact]
+    public async Task ReprintLabelsViewModel_ListsEachPalletOfTheDayOnce()
+    {
+        await using var client = await server.ConnectClientAsync(configure: services =>
+        {
+            services.AddTransient<ICompanyService, ApiCompanyService>();
+            services.AddTransient<IOfflineShipmentService, ApiOfflineShipmentService>();
+            services.AddTransient<IReportFileService, ApiReportFileService>();
+            services.AddTransient<DocumentPrintingService>();
+        });
+        var (location, series, product, lot, pallet) = await CreateStockScenarioAsync(client, "RPL", "05601234567939", "356000000000000053");
+        await client.Get<IDocumentService>().SaveDocumentAsync(NewStockInventory(location, series, product, lot, pallet, 12));
+        ServiceLocator.ServiceProvider = client.Get<IServiceProvider>();
+
+        var viewModel = new ReprintLabelsViewModel(new DocumentType { Id = DocumentType.SIId }, "printer", "report", [location], location);
+        for (var waited = 0; viewModel.HandlingUnits.Count == 0 && waited < 10000; waited += 50)
+            await Task.Delay(50);
+        // Time for any other load that the opening started to finish.
+        await Task.Delay(500);
+
+        Assert.Equal(pallet.Id, Assert.Single(viewModel.HandlingUnits).Value.Id);
     }
 
     /// <summary>
