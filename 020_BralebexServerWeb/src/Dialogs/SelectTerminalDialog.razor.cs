@@ -15,8 +15,9 @@ namespace Bralebex.Server.Web.Dialogs
     /// Lets the operator pick a handheld terminal. The list is loaded by the dialog itself and
     /// reloads whenever terminals change while it is open.
     /// </summary>
-    public class SelectTerminalDialog : ComponentBase
+    public class SelectTerminalDialog : ComponentBase, IDisposable
     {
+        IDisposable? terminalsChangedHandler;
 
         protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
         {
@@ -71,7 +72,7 @@ namespace Bralebex.Server.Web.Dialogs
         {
             // Registered before the first fetch, so a terminal change that lands while that fetch
             // is running still triggers a reload.
-            entityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>((EntitiesChangedEvent<Terminal, Guid> evt) =>
+            terminalsChangedHandler = entityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>((EntitiesChangedEvent<Terminal, Guid> evt) =>
             {
                 // Each terminal change replaces the whole list with a fresh fetch. The current
                 // selection is kept as an object even if it is no longer in the new list.
@@ -106,5 +107,10 @@ namespace Bralebex.Server.Web.Dialogs
         [Inject] ISnackbar snackbar { get; set; } = null!;
         [Inject] ITerminalService terminalService { get; set; } = null!;
         [Inject] LayoutService layoutService { get; set; } = null!;
+
+        public void Dispose()
+        {
+            terminalsChangedHandler?.Dispose();
+        }
     }
 }

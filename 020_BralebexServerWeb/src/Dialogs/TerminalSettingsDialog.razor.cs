@@ -17,8 +17,11 @@ using MudExtensions.Enums;
 
 namespace Bralebex.Server.Web.Dialogs
 {
-    public class TerminalSettingsDialog : ComponentBase
+    public class TerminalSettingsDialog : ComponentBase, IDisposable
     {
+        private IDisposable? terminalsChangedHandler;
+        private IDisposable? terminalConnectedHandler;
+        private IDisposable? terminalDisconnectedHandler;
 
 
         [CascadingParameter]
@@ -398,7 +401,7 @@ namespace Bralebex.Server.Web.Dialogs
 
             // Handlers are registered after the initial loads, so events that arrive during
             // loading are not applied to PrintersByTerminal.
-            EntityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>(evt =>
+            terminalsChangedHandler = EntityEventStore.RegisterHandler<EntitiesChangedEvent<Terminal, Guid>>(evt =>
             {
                 // The reload runs on the renderer's context through InvokeAsync and re-renders when
                 // done; the handler does not wait for it, and a failure is written to the console.
@@ -417,7 +420,7 @@ namespace Bralebex.Server.Web.Dialogs
                 });
             });
 
-            EntityEventStore.RegisterHandler<TerminalConnectedEvent>(evt =>
+            terminalConnectedHandler = EntityEventStore.RegisterHandler<TerminalConnectedEvent>(evt =>
             {
 
                 // Event handlers can fire outside the renderer's synchronization context, so the
@@ -437,7 +440,7 @@ namespace Bralebex.Server.Web.Dialogs
             });
             });
 
-            EntityEventStore.RegisterHandler<TerminalDisconnectedEvent>(evt =>
+            terminalDisconnectedHandler = EntityEventStore.RegisterHandler<TerminalDisconnectedEvent>(evt =>
             {
                 InvokeAsync(() =>
                     {
@@ -718,5 +721,12 @@ namespace Bralebex.Server.Web.Dialogs
         #endregion
 
         private static readonly TerminalPrinter HeaderSentinel = new();
+
+        public void Dispose()
+        {
+            terminalsChangedHandler?.Dispose();
+            terminalConnectedHandler?.Dispose();
+            terminalDisconnectedHandler?.Dispose();
+        }
     }
 }

@@ -169,6 +169,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 	private bool DocIsNull => documentModel == null;
 
 	private bool isLoading = false;
+	private IDisposable? documentUpdatedHandler;
+	private IDisposable? supplierChangedHandler;
 
 	private List<EggProductionSystem> EggProductionSystems = new List<EggProductionSystem>();
 	private List<LotType> LotTypes = new List<LotType>();
@@ -968,7 +970,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 		{
 			// In view mode the screen follows updates to this document. It reloads with isLocked
 			// so the refreshed model stays read-only. The reload is started without being awaited.
-			EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+			documentUpdatedHandler = EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
 			{
 				if (documentModel?.Id != evt.EntityId) return;
 				LoadDocumentAsync(evt.EntityId, isLocked: true);
@@ -994,7 +996,7 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 			}, this, TimeSpan.FromSeconds(15), TimeSpan.FromSeconds(15));
 		}
 
-		EntityEventStore.RegisterHandler<EntitiesChangedEvent<Supplier, Guid>>(evt =>
+		supplierChangedHandler = EntityEventStore.RegisterHandler<EntitiesChangedEvent<Supplier, Guid>>(evt =>
 		{
 			if (documentModel?.Supplier?.Id == null)
 			{
@@ -2425,6 +2427,8 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 	{
 		LayoutService.TextInput -= HandleTextInputAsync;
 		LayoutService.Connected -= RenewDocumenLease;
+		documentUpdatedHandler?.Dispose();
+		supplierChangedHandler?.Dispose();
 
 		if (_timer is not null)
 		{

@@ -50,6 +50,8 @@ namespace Bralebex.Server.Web.Pages
         [Inject] private IDialogService DialogService { get; set; }
 
         private bool isLoading = false;
+        private IDisposable? documentChangedHandler;
+        private IDisposable? documentLeaseChangedHandler;
         /// <summary>
         /// The title is shown before the document type is loaded, so it needs a fallback while
         /// documentType is still null.
@@ -278,8 +280,8 @@ namespace Bralebex.Server.Web.Pages
             await RefreshDocuments();
             // Event handlers are registered only after the first load, so a change event cannot
             // refresh against a missing document type.
-            EntityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(OnDocumentChanged);
-            EntityEventStore.RegisterHandler<DocumentLeaseChangedEvent>(OnDocumentLeaseChanged);
+            documentChangedHandler = EntityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(OnDocumentChanged);
+            documentLeaseChangedHandler = EntityEventStore.RegisterHandler<DocumentLeaseChangedEvent>(OnDocumentLeaseChanged);
             // This is paired with the unsubscription in Dispose, so a disposed page stops reacting
             // to terminal text input.
             LayoutService.TextInput += HandleTextInputAsync;
@@ -452,6 +454,8 @@ namespace Bralebex.Server.Web.Pages
         public void Dispose()
         {
             LayoutService.TextInput -= HandleTextInputAsync;
+            documentChangedHandler?.Dispose();
+            documentLeaseChangedHandler?.Dispose();
         }
 
         private void OnDocumentChanged(EntityChangedEvent<Document, Guid> evt)

@@ -86,6 +86,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
     // -------------------------
 
     private bool isLoading;
+    private IDisposable? offlineShipmentUpdatedHandler;
 
     [CascadingParameter(Name = "ChangeLoaderVisibility")]
     public Action<bool> ChangeLoaderVisibility { get; set; } = null!;
@@ -591,7 +592,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
         // mode, so an editable page is never overwritten by remote changes.
         if (isViewMode)
         {
-            EntityEventStore.RegisterHandler<EntityUpdatedEvent<OfflineShipment, Guid>>(evt =>
+            offlineShipmentUpdatedHandler = EntityEventStore.RegisterHandler<EntityUpdatedEvent<OfflineShipment, Guid>>(evt =>
             {
                 if (offlineShipmentModel?.Id != evt.EntityId)
                 {
@@ -1398,6 +1399,7 @@ public class OfflineShipmentEdit : ComponentBase, IAsyncDisposable
         // This unsubscribes so the layout service no longer holds the page and does not route
         // scans to it after navigation.
         LayoutService.TextInput -= HandleTextInputAsync;
+        offlineShipmentUpdatedHandler?.Dispose();
         return ValueTask.CompletedTask;
     }
 }

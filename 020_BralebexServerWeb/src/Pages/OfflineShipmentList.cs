@@ -36,6 +36,7 @@ public class OfflineShipmentList : ComponentBase, IDisposable
     public required EventCallback<MouseEventArgs> OnTerminalSettingsClick { get; set; }
 
     private bool isLoading;
+    private IDisposable? offlineShipmentChangedHandler;
 
     private SettingsComponent settingsComponent;
 
@@ -261,7 +262,7 @@ public class OfflineShipmentList : ComponentBase, IDisposable
 
         // Any change to an OfflineShipment reloads both lists. A shipment moving from OPEN to SENT
         // must leave one tab and appear on the other.
-        EntityEventStore.RegisterHandler<EntityChangedEvent<OfflineShipment, Guid>>(evt =>
+        offlineShipmentChangedHandler = EntityEventStore.RegisterHandler<EntityChangedEvent<OfflineShipment, Guid>>(evt =>
         {
             // The store may raise events off the renderer's context. InvokeAsync marshals the
             // refresh and StateHasChanged back onto it. The returned task is discarded, so the
@@ -430,5 +431,6 @@ public class OfflineShipmentList : ComponentBase, IDisposable
     public void Dispose()
     {
         LayoutService.TextInput -= HandleTextInputAsync;
+        offlineShipmentChangedHandler?.Dispose();
     }
 }

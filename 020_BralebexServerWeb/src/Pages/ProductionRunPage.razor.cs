@@ -47,6 +47,8 @@ namespace Bralebex.Server.Web.Pages
         List<ProductionReplenishmentModel> replenishments = new List<ProductionReplenishmentModel>();
 
         bool isSettingsOpen = false;
+        IDisposable? documentCreatedHandler;
+        IDisposable? documentUpdatedHandler;
         string OperationDescription => "Leia Código do Volume";
         bool isLoading = false;
         SettingsComponent settingsComponent;
@@ -223,12 +225,12 @@ namespace Bralebex.Server.Web.Pages
             await LoadProductionRunAsync(Id);
             // Any Document that is created or updated triggers a recalculation of the
             // replenishments, so the list follows changes made elsewhere.
-            EntityEventStore.RegisterHandler<EntityCreatedEvent<Document, Guid>>(evt =>
+            documentCreatedHandler = EntityEventStore.RegisterHandler<EntityCreatedEvent<Document, Guid>>(evt =>
             {
                 Console.WriteLine("EntityCreatedEvent<Document, Guid>");
                 _ = InvokeAsync(RefreshReplenishmentsSafeAsync);
             });
-            EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
+            documentUpdatedHandler = EntityEventStore.RegisterHandler<EntityUpdatedEvent<Document, Guid>>(evt =>
             {
                 Console.WriteLine("EntityUpdatedEvent<Document, Guid>");
                 _ = InvokeAsync(RefreshReplenishmentsSafeAsync);
@@ -683,6 +685,8 @@ namespace Bralebex.Server.Web.Pages
         public void Dispose()
         {
             LayoutService.TextInput -= HandleTextInputAsync;
+            documentCreatedHandler?.Dispose();
+            documentUpdatedHandler?.Dispose();
         }
     }
 }
