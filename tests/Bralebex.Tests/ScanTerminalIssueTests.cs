@@ -152,6 +152,30 @@ public sealed class ScanTerminalIssueTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task OfflineShipment_LotScannedIntoTheAllocationDialog_IsSaved()
+    {
+        await using var data = await TerminalData.CreateAsync(server);
+        var product = await CreateSalesProductAsync(data, "L", data.Gtin);
+        var shipment = await data.CreateOfflineShipmentAsync();
+        await using var terminal = new ScanTerminal(server, data.Terminal.Id);
+        var cut = terminal.RenderPage<OfflineShipmentEdit>(("Barcode", shipment.Barcode));
+        cut.WaitForAssertion(() => Assert.Contains("Gravar", cut.Markup), Wait);
+
+        // A box label without its lot, then the lot alone while the allocation dialog is open.
+        await cut.InvokeAsync(() => cut.Instance.OnGlobalEnter($"01{data.Gtin}15301231"));
+        cut.WaitForAssertion(() => Assert.Contains(cut.FindAll(".mud-dialog button"), b => b.TextContent.Trim() == "Confirmar"), Wait);
+        await cut.InvokeAsync(() => cut.Instance.OnGlobalEnter($"10L{data.Key}"));
+        Click(cut, ".mud-dialog button", b => b.TextContent.Trim() == "Confirmar");
+        cut.WaitForAssertion(() => Assert.Empty(cut.FindAll(".mud-dialog")), Wait);
+        Click(cut, "button", b => b.TextContent.Trim() == "Gravar");
+
+        cut.WaitForAssertion(() => Assert.Contains("Documento Atualizado!", cut.Markup), Wait);
+        var saved = await data.Shipments.FindByBarcodeAsync(shipment.Barcode, ["OfflineShipmentLines.OfflineShipmentLineAllocations"]);
+        var line = Assert.Single(saved!.OfflineShipmentLines!);
+        Assert.Equal((product.Id, "L" + data.Key), (line.ProductId, Assert.Single(line.OfflineShipmentLineAllocations!).LotCode));
+    }
+
+    [Fact]
     public async Task AllocationDialogs_ShowTheUnitByName()
     {
         await using var data = await TerminalData.CreateAsync(server);
