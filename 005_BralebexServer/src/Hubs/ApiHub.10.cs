@@ -61,7 +61,8 @@ namespace Bralebex.Server.Hubs
         public async Task<bool> UOM_DeleteAsync(UOM uom)
         {
             var result = await _uomService.DeleteAsync(uom);
-            Clients.Others.UOM_Deleted(uom.Id.Value);
+            if (result)
+                Clients.Others.UOM_Deleted(uom.Id.Value);
             return result;
         }
 
@@ -164,7 +165,8 @@ namespace Bralebex.Server.Hubs
         public async Task<bool> User_DeleteAsync(User customer)
         {
             var result = await _userService.DeleteAsync(customer);
-            Clients.Others.User_Deleted(customer.Id.Value);
+            if (result)
+                Clients.Others.User_Deleted(customer.Id.Value);
             return result;
         }
 
@@ -243,7 +245,8 @@ namespace Bralebex.Server.Hubs
         public async Task<bool> Vehicle_DeleteAsync(Vehicle vehicle)
         {
             var result = await _vehicleService.DeleteAsync(vehicle);
-            Clients.Others.Vehicle_Deleted(vehicle.Id.Value);
+            if (result)
+                Clients.Others.Vehicle_Deleted(vehicle.Id.Value);
             return result;
         }
 

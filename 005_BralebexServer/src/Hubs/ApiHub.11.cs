@@ -49,7 +49,8 @@ namespace Bralebex.Server.Hubs
         public async Task<bool> ReportFile_DeleteAsync(ReportFile reportFile)
         {
             bool result = await _reportFileService.DeleteAsync(reportFile);
-            Clients.Others.ReportFile_Deleted(reportFile);
+            if (result)
+                Clients.Others.ReportFile_Deleted(reportFile);
             return result;
         }
 

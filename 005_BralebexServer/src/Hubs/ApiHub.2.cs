@@ -47,7 +47,8 @@ namespace Bralebex.Server.Hubs
         public async Task<bool> Carrier_DeleteAsync(Carrier carrier)
         {
             var result = await _carrierService.DeleteAsync(carrier);
-            Clients.Others.Carrier_Deleted(carrier.Id!.Value);
+            if (result)
+                Clients.Others.Carrier_Deleted(carrier.Id!.Value);
             return result;
         }
         #endregion
@@ -242,7 +243,8 @@ namespace Bralebex.Server.Hubs
         public async Task<bool> Customer_DeleteAsync(Customer customer)
         {
             var result = await _customerService.DeleteAsync(customer);
-            Clients.Others.Customer_Deleted(customer.Id!.Value);
+            if (result)
+                Clients.Others.Customer_Deleted(customer.Id!.Value);
             return result;
         }
 

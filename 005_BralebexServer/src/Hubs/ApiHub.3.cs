@@ -305,9 +305,10 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
         var result = await _driverService.DeleteAsync(driver);
         
        // The id comes from the driver the client sent, not from the service result, and Value
-       // throws if that Id is null. Others are told of the delete even when the service returns
-       // false.
-       _ = Clients.Others.Driver_Deleted(driver.Id!.Value);
+       // throws if that Id is null. Others are told of the delete only when the service returns
+       // true.
+        if (result)
+            _ = Clients.Others.Driver_Deleted(driver.Id!.Value);
 
         return result;
     }

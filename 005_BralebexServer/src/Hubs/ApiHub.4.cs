@@ -61,8 +61,9 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 	public async Task<bool> EggGrader_DeleteAsync(EggGrader eggGrader)
 	{
 		var result = await _eggGraderService.DeleteAsync(eggGrader);
-		// The deleted announcement is sent whatever the service returns, including false.
-		Clients.Others.EggGrader_Deleted(eggGrader.Id.Value);
+		// The deleted announcement is sent only when the service returns true.
+		if (result)
+			Clients.Others.EggGrader_Deleted(eggGrader.Id.Value);
 		return result;
 	}
 
@@ -196,12 +197,13 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 
 	/// <summary>
 	/// The eggProducerSite passed in must carry an Id for the announcement. The deleted
-	/// announcement is sent even when the result is false.
+	/// announcement is sent only when the result is true.
 	/// </summary>
 	public async Task<bool> EggProducerSite_DeleteAsync(EggProducerSite eggGrader)
 	{
 		var result = await _eggProducerSiteService.DeleteAsync(eggGrader);
-		Clients.Others.EggProducerSite_Deleted(eggGrader.Id.Value);
+		if (result)
+			Clients.Others.EggProducerSite_Deleted(eggGrader.Id.Value);
 		return result;
 	}
 

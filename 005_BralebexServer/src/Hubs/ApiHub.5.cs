@@ -74,9 +74,10 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     {
         var response = await _employeeService.DeleteAsync(employee);
         // The deleted id comes from the argument, not the service result, and is broadcast
-        // whatever bool the service returns. A null Id throws here, after the delete call has
+        // only when the service returns true. A null Id throws here, after the delete call has
         // already run.
-        Clients.Others.Employee_Deleted(employee.Id!.Value);
+        if (response)
+            Clients.Others.Employee_Deleted(employee.Id!.Value);
         return response;
     }
 
@@ -274,9 +275,10 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> HandlingUnitType_DeleteAsync(HandlingUnitType handlingUnitType)
     {
         var response = await _handlingUnitTypeService.DeleteAsync(handlingUnitType);
-        // As with employees, the id comes from the argument and is broadcast regardless of the
-        // delete result; a null Id throws after the delete.
-        Clients.Others.HandlingUnitType_Deleted(handlingUnitType.Id!.Value);
+        // As with employees, the id comes from the argument and is broadcast only when the
+        // delete result is true; a null Id throws after the delete.
+        if (response)
+            Clients.Others.HandlingUnitType_Deleted(handlingUnitType.Id!.Value);
         return response;
     }
 
@@ -379,9 +381,10 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping handlingUnitType)
     {
         var response = await _productHandlingUnitTypeMappingService.DeleteAsync(handlingUnitType);
-        // The id comes from the argument and is broadcast regardless of the returned bool; a null
-        // Id throws after the delete has run.
-        Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType.Id!.Value);
+        // The id comes from the argument and is broadcast only when the returned bool is true; a
+        // null Id throws after the delete has run.
+        if (response)
+            Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType.Id!.Value);
         return response;
     }
     

@@ -98,8 +98,9 @@ namespace Bralebex.Server.Hubs
 		{
 			var result = await _locationService.DeleteAsync(location);
 			// Other clients receive the Id sent by the caller, not the service result, and are
-			// notified whether the service returned true or false.
-			_ = Clients.Others.Location_Deleted(location.Id!.Value);
+			// notified only when the service returned true.
+			if (result)
+				_ = Clients.Others.Location_Deleted(location.Id!.Value);
 			return result;
 		}
 		#endregion
@@ -384,8 +385,9 @@ namespace Bralebex.Server.Hubs
 		{
 			var result = await _packSpecService.DeleteAsync(packSpec);
 			// Other clients receive the Id sent by the caller, not the service result, and are
-			// notified whether the service returned true or false.
-			_ = Clients.Others.PackSpec_Deleted(packSpec.Id!.Value);
+			// notified only when the service returned true.
+			if (result)
+				_ = Clients.Others.PackSpec_Deleted(packSpec.Id!.Value);
 			return result;
 		}
 		#endregion

@@ -59,9 +59,10 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
 		bool result = await _productService.DeleteAsync(product);
 		// The id for the notification is read from the product the caller sent, not from the
 		// service result. The caller must send a product whose Id is set, because the
-		// null-forgiving access throws when it is empty. Clients are told of the deletion whatever
-		// value DeleteAsync returned.
-		Clients.Others.Product_Deleted(product.Id!.Value);
+		// null-forgiving access throws when it is empty. Clients are told of the deletion only when
+		// DeleteAsync returned true.
+		if (result)
+			Clients.Others.Product_Deleted(product.Id!.Value);
 		return result;
 	}
 	public async Task<SaveManyResult> Product_SaveManyAsync(List<Product> products)

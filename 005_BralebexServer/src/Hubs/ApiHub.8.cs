@@ -92,9 +92,10 @@ namespace Bralebex.Server.Hubs
         {
             bool result = await _roleService.DeleteAsync(role);
             // The role must carry an Id. With a null Id, .Value throws after the delete has
-            // already run, so nobody is notified. Others are told of the deletion even when the
-            // service returns false.
-            Clients.Others.Role_Deleted(role.Id!.Value);
+            // already run, so nobody is notified. Others are told of the deletion only when the
+            // service returns true.
+            if (result)
+                Clients.Others.Role_Deleted(role.Id!.Value);
             return (result);
         }
 
@@ -189,9 +190,10 @@ namespace Bralebex.Server.Hubs
         {
             bool result = await _seriesService.DeleteAsync(series);
             // The series must carry an Id. With a null Id, .Value throws after the delete has
-            // already run, so nobody is notified. The notification is sent whatever the service
-            // returns.
-            Clients.Others.Series_Deleted(series.Id!.Value);
+            // already run, so nobody is notified. The notification is sent only when the service
+            // returns true.
+            if (result)
+                Clients.Others.Series_Deleted(series.Id!.Value);
             return (result);
         }
 
@@ -332,8 +334,9 @@ namespace Bralebex.Server.Hubs
             bool result = await _supplierService.DeleteAsync(supplier);
             // The supplier must carry an Id. With a null Id, the '!' only silences the compiler,
             // and .Value throws after the delete has already run, so nobody is notified. The
-            // notification is also sent when the service returns false.
-            Clients.Others.Supplier_Deleted(supplier.Id!.Value);
+            // notification is sent only when the service returns true.
+            if (result)
+                Clients.Others.Supplier_Deleted(supplier.Id!.Value);
             return (result);
         }
 

@@ -90,14 +90,15 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     }
 
     /// <summary>
-    /// The Deleted notification is sent with the entity's own id whatever the service returned, so
-    /// other clients are told of the deletion even when result is false. Id must be set: a null Id
+    /// The Deleted notification is sent with the entity's own id only when the service returned
+    /// true, so other clients hear only of deletes that happened. Id must be set: a null Id
     /// throws at Value after the delete has already run.
     /// </summary>
     public async Task<bool> Terminal_DeleteAsync(Terminal terminal)
     {
         var result = await _terminalService.DeleteAsync(terminal);
-        _ = Clients.Others.Terminal_Deleted(terminal.Id!.Value);
+        if (result)
+            _ = Clients.Others.Terminal_Deleted(terminal.Id!.Value);
         return result;
     }
 
@@ -366,13 +367,14 @@ public partial class ApiHub : Hub<IApiHubClient>, IApiHub
     }
 
     /// <summary>
-    /// As with terminals, the deletion notice goes out regardless of the result, and a template
+    /// As with terminals, the deletion notice goes out only when the result is true, and a template
     /// without an Id throws after the delete.
     /// </summary>
     public async Task<bool> TerminalTemplate_DeleteAsync(TerminalTemplate terminalTemplate)
     {
         var result = await _terminalTemplateService.DeleteAsync(terminalTemplate);
-        _ = Clients.Others.TerminalTemplate_Deleted(terminalTemplate.Id!.Value);
+        if (result)
+            _ = Clients.Others.TerminalTemplate_Deleted(terminalTemplate.Id!.Value);
         return result;
     }
 
