@@ -81,6 +81,28 @@ public class ServerTests(ServerFixture server)
     }
 
     [Fact]
+    public async Task DeleteRefusedByTheService_ReachesNoOtherConnection()
+    {
+        await using var writer = await server.ConnectClientAsync();
+        await using var reader = await server.ConnectClientAsync();
+        var deleted = new List<Guid>();
+        using var registration = reader.Events.RegisterHandler<EntityDeletedEvent<Customer, Guid>>(e => { lock (deleted) deleted.Add(e.EntityId); });
+        using var created = reader.Record<EntityCreatedEvent<Customer, Guid>>();
+        var customers = writer.Get<ICustomerService>();
+
+        // No customer has this id, so the service deletes nothing and answers false.
+        var missing = new Customer { Id = Guid.NewGuid(), Code = "NODELETE1", Name = "Cliente inexistente" };
+        Assert.False(await customers.DeleteAsync(missing));
+
+        // The reader gets a later notice, so an earlier Deleted notice would have arrived by now.
+        var later = new Customer { Code = "NODELETE2", Name = "Cliente seguinte", IsActive = true };
+        later.Id = await customers.AddAsync(later);
+        await created.WaitForAsync(e => e.EntityId == later.Id);
+
+        lock (deleted) Assert.DoesNotContain(missing.Id.Value, deleted);
+    }
+
+    [Fact]
     public async Task Licence_AFileThatCannotBeVerifiedIsRefused_AndNoValidLicenceIsReported()
     {
         await using var client = await server.ConnectClientAsync();
