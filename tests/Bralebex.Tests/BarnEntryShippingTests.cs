@@ -121,6 +121,8 @@ namespace Bralebex.Tests
             var document = Assert.Single(await admin.Get<IDocumentService>().GetAllAsync(null,
                 new DocumentFilter { DocumentTypeId = DocumentType.RMId, SupplierId = supplierId }, ["DocumentLines"]));
             Assert.Equal([(farm.Product.Id, 180m), (otherProductId, 180m)], document.DocumentLines!.OrderBy(l => l.LineNumber).Select(l => (l.ProductId, l.Quantity)));
+            // The receipt is dated with the date the screen shows, not with the time it is saved.
+            Assert.Equal(receipt.Date, document.Date);
         }
 
         [Fact]
