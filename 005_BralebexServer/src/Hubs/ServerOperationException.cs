@@ -5,12 +5,12 @@ namespace Bralebex.Server.Hubs
     /// <summary>
     /// Thrown with a plain text message when a server operation fails.
     /// </summary>
-    public class FuckingFuckException : Exception
+    public class ServerOperationException : Exception
     {
         /// <summary>
         /// The message becomes the exception's Message, passed unchanged to the base class.
         /// </summary>
-        public FuckingFuckException(string message) : base(message)
+        public ServerOperationException(string message) : base(message)
         {
 
         }
