@@ -57,31 +57,31 @@ public class ApiTerminalService : ITerminalService
     public async Task<Terminal?> GetFirstAsync(List<OrderCriterion<Terminal>>? orderCriteria = null, string[]? includes = null)
     {
         // criteria for order is optional!
-        var tmp = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
+        var serializableOrderCriteria = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
         // Order criteria are turned into a serializable form before the hub call; a null list
         // stays null so the server picks the order.
-        return await _apiClient.Hub.Terminal_GetFirstAsync(tmp, includes);
+        return await _apiClient.Hub.Terminal_GetFirstAsync(serializableOrderCriteria, includes);
     }
 
     public async Task<Terminal?> GetLastAsync(List<OrderCriterion<Terminal>>? orderCriteria = null, string[]? includes = null)
     {
         // criteria for order is optional!
-        var tmp = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.Terminal_GetLastAsync(tmp, includes);
+        var serializableOrderCriteria = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
+        return await _apiClient.Hub.Terminal_GetLastAsync(serializableOrderCriteria, includes);
     }
 
     public async Task<Terminal?> GetNextAsync(Guid currentId, List<OrderCriterion<Terminal>>? orderCriteria = null, string[]? includes = null)
     {
         // criteria for order is optional!
-        var tmp = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.Terminal_GetNextAsync(currentId, tmp, includes);
+        var serializableOrderCriteria = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
+        return await _apiClient.Hub.Terminal_GetNextAsync(currentId, serializableOrderCriteria, includes);
     }
 
     public async Task<Terminal?> GetPreviousAsync(Guid currentId, List<OrderCriterion<Terminal>>? orderCriteria = null, string[]? includes = null)
     {
         // criteria for order is optional!
-        var tmp = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
-        return await _apiClient.Hub.Terminal_GetPreviousAsync(currentId, tmp, includes);
+        var serializableOrderCriteria = orderCriteria?.Select(oc => SerializableOrderCriterion.FromOrderCriterion(oc)).ToList();
+        return await _apiClient.Hub.Terminal_GetPreviousAsync(currentId, serializableOrderCriteria, includes);
     }
 
     /// <summary>
