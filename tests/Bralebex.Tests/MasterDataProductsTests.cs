@@ -9,7 +9,7 @@ using Bralebex.Core.Util;
 namespace Bralebex.Tests;
 
 /// <summary>
-/// Issue 15: the back office's detail windows read a record with its edit includes and save it
+/// The back office's detail windows read a record with its edit includes and save it
 /// back whole; the server syncs every child list it gets, so a list left out of the includes is
 /// emptied on save.
 /// </summary>

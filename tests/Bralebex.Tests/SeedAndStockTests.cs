@@ -17,7 +17,7 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Bralebex.Tests;
 
 /// <summary>
-/// Issue 12: stock moves, production runs with several batches, the seeded rows the code names
+/// Stock moves, production runs with several batches, the seeded rows the code names
 /// and the Excel round trip, through the client against the server.
 /// </summary>
 [Collection(ServerCollection.Name)]

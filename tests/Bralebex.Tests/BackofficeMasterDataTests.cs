@@ -11,11 +11,11 @@ using TerminalData = Bralebex.Tests.ScanTerminalPageTests.TerminalData;
 namespace Bralebex.Tests;
 
 /// <summary>
-/// Issue 23: what the back office's terminal window and validity-risk list send and read,
+/// What the back office's terminal window and validity-risk list send and read,
 /// through the client against the server.
 /// </summary>
 [Collection(ServerCollection.Name)]
-public sealed class BackofficeMasterDataIssueTests(ServerFixture server)
+public sealed class BackofficeMasterDataTests(ServerFixture server)
 {
     /// <summary>
     /// Printers picked from the terminal printers and an EX rule, saved as TerminalDetailVM saves

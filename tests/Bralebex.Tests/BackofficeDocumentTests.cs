@@ -14,7 +14,7 @@ namespace Bralebex.Tests;
 /// against the running server.
 /// </summary>
 [Collection(ServerCollection.Name)]
-public class BackofficeDocumentIssueTests(ServerFixture server)
+public class BackofficeDocumentTests(ServerFixture server)
 {
     [Fact]
     public async Task WorkflowStatuses_AreTheTypesMappedOnes_AndAnOPPostedToItsFinalStatusMovesItsStock()

@@ -10,12 +10,12 @@ using Bralebex.Core.ValueObjects;
 namespace Bralebex.Tests;
 
 /// <summary>
-/// Issue 21: stock moves keep their packaging, a line dropped from a saved document takes its
+/// Stock moves keep their packaging, a line dropped from a saved document takes its
 /// allocations with it, and an RF can be confirmed for the RM import, through the client against
 /// the server.
 /// </summary>
 [Collection(ServerCollection.Name)]
-public class ServerStockIssueTests(ServerFixture server)
+public class ServerStockTests(ServerFixture server)
 {
     private static string Key() => Random.Shared.Next(100000, 999999).ToString();
 
@@ -48,7 +48,7 @@ public class ServerStockIssueTests(ServerFixture server)
     }
 
     /// <summary>
-    /// Issue 27: as the scan terminal and the terminal's replenishment screen do, the newest
+    /// As the scan terminal and the terminal's replenishment screen do, the newest
     /// movement of the pallet's history is its arrival at the run, and the return goes to the last
     /// location it left: the second store, where an MS had taken it the same day. Each document's
     /// movements read out, then in, after those of the documents of its day created before it,

@@ -19,12 +19,11 @@ using TerminalData = Bralebex.Tests.ScanTerminalPageTests.TerminalData;
 namespace Bralebex.Tests;
 
 /// <summary>
-/// The scan terminal's faults of issue 13 (and the offline shipment save of issue 12, the production
-/// run's returns of issue 27), each followed through its page in the app's layout against the
-/// in-process server.
+/// The scan terminal's pages (and the offline shipment save, the production run's returns), each
+/// followed through its page in the app's layout against the in-process server.
 /// </summary>
 [Collection(ServerCollection.Name)]
-public sealed class ScanTerminalIssueTests(ServerFixture server)
+public sealed class ScanTerminalAppTests(ServerFixture server)
 {
     private static readonly TimeSpan Wait = ScanTerminalPageTests.Wait;
 
@@ -246,7 +245,7 @@ public sealed class ScanTerminalIssueTests(ServerFixture server)
     }
 
     /// <summary>
-    /// Issue 27: two pallets of boxes scanned in on a production run are scanned again; the one
+    /// Two pallets of boxes scanned in on a production run are scanned again; the one
     /// behind in the queue goes back whole, the head of the queue after its quantity dialog, each
     /// to the store it came from as one stock level.
     /// </summary>
