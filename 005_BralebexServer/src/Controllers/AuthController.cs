@@ -71,7 +71,7 @@ public class AuthController : ControllerBase
         };
 
         var token = new JwtSecurityToken(
-            claims: claims.Cast<Claim>(),
+            claims: claims,
             expires: DateTime.Now.AddHours(3), // Token válido por 3 horas
             signingCredentials: creds);
 

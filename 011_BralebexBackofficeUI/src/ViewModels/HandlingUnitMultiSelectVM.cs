@@ -85,7 +85,7 @@ public partial class HandlingUnitMultiSelectVM : ObservableObject
         private IEnumerable<SelectableItem<HandlingUnit>> FilteredItems()
         {
             // Ha van filter: ItemsView-ben ott vannak a látható elemek
-            return ItemsView.Cast<object>().OfType<SelectableItem<HandlingUnit>>();
+            return ItemsView.OfType<SelectableItem<HandlingUnit>>();
         }
         private void HandlingUnitMultiSelectVM_PropertyChanged(object? sender, PropertyChangedEventArgs e)
         {
