@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260610120748_AddDocumentLineAllocationDestinationHandlingUnitCreatedAtIndex")]
     public partial class AddDocumentLineAllocationDestinationHandlingUnitCreatedAtIndex : Migration
     {
     }

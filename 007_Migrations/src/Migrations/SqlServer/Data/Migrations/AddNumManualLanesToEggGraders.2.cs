@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260422084547_AddNumManualLanesToEggGraders")]
     public partial class AddNumManualLanesToEggGraders : Migration
     {
     }

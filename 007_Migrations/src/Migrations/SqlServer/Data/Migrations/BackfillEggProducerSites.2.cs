@@ -7,8 +7,6 @@ using Bralebex.Persistence.EFCore.DbContexts;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260421162032_BackfillEggProducerSites")]
     public partial class BackfillEggProducerSites : Migration
     {
     }

@@ -9,8 +9,6 @@ using Bralebex.Persistence.EFCore.DbContexts;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260406114746_InsertSanovoEggGraderType")]
     public partial class InsertSanovoEggGraderType : Migration
     {
     }

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Bralebex.Migrations.SqlServer.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260908090246_AddIsOfflineToSeries")]
     public partial class AddIsOfflineToSeries : Migration
     {
 
