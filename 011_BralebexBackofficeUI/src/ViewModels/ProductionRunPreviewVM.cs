@@ -99,16 +99,23 @@ public partial class ProductionRunPreviewVM : ObservableObject
 
     private async Task RefreshEggGradersAsync()
     {
-        var eggGraders = await _eggGraderService.GetAllAsync();
-        
-        // EggGraders is bound to the view, so it is changed on the UI thread.
-        await _uiThreadHelper.RunOnUIThreadAsync(() =>
+        try
         {
-            EggGraders.Clear();
-            foreach (var eg in eggGraders)
+            var eggGraders = await _eggGraderService.GetAllAsync();
+            
+            // EggGraders is bound to the view, so it is changed on the UI thread.
+            await _uiThreadHelper.RunOnUIThreadAsync(() =>
             {
-                EggGraders.Add(eg);
-            }
-        });
+                EggGraders.Clear();
+                foreach (var eg in eggGraders)
+                {
+                    EggGraders.Add(eg);
+                }
+            });
+        }
+        catch (Exception ex)
+        {
+            _messageDialogService.ShowError(ex.Message, "Produção");
+        }
     }
 }
