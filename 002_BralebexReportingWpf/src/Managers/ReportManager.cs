@@ -79,7 +79,7 @@ public class ReportManager : IReportManager
         Config.PreviewSettings.Buttons = PreviewButtons.Print | PreviewButtons.Navigator | PreviewButtons.Close;
     }
 
-    public static async Task Export(ReportFile reportFile, string printer, Dictionary<string, IEnumerable> data)
+    public static async Task<byte[]> Export(ReportFile reportFile, string printer, Dictionary<string, IEnumerable> data)
     {
         var report = new Report();
 
@@ -100,9 +100,11 @@ public class ReportManager : IReportManager
         report.PrintSettings.Printer = printer;
         report.PrintSettings.ShowDialog = false;
 
-        report.Export(new PDFExport(), new MemoryStream());
+        report.Prepare();
+        var stream = new MemoryStream();
+        report.Export(new PDFExport(), stream);
 
-        await Task.CompletedTask;
+        return await Task.FromResult(stream.ToArray());
     }
 
     public Task Print(ReportFile reportFile, string printer, int numCopies, Dictionary<string, IEnumerable> data)

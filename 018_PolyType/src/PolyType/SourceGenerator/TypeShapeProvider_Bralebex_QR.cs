@@ -1465,9 +1465,16 @@ namespace PolyType.SourceGenerator
                         new SourceGenPropertyModel<global::Bralebex.Core.Entities.Customer, global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>?>()
                         {
                             Name = "CustomerAddresses",
-                            PropertyType = new SourceGenReferenceTypeModel<global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>>()
+                            PropertyType = new SourceGenEnumerableTypeModel<global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>, global::Bralebex.Core.Entities.CustomerAddress>()
                             {
                                 Type = typeof(global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>),
+                                ElementType = new Lazy<ITypeShape>(() => Default.Resolve(typeof(global::Bralebex.Core.Entities.CustomerAddress))),
+                                ConstructionStrategy = CollectionConstructionStrategy.Mutable,
+                                DefaultConstructorFunc = static () => new global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>(),
+                                GetDefaultConstructingEnumerable = static () => static (global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress> obj) => obj,
+                                GetEnumerable = static () => static (global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress> obj) => obj,
+                                GetMutable = static () => static (global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress> obj) => (ICollection<global::Bralebex.Core.Entities.CustomerAddress>)obj!,
+                                GetSpanConstructor = static () => static (global::System.ReadOnlySpan<global::Bralebex.Core.Entities.CustomerAddress> span) => new global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>(span),
                             },
                             GetGetter = static () => static (ref Customer obj) => obj.CustomerAddresses,
                             GetSetter = static () => static (ref Customer obj, global::System.Collections.Generic.List<global::Bralebex.Core.Entities.CustomerAddress>? value) => obj.CustomerAddresses = value,
