@@ -104,7 +104,8 @@ public class ReportManager : IReportManager
         var stream = new MemoryStream();
         report.Export(new PDFExport(), stream);
 
-        return await Task.FromResult(stream.ToArray());
+        await Task.CompletedTask;
+        return stream.ToArray();
     }
 
     public Task Print(ReportFile reportFile, string printer, int numCopies, Dictionary<string, IEnumerable> data)
