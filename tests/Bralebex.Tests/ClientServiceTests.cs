@@ -8,6 +8,7 @@ using Bralebex.Core.Interfaces;
 using Bralebex.Core.Util;
 using Bralebex.DependencyInjection.Infrastructure;
 using Bralebex.Reporting.Interfaces;
+using Bralebex.UI.Interfaces;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -153,6 +154,34 @@ public class ClientServiceTests(ServerFixture server)
         await Task.Delay(500);
 
         Assert.Equal(pallet.Id, Assert.Single(viewModel.HandlingUnits).Value.Id);
+    }
+
+    /// <summary>
+    /// The grader product search dialog lists, once searched, only the products whose code or
+    /// name holds what was typed.
+    /// </summary>
+    [Fact]
+    public async Task EggGraderProductSearchViewModel_SearchListsOnlyTheMatchingProducts()
+    {
+        using var ui = new BarnEntrySyncTests.TerminalUI();
+        await using var client = await server.ConnectClientAsync(configure: services =>
+        {
+            services.AddTransient<IEggGraderProductService, ApiEggGraderProductService>();
+            services.AddSingleton<IUIThreadHelper>(ui);
+        });
+        var grader = await client.CreateEggGraderAsync("SRCH", await client.CreatePackingCentreAsync("PCSRCH"));
+        var products = client.Get<IEggGraderProductService>();
+        await products.SaveAsync(new EggGraderProduct { EggGraderId = grader.Id, Code = "SRCH-L", Name = "Ovos L" });
+        await products.SaveAsync(new EggGraderProduct { EggGraderId = grader.Id, Code = "SRCH-M", Name = "Ovos M" });
+        ServiceLocator.ServiceProvider = client.Get<IServiceProvider>();
+
+        var viewModel = new EggGraderProductSearchViewModel();
+        for (var waited = 0; !await ui.RunOnUIThreadAsync(() => viewModel.Items.Count(i => i.Code.StartsWith("SRCH-")) == 2) && waited < 10000; waited += 50)
+            await Task.Delay(50);
+        viewModel.SearchQuery = "srch-m";
+        await viewModel.SearchCommand.ExecuteAsync(null);
+
+        Assert.Equal("SRCH-M", Assert.Single(await ui.RunOnUIThreadAsync(() => viewModel.Items.ToList())).Code);
     }
 
     /// <summary>

@@ -63,10 +63,12 @@ public partial class EggGraderProductSearchViewModel : ObservableObject {
     // raised there.
     await _uiThreadHelper.RunOnUIThreadAsync(async () => {
       var data = await _eggGraderProductService.GetAllAsync(_includes, false);
+      var search = SearchQuery.Trim();
 
-      // The list is replaced wholesale. An empty result leaves it empty.
+      // The list is replaced wholesale by the products whose code or name holds the search. An
+      // empty result leaves it empty.
       Items.Clear();
-      foreach (var item in data)
+      foreach (var item in data.Where(p => p.Code.Contains(search, StringComparison.OrdinalIgnoreCase) || p.Name.Contains(search, StringComparison.OrdinalIgnoreCase)))
         Items.Add(item);
     });
   }

@@ -74,21 +74,28 @@ public partial class EggGraderSettingsDialog : TerminalDialog
         _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
 
         // Not awaited, so the constructor returns before any data is loaded. An exception thrown
-        // inside InitializeAsync does not reach whoever created the dialog.
+        // inside InitializeAsync does not reach whoever created the dialog, so it is shown there.
         InitializeAsync(eggGraderId);
     }
 
     private async Task InitializeAsync(Guid eggGraderId)
     {
-        await RefreshDataAsync();
-
-        EggGrader? eggGrader = await _eggGraderService.FindByIdAsync(eggGraderId);
-        if (eggGrader is null)
+        try
         {
-            throw new Exception("Classificadora não encontrada");
-        }
+            await RefreshDataAsync();
 
-        await LoadEggGraderAsync(eggGraderId);
+            EggGrader? eggGrader = await _eggGraderService.FindByIdAsync(eggGraderId);
+            if (eggGrader is null)
+            {
+                throw new Exception("Classificadora não encontrada");
+            }
+
+            await LoadEggGraderAsync(eggGraderId);
+        }
+        catch (Exception e)
+        {
+            _messageDialogService.ShowError("Erro: " + e.Message, "Erro");
+        }
     }
 
     public async Task RefreshDataAsync()

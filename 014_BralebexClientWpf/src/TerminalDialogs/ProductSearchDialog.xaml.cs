@@ -17,6 +17,7 @@ public partial class ProductSearchDialog : TerminalDialog
         var viewModel = new ProductSearchViewModel(filter, showOrderedColumn);
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
         InitializeComponent();
     }
 

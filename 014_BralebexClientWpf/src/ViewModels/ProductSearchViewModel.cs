@@ -16,11 +16,12 @@ using System.Windows.Threading;
 
 namespace Bralebex.Client.Wpf.ViewModels
 {
-    public partial class ProductSearchViewModel : ObservableObject
+    public partial class ProductSearchViewModel : ObservableObject, IDisposable
     {
         private readonly IProductService _productService = ServiceLocator.GetRequiredService<IProductService>();
         private readonly IEntityEventStore _entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
         private readonly ProductFilter _filter;
+        private readonly IDisposable _productChangedHandler;
 
         /// <summary>
         /// Gets true with the product on confirm, and false with null on cancel.
@@ -48,7 +49,7 @@ namespace Bralebex.Client.Wpf.ViewModels
         {
             _filter = filter;
 
-            _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(evt =>
+            _productChangedHandler = _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(evt =>
             {
                 // Change events can arrive on any thread, and Items is bound to the view, so the
                 // reload is queued on the UI dispatcher.
@@ -58,6 +59,11 @@ namespace Bralebex.Client.Wpf.ViewModels
             // Blocks until the first page is loaded, so the dialog opens already filled.
             Task.Run(async () => await LoadDataAsync()).Wait();
         }
+
+        /// <summary>
+        /// Ends the reloads on product changes; the dialog calls it when it closes.
+        /// </summary>
+        public void Dispose() => _productChangedHandler.Dispose();
 
         private async Task LoadDataAsync()
         {

@@ -279,18 +279,20 @@ public partial class QuickMovementViewModel : ViewModelBase, ITextInputHandler
         if (!Validate())
             return;
 
-        // One pallet can produce several lines, so the ids are deduplicated and each handling unit
-        // is moved once. Every allocation is expected to carry an origin handling unit id.
-        List<Guid> handlingUnitIds = Document.DocumentLines
-            .SelectMany(line => line.DocumentLineAllocations)
-            .Select(allocation => allocation.OriginHandlingUnit!.Id!.Value)
-            .Distinct()
-            .ToList();
-
         try
         {
             await ExecuteExclusiveAsync(async _ =>
             {
+                // Read inside the gate, so a pallet whose scan was still running is moved with the
+                // others. One pallet can produce several lines, so the ids are deduplicated and
+                // each handling unit is moved once. Every allocation is expected to carry an
+                // origin handling unit id.
+                List<Guid> handlingUnitIds = Document.DocumentLines
+                    .SelectMany(line => line.DocumentLineAllocations)
+                    .Select(allocation => allocation.OriginHandlingUnit!.Id!.Value)
+                    .Distinct()
+                    .ToList();
+
                 await _documentService.MoveHandlingUnitsAsync(
                     Terminal.SeriesId.Value,
                     SelectedDestinationLocation!.Id!.Value,
