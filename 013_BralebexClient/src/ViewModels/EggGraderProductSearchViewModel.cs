@@ -10,10 +10,11 @@ using Bralebex.UI.Interfaces;
 
 namespace Bralebex.Client.ViewModels;
 
-public partial class EggGraderProductSearchViewModel : ObservableObject {
+public partial class EggGraderProductSearchViewModel : ObservableObject, IDisposable {
   private readonly IEggGraderProductService _eggGraderProductService;
   private readonly IEntityEventStore _entityEventStore;
   private readonly IUIThreadHelper _uiThreadHelper;
+  private readonly IDisposable _productChangedHandler;
 
   private readonly string[] _includes = [];
 
@@ -48,11 +49,16 @@ public partial class EggGraderProductSearchViewModel : ObservableObject {
 
     // Any change to a grader product reloads the whole list. The returned task is discarded, so a
     // failure in this reload is not observed here.
-    _entityEventStore.RegisterHandler<EntityChangedEvent<EggGraderProduct, Guid>>(evt => {
+    _productChangedHandler = _entityEventStore.RegisterHandler<EntityChangedEvent<EggGraderProduct, Guid>>(evt => {
       _ = RefreshItemsAsync();
     });
     LoadDataAsync();
   }
+
+  /// <summary>
+  /// Ends the reloads on product changes; the dialog calls it when it closes.
+  /// </summary>
+  public void Dispose() => _productChangedHandler.Dispose();
 
   private async Task LoadDataAsync() {
     await RefreshItemsAsync();

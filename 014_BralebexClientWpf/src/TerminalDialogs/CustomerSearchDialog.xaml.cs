@@ -18,6 +18,7 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
             var viewModel = new CustomerSearchViewModel(filter, includes, showHasPendingOrdersFilter);
             DataContext = viewModel;
             viewModel.RequestClose += ViewModel_RequestClose;
+            Closed += (_, _) => viewModel.Dispose();
             InitializeComponent();
         }
 

@@ -20,6 +20,7 @@ public partial class DocumentECSearchDialog : TerminalDialog
         DataContext = viewModel;
 
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
     }
 
     /// <summary>

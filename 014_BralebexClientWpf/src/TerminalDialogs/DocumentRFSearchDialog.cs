@@ -19,6 +19,7 @@ public partial class DocumentRFSearchDialog : TerminalDialog
         DataContext = viewModel;
         
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
     }
 
     /// <summary>

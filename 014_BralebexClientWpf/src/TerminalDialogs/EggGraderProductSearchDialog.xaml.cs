@@ -17,6 +17,7 @@ namespace Bralebex.Client.Wpf.TerminalDialogs
             var viewModel = new EggGraderProductSearchViewModel(includes);
             DataContext = viewModel;
             viewModel.RequestClose += ViewModel_RequestClose;
+            Closed += (_, _) => viewModel.Dispose();
             InitializeComponent();
         }
 

@@ -17,6 +17,7 @@ public partial class SupplierSearchDialog : TerminalDialog
         var viewModel = new SupplierSearchViewModel(filter, showHasPendingRequestsFilter);
         DataContext = viewModel;
         viewModel.RequestClose += ViewModel_RequestClose;
+        Closed += (_, _) => viewModel.Dispose();
         InitializeComponent();
     }
 

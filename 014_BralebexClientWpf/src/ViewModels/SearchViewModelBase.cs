@@ -13,9 +13,10 @@ namespace Bralebex.Client.Wpf.ViewModels;
 /// Search dialog list: reloads the items that match the typed search, keeps the selected item
 /// across reloads, and closes with the chosen one (Confirm or double click) or none (Cancel).
 /// </summary>
-public abstract partial class SearchViewModelBase<T> : ObservableObject where T : class
+public abstract partial class SearchViewModelBase<T> : ObservableObject, IDisposable where T : class
 {
     private readonly IUIThreadHelper _uiThreadHelper;
+    private readonly List<IDisposable> _changeHandlers = [];
 
     /// <summary>
     /// Invoked with (true, item) on confirm and (false, null) on cancel.
@@ -42,11 +43,16 @@ public abstract partial class SearchViewModelBase<T> : ObservableObject where T 
     protected void RefreshOnChanges<TEntity>() where TEntity : BaseEntity
     {
         var entityEventStore = ServiceLocator.GetRequiredService<IEntityEventStore>();
-        entityEventStore.RegisterHandler<EntityChangedEvent<TEntity, Guid>>(evt =>
+        _changeHandlers.Add(entityEventStore.RegisterHandler<EntityChangedEvent<TEntity, Guid>>(evt =>
         {
             _ = RefreshItemsAsync();
-        });
+        }));
     }
+
+    /// <summary>
+    /// Ends the reloads on changes; the dialog calls it when it closes.
+    /// </summary>
+    public void Dispose() => _changeHandlers.ForEach(handler => handler.Dispose());
 
     /// <summary>
     /// Runs before the load is handed to the UI thread; sets what the load reads.
