@@ -6,6 +6,7 @@ using Bralebex.Core.Enums;
 using Bralebex.Core.Filters;
 using Bralebex.Core.Interfaces;
 using Bralebex.Core.ValueObjects;
+using Bralebex.Events.Events;
 using Bralebex.Events.Interfaces;
 using Bralebex.QR;
 using Bralebex.Server.Web.Layout;
@@ -242,6 +243,53 @@ public sealed class ScanTerminalAppTests(ServerFixture server)
         var saved = await documents.FindByIdAsync(document.Id!.Value, ["DocumentLines.DocumentLineAllocations"]);
         var allocation = Assert.Single(Assert.Single(saved.DocumentLines!).DocumentLineAllocations!);
         Assert.Equal((pallet.Id, 36m), (allocation.OriginHandlingUnitId, allocation.Quantity));
+    }
+
+    [Fact]
+    public async Task DocumentEdit_AllocationDuplicated_NewPalletKeepsThePackSpec()
+    {
+        await using var data = await TerminalData.CreateAsync(server);
+        var product = await data.Client.CreateProductAsync("PD" + data.Key, data.Gtin);
+        var palletType = (await data.Client.Get<IHandlingUnitTypeService>().GetAllAsync()).Single(t => t.Code == HandlingUnitType.PalletCode);
+        var packSpecId = await new ApiPackSpecService(data.Client.Get<IApiClient>(), data.Client.Events)
+            .AddAsync(new PackSpec { Code = "PD" + data.Key, Name = "Paletização " + data.Key, HandlingUnitTypeId = palletType.Id, IsActive = true });
+        var pallet = await data.Client.CreatePalletAsync(CheckDigit("35600" + data.Key + "000000"), data.Series, data.WarehouseB);
+        pallet.PackSpecId = packSpecId;
+        await data.Client.Get<IHandlingUnitService>().SaveAsync(pallet);
+        var supplierId = await new ApiSupplierService(data.Client.Get<IApiClient>()).SaveAsync(new Supplier { Code = "F" + data.Key, Name = "Fornecedor " + data.Key, VatNumber = data.Key, IsActive = true });
+        var documents = data.Client.Get<IDocumentService>();
+        var id = await documents.SaveDocumentAsync(new Document
+        {
+            DocumentTypeId = DocumentType.RMId, SeriesId = data.Series.Id, DocumentStatusId = DocumentStatus.OpenId, Date = DateTime.Today,
+            SupplierId = supplierId, DestinationLocationId = data.WarehouseB.Id,
+            DocumentLines =
+            [
+                new DocumentLine
+                {
+                    LineNumber = 1, DocumentLineType = DocumentLineType.Item, ProductId = product.Id, UOMId = UOM.BaseUnitId, Quantity = 36,
+                    DocumentLineAllocations =
+                    [
+                        new DocumentLineAllocation
+                        {
+                            ProductId = product.Id, UOMId = UOM.BaseUnitId, Quantity = 36, DestinationLocationId = data.WarehouseB.Id,
+                            ProductPackagingId = product.ProductPackagings![0].Id, DestinationHandlingUnitId = pallet.Id
+                        }
+                    ]
+                }
+            ]
+        });
+        var document = await documents.FindByIdAsync(id);
+        await using var terminal = new ScanTerminal(server, data.Terminal.Id);
+        var cut = terminal.RenderPage<DocumentEdit>(("DocTypeCode", "RM"), ("Barcode", document.Barcode));
+        cut.WaitForAssertion(() => Assert.Contains(product.Name!, cut.Markup), Wait);
+
+        using var updated = data.Client.Record<EntityUpdatedEvent<Document, Guid>>();
+        Click(cut, "button", b => b.QuerySelector("i.fa-clone") != null);
+
+        await updated.WaitForAsync(e => e.EntityId == id);
+        var saved = await documents.FindByIdAsync(id, ["DocumentLines.DocumentLineAllocations.DestinationHandlingUnit"]);
+        var copy = Assert.Single(Assert.Single(saved.DocumentLines!).DocumentLineAllocations!, a => a.DestinationHandlingUnitId != pallet.Id);
+        Assert.Equal(packSpecId, copy.DestinationHandlingUnit!.PackSpecId);
     }
 
     /// <summary>

@@ -1313,6 +1313,12 @@ public class DocumentEdit : ComponentBase, IAsyncDisposable
 
 		if (result.Ok)
 		{
+			if (packSpec != null)
+			{
+				result.Value.PackSpecId = packSpec.Id;
+				await HandlingUnitService.SaveAsync(result.Value);
+			}
+
 			return result.Value;
 		}
 
