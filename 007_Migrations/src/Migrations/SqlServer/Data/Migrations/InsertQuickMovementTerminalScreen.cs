@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260612161754_InsertQuickMovementTerminalScreen")]
     public partial class InsertQuickMovementTerminalScreen : Migration
     {
     }

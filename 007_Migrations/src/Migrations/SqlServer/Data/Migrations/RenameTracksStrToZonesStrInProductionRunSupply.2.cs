@@ -1,7 +1,4 @@
-using Bralebex.Persistence.EFCore.Converters;
 using Bralebex.Persistence.EFCore.DbContexts;
-using Bralebex.Enums;
-using Bralebex.ValueObjects.MainSchema;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;

@@ -8,8 +8,6 @@ using Bralebex.Persistence.EFCore.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260422084533_AddNumManualLanesToEggGraders")]
     public partial class AddNumManualLanesToEggGraders : Migration
     {
     }

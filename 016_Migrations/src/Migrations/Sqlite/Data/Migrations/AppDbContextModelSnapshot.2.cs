@@ -9,7 +9,6 @@ using Microsoft.EntityFrameworkCore.Metadata;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
 internal partial class AppDbContextModelSnapshot : ModelSnapshot
 {
 }

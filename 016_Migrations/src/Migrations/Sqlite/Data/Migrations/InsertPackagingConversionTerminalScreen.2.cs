@@ -1,5 +1,4 @@
 #pragma warning disable CS1591
-using Bralebex.Core.Constants;
 using Bralebex.Persistence.EFCore.DbContexts;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -11,8 +10,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20260608154624_InsertPackagingConversionTerminalScreen")]
 public partial class InsertPackagingConversionTerminalScreen : Migration
 {
 }

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Bralebex.Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260908090225_AddIsOfflineToSeries")]
     public partial class AddIsOfflineToSeries : Migration
     {
     }

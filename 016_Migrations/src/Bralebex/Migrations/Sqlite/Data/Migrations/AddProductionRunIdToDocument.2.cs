@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Bralebex.Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20260903095058_AddProductionRunIdToDocument")]
 public partial class AddProductionRunIdToDocument : Migration
 {
 }

@@ -7,8 +7,6 @@ using Bralebex.Persistence.EFCore.DbContexts;
 
 namespace Bralebex.Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260903100304_AddProductionRunSupplyFieldsToDocumentLine")]
     public partial class AddProductionRunSupplyFieldsToDocumentLine : Migration
     {
     }

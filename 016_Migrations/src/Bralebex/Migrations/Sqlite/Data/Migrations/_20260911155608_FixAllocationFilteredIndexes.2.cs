@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Bralebex.Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260911155608_FixAllocationFilteredIndexes")]
     public partial class _20260911155608_FixAllocationFilteredIndexes : Migration
     {
     }
